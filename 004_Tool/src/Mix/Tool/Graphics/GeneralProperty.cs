@@ -1,0 +1,179 @@
+using System;
+using System.Runtime.InteropServices;
+
+using Mix.Tool.Math;
+
+using Mix.Tool.Win32.Graphics;
+
+namespace Mix.Tool.Graphics
+{
+    /// <summary>
+    /// Display colours and scales of a native scene. The pointer is borrowed, not owned.
+    /// </summary>
+    public class GeneralProperty : IDisposable
+    {
+        unsafe internal GeneralProperty(Mix.Tool.Win32.Graphics.Scene* _impl)
+        {
+            this.impl = _impl;
+            // SelectedAlwaysDisplay lives only on the managed side and starts true. It is never
+            // passed to the native scene.
+            this.m_bSelectedAlwaysDisplay = true;
+
+            return ;
+        }
+
+        public unsafe Vector BackgroundColor
+        {
+            get
+            {
+                // Reads four consecutive floats. The returned Vector is a copy, so later native
+                // changes do not show in it.
+                float* vColor = (float*)Module1.fcx(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        public unsafe Vector TextColor
+        {
+            get
+            {
+                float* vColor = (float*)Module1.fdf(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        public unsafe Vector BoneColor
+        {
+            get
+            {
+                float* vColor = (float*)Module1.fdj(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        public unsafe Vector ViewVolumeColor
+        {
+            get
+            {
+                float* vColor = (float*)Module1.fdh(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        public unsafe Vector KinematicCharacterColor
+        {
+            get
+            {
+                float* vColor = (float*)Module1.fdl(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        public unsafe Vector SensorColor
+        {
+            get
+            {
+                float* vColor = (float*)Module1.fdn(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        public unsafe Vector CollisionColor
+        {
+            get
+            {
+                float* vColor = (float*)Module1.fdp(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        public unsafe Vector JointAxisColor
+        {
+            get
+            {
+                float* vColor = (float*)Module1.fdr(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        public unsafe Vector JointBallColor
+        {
+            get
+            {
+                float* vColor = (float*)Module1.fdt(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        public unsafe Vector JointLimitColor
+        {
+            get
+            {
+                float* vColor = (float*)Module1.fdv(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        /// <summary>
+        /// Passed straight to the native scene with no range check.
+        /// </summary>
+        public unsafe float JointScale
+        {
+            get { return Module1.fdx(this.impl); }
+            set { Module1.fdy(this.impl, value); }
+        }
+
+        public unsafe Vector SelectedColor
+        {
+            get
+            {
+                float* vColor = (float*)Module1.fdz(this.impl);
+                return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+        }
+
+        /// <summary>
+        /// Managed-only flag; changing it does not call into native code.
+        /// </summary>
+        public bool SelectedAlwaysDisplay
+        {
+            get { return this.m_bSelectedAlwaysDisplay; }
+            set { this.m_bSelectedAlwaysDisplay = value; }
+        }
+
+        /// <summary>
+        /// Passed straight to the native scene with no range check.
+        /// </summary>
+        public unsafe float AxisScale
+        {
+            get { return Module1.feb(this.impl); }
+            set { Module1.fec(this.impl, value); }
+        }
+
+#region Memeber Section
+        unsafe private Mix.Tool.Win32.Graphics.Scene* impl;
+
+        private bool m_bSelectedAlwaysDisplay;
+#endregion
+
+#region Disposal Section
+        /// <summary>
+        /// Only drops the borrowed pointer; the scene is not released here.
+        /// </summary>
+        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing == true)
+            {
+                this.impl = null;
+            }
+            return;
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+#endregion
+    }
+}
