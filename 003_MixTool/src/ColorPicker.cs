@@ -769,6 +769,14 @@ namespace Mix.Tool {
 				if(Visible == false) {
 					return;
 				}
+				if(!ScrollBarRenderer.IsSupported) {
+					// Without visual styles the classic scroll bar parts are drawn instead.
+					e.Graphics.FillRectangle(SystemBrushes.ControlLight, this.trackRect);
+					ControlPaint.DrawScrollButton(e.Graphics, allowRectL, ScrollButton.Left, ButtonState.Normal);
+					ControlPaint.DrawScrollButton(e.Graphics, allowRectR, ScrollButton.Right, ButtonState.Normal);
+					ControlPaint.DrawButton(e.Graphics, thumbRect, ButtonState.Normal);
+					return;
+				}
 				// 矢印ボタン(左) + 右部分
 				ScrollBarRenderer.DrawLeftHorizontalTrack(e.Graphics, this.trackRect, VisualStyles.ScrollBarState.Normal);
 

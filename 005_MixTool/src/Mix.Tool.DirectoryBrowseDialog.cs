@@ -56,9 +56,9 @@ namespace Mix.Tool
 			return m_RootDirectoryName;
 		}
 		set {
-			// Only kept when Root is Specify, otherwise stored as "". Set Root before this
-			// property or the path is lost.
-			if ( m_RootType == RootType.Specify )
+			// Only kept when Root is Specify or ProjectDirectory, otherwise stored as "". Set Root
+			// before this property or the path is lost.
+			if ( m_RootType == RootType.Specify || m_RootType == RootType.ProjectDirectory )
 				m_RootDirectoryName = value == null ? "" : (string)value.Clone();
 			else
 				m_RootDirectoryName = "";
@@ -109,6 +109,63 @@ namespace Mix.Tool
 		m_Title = m_RootDirectoryName = m_DirectoryName = m_ShortDirectoryName = "";
 		m_RootType = RootType.Desktop;
 		m_bEditBox = false;
+	}
+	#endregion
+
+	#region 表示
+	/// <summary>
+	/// Shows the folder dialog at DirectoryName, or at its nearest existing parent, because the
+	/// preset folder need not exist. On OK, DirectoryName is the chosen folder and
+	/// ShortDirectoryName its path relative to RootDirectoryName (the full path when it lies
+	/// outside), or its own name when the root is not a folder path.
+	/// </summary>
+	public DialogResult ShowDialog()
+	{
+		using ( FolderBrowserDialog dialog = new FolderBrowserDialog() )
+		{
+			string root = m_RootDirectoryName;
+			dialog.Description = m_Title;
+			dialog.RootFolder = ToSpecialFolder ( m_RootType );
+
+			string start = m_DirectoryName.Length > 0 ? m_DirectoryName : root;
+			while ( !string.IsNullOrEmpty ( start ) && !System.IO.Directory.Exists ( start ) )
+				start = System.IO.Path.GetDirectoryName ( start );
+			dialog.SelectedPath = start ?? "";
+
+			DialogResult result = dialog.ShowDialog ();
+			if ( result == DialogResult.OK )
+			{
+				m_DirectoryName = System.IO.Path.GetFullPath ( dialog.SelectedPath );
+				if ( root.Length == 0 )
+					m_ShortDirectoryName = System.IO.Path.GetFileName ( m_DirectoryName.TrimEnd ( System.IO.Path.DirectorySeparatorChar ) );
+				else
+				{
+					string rootFull = System.IO.Path.GetFullPath ( root ).TrimEnd ( System.IO.Path.DirectorySeparatorChar ) + System.IO.Path.DirectorySeparatorChar;
+					if ( (m_DirectoryName + System.IO.Path.DirectorySeparatorChar).StartsWith ( rootFull, StringComparison.OrdinalIgnoreCase ) )
+						m_ShortDirectoryName = m_DirectoryName.Length < rootFull.Length ? "" : m_DirectoryName.Substring ( rootFull.Length );
+					else
+						m_ShortDirectoryName = m_DirectoryName;
+				}
+			}
+			return result;
+		}
+	}
+
+	private static Environment.SpecialFolder ToSpecialFolder(RootType type)
+	{
+		switch ( type )
+		{
+			case RootType.Desktop:		return Environment.SpecialFolder.Desktop;
+			case RootType.Programs:		return Environment.SpecialFolder.Programs;
+			case RootType.MyDocument:	return Environment.SpecialFolder.Personal;
+			case RootType.Favorite:		return Environment.SpecialFolder.Favorites;
+			case RootType.Startup:		return Environment.SpecialFolder.Startup;
+			case RootType.Recent:		return Environment.SpecialFolder.Recent;
+			case RootType.SendTo:		return Environment.SpecialFolder.SendTo;
+			case RootType.StartMenu:	return Environment.SpecialFolder.StartMenu;
+			case RootType.Network:		return Environment.SpecialFolder.NetworkShortcuts;
+			default:					return Environment.SpecialFolder.MyComputer;
+		}
 	}
 	#endregion
 
@@ -171,6 +228,10 @@ namespace Mix.Tool
 		StartMenu ,
 		MyComputer ,
 		Network ,
+		/// <summary>The drives of this computer.</summary>
+		Drive ,
+		/// <summary>RootDirectoryName; ShortDirectoryName is the path relative to it.</summary>
+		ProjectDirectory ,
 	}
 	#endregion
   }

@@ -56,5 +56,68 @@ namespace Mix.Tool.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   中止(&amp;A) に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Str_Abort {
+            get {
+                return ResourceManager.GetString("Str_Abort", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   キャンセル に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Str_Cancel {
+            get {
+                return ResourceManager.GetString("Str_Cancel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   無視(&amp;I) に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Str_Ignore {
+            get {
+                return ResourceManager.GetString("Str_Ignore", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   いいえ(&amp;N) に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Str_No {
+            get {
+                return ResourceManager.GetString("Str_No", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   OK に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Str_OK {
+            get {
+                return ResourceManager.GetString("Str_OK", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   再試行(&amp;R) に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Str_Retry {
+            get {
+                return ResourceManager.GetString("Str_Retry", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   はい(&amp;Y) に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Str_Yes {
+            get {
+                return ResourceManager.GetString("Str_Yes", resourceCulture);
+            }
+        }
     }
 }
