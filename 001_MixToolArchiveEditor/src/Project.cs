@@ -483,13 +483,14 @@ namespace Mix.Tool.ArchiveEditor
                     // root may or may not end with one.
                     if (path[path.Length - 1] != '\\' && path[path.Length - 1] != '/')
                     {
-                        path += "\\";
+                        path += Path.DirectorySeparatorChar;
                     }
                     foreach (string token in tokens)
                     {
                         // Each link holds only its single child on the way to the input folder;
                         // sibling folders are not scanned.
                         string nextPath = path + token;
+                        path = nextPath + Path.DirectorySeparatorChar;
                         DirectoryNode currentNode = new DirectoryNode(token, nextPath, Directory.GetLastWriteTime(nextPath));
                         if (parentNode != null)
                         {
@@ -531,9 +532,7 @@ namespace Mix.Tool.ArchiveEditor
         /// </summary>
         private DirectoryNode LoadDirectory(DirectoryNode parentNode, string path)
         {
-            // Only '\' is treated as a separator here, so a path that uses '/' keeps the whole
-            // string as its name.
-            string name = path.Substring(path.LastIndexOf('\\') + 1);
+            string name = Path.GetFileName(path);
             DateTime updateDate = Directory.GetLastWriteTime(path);
             DirectoryNode directoryNode = new DirectoryNode(name, path, updateDate);
             if (parentNode != null)

@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Linq;
+using Mix.Tool.ArchiveEditor;
+using Xunit;
+
+namespace Mix.Tool.Tests
+{
+  public class ArchiveEditorTests : IDisposable
+  {
+    readonly string dir = Path.Combine(Path.GetTempPath(), "ae" + Guid.NewGuid().ToString("N"));
+    string Root => Path.Combine(dir, "root");
+    string Input => Path.Combine(Root, "b", "c", "d");
+
+    public ArchiveEditorTests()
+    {
+      Directory.CreateDirectory(Path.Combine(Input, "sub"));
+      Directory.CreateDirectory(Path.Combine(Root, "b", "other"));
+      File.WriteAllBytes(Path.Combine(Input, "a.png"), new byte[12345]);
+      File.WriteAllBytes(Path.Combine(Input, "sub", "notes"), new byte[7]);
+    }
+
+    public void Dispose() { Directory.Delete(dir, true); }
+
+    [Fact]
+    public void NewSaveAsLoadKeepsTheSettingsAndBuildsTheTreeFromTheRootToTheInputFolder()
+    {
+      var project = new Project();
+      project.New(Root, Input, Path.Combine(dir, "data.arc"));
+      Assert.True(project.Update);
+      Assert.False(project.Save());
+      string file = Path.Combine(dir, "project.xml");
+      Assert.True(project.SaveAs(file));
+      Assert.False(project.Update);
+
+      var loaded = new Project();
+      loaded.Load(file);
+      Assert.Equal(new[] { Root, Input, Path.Combine(dir, "data.arc"), "data", file },
+        new[] { loaded.RootDirectoryName, loaded.InputDirectoryName, loaded.OutputFileName, loaded.Name, loaded.FileName });
+      Assert.Equal(1, loaded.Alignment);
+      Assert.False(loaded.Update);
+
+      IDirectoryNode b = loaded.RootDirectoryNode, c = b.Children.Single(), d = c.Children.Single();
+      Assert.Equal(new[] { "b", "c", "d" }, new[] { b.Name, c.Name, d.Name });
+      Assert.Equal(new[] { Path.Combine(Root, "b"), Path.Combine(Root, "b", "c"), Input }, new[] { b.FullPath, c.FullPath, d.FullPath });
+      Assert.Equal("sub", d.Children.Single().Name);
+      Assert.Equal("notes", d.Children[0].FileNodes.Single().Name);
+      IFileNode png = d.FileNodes.Single();
+      Assert.Equal(new object[] { "a.png", ".png", 12345L }, new object[] { png.Name, png.Type, png.Size });
+    }
+
+    [Fact]
+    public void UtilityGivesTheSizeTextTypeNameAndIconOfAFile()
+    {
+      Assert.Equal(new[] { "1023 バイト", "1.00 KB", "12.0 KB", "120 KB", "0.97 MB", "2.86 MB" },
+        new long[] { 1023, 1024, 12345, 123456, 1024000, 3000000 }.Select(Utility.FileSizeToString));
+      Assert.Equal("2.86 MB", Utility.FileSizeToString64(3000000));
+      Assert.Equal(new[] { "PNG ファイル", "ファイル", "ファイル フォルダー" },
+        new[] { Path.Combine(Input, "a.png"), Path.Combine(Input, "sub", "notes"), Input }.Select(Utility.GetFileType));
+      Assert.Equal(16, Utility.GetFileIcon(Path.Combine(Input, "a.png"), Utility.IconType.Small).Width);
+      Assert.Equal(32, Utility.GetFileIcon(Path.Combine(Input, "a.png"), Utility.IconType.Large).Width);
+    }
+
+    [Fact]
+    public void NewRefusesMissingFoldersABareDriveAndAnInputOutsideTheRoot()
+    {
+      var project = new Project();
+      string missing = Path.Combine(dir, "missing");
+      Assert.Equal($"ルートディレクトリ \"{missing}\" が見つかりません。",
+        Assert.Throws<Project.NewFailedException>(() => project.New(missing, Input, "x")).Message);
+      Assert.Equal($"入力ディレクトリ \"{missing}\" が見つかりません。",
+        Assert.Throws<Project.NewFailedException>(() => project.New(Root, missing, "x")).Message);
+      string cwd = Environment.CurrentDirectory;
+      Directory.CreateDirectory(Path.Combine(dir, "C:"));
+      try
+      {
+        Environment.CurrentDirectory = dir;
+        Assert.Equal("\"C:/\" は入力ディレクトリに指定できません。",
+          Assert.Throws<Project.NewFailedException>(() => project.New(Root, "C:/", "x")).Message);
+      }
+      finally { Environment.CurrentDirectory = cwd; }
+      Assert.ThrowsAny<Exception>(() => project.New(Root, dir, "x"));
+    }
+
+    [Fact]
+    public void LoadRefusesAnotherVersionAndAMissingInputFolder()
+    {
+      string file = Path.Combine(dir, "project.xml");
+      File.WriteAllText(file, $"<mafe version=\"0.9\"><rootDirectoryName value=\"{Root}\"/><inputDirectoryName value=\"{Input}\"/></mafe>");
+      var project = new Project();
+      Assert.Equal($"プロジェクトファイル \"{file}\" を開けませんでした。",
+        Assert.Throws<Project.LoadFailedException>(() => project.Load(file)).Message);
+
+      project.New(Root, Input, "x");
+      Assert.True(project.SaveAs(file));
+      Directory.Delete(Input, true);
+      Assert.Equal($"プロジェクトファイル \"{file}\" の入力ディレクトリ \"{Input}\" が見つかりません。",
+        Assert.Throws<Project.LoadFailedException>(() => new Project().Load(file)).Message);
+    }
+  }
+}
