@@ -141,8 +141,9 @@ namespace Mix.Tool.FontEditor
             this.panelPreview.MouseWheel += panelPreview_MouseWheel;
 
             
-            // Ratios are taken from the initial layout. Until this runs they are 0, and a resize
-            // would shrink both panels to 0 pixels.
+            // Ratios are taken from the initial layout. Until this runs they are 0, and
+            // MainForm_SizeChanged leaves the panels as laid out (the form's autoscaling resizes it
+            // before this point).
             this.UpdateHorizRatio();
             this.UpdateVertRatio();
             // This applies the checkbox effects and the nudBordering enabled state, which OnNew
@@ -435,6 +436,7 @@ namespace Mix.Tool.FontEditor
         {
             // This keeps each panel at its stored fraction of the form size. For example, a ratio
             // of 0.4 at a form width of 1000 gives a left panel of 400 pixels.
+            if (this.horizRatio == 0.0f) return; // 比率の初期化前
             float horiz = (float)this.Size.Width * this.horizRatio;
             float vert = (float)this.Size.Height * this.vertRatio;
             this.panelLeft.Size = new Size((int)horiz, this.panelLeft.Size.Height);
@@ -572,13 +574,10 @@ namespace Mix.Tool.FontEditor
             {
                 // [フォントを更新]
                 NumericUpDown target = sender as NumericUpDown;
-                // The old value is read before assignment so the change can be judged against what
-                // the viewer had.
-                int size = this.viewer.BorderSize;
                 this.viewer.BorderSize = Convert.ToInt32(target.Value);
                 this.panelPreview.Invalidate();
                 this.UpdateFontUpdateFlags(FontUpdateFlags.BorderSize,
-                    size != this.viewer.BorderSize);
+                    this.viewer.BorderSize != this.fontBorderSize);
             } // フォントの情報を更新
         } // nudBordering_ValueChanged
 

@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace Mix.Tool.FontEditor
+{
+    internal static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Application.Run(new MainForm());
+        }
+    }
+}
