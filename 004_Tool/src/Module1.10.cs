@@ -5,7 +5,7 @@ using System.Security;
 using std;
 using Mix.Tool.Win32;
 using Mix.Tool.Win32.Graphics;
-using Mix.Tool.Win32.Graphics.OptimizeMesh;
+using static Mix.Tool.Win32.Graphics.OptimizeMesh;
 using TYPE = Mix.Tool.Win32.Object.TYPE;
 using DepthTextureHelper = Mix.Tool.Win32.Graphics.Scene.DepthTextureHelper;
 
@@ -61,8 +61,8 @@ internal partial class Module1
 	}
 	internal unsafe static void exb(
 		zi* vector,
-		VERTEX* _First,
-		VERTEX* _Last
+		OptimizeMesh.VERTEX* _First,
+		OptimizeMesh.VERTEX* _Last
 		)
 	{
 	}
@@ -92,7 +92,7 @@ internal partial class Module1
 		{
 			do
 			{
-				ewt((zj*)((nint)current + 44));
+				TidyZjVector((zj*)((nint)current + 44));
 				current = (SUBSET*)((nint)current + 56);
 			}
 			while (current != _Last);
@@ -267,7 +267,7 @@ internal partial class Module1
 		// The existing elements are destroyed and the end is reset to the start before copying.
 		// The storage is kept, so the new range reuses the capacity.
 		fpn((_Container_base0*)vector);
-		esu(vector, *(int*)vector, *(int*)((nint)vector + 4));
+		PolygonVectorDestroyRange(vector, (POLYGON*)*(int*)vector, (POLYGON*)*(int*)((nint)vector + 4));
 		*(int*)((nint)vector + 4) = *(int*)vector;
 		forward_iterator_tag _Iter_cat = default(forward_iterator_tag);
 		eys(vector, _First, _Last, _Iter_cat);
@@ -435,8 +435,8 @@ internal partial class Module1
 		RootMotionCurve* curve
 		)
 	{
-		ebz((tc*)((nint)curve + 4));
-		ebu((tb*)((nint)curve + 16));
+		QuaternionKeyVector_Destroy((tc*)((nint)curve + 4));
+		VectorKeyVector_Destroy((tb*)((nint)curve + 16));
 	}
 	internal unsafe static uint fbs(
 		RootMotionCurve* curve
@@ -828,11 +828,11 @@ internal partial class Module1
 		)
 	{
 		bool flag = true;
-		czd(pManager, *(int*)((nint)pSubset + 24));
-		czg(pManager, *(int*)((nint)pSubset + 36));
-		czh(pManager, *(int*)((nint)pSubset + 40));
-		cze(pManager, *(int*)((nint)pSubset + 28));
-		czf(pManager, *(int*)((nint)pSubset + 32));
+		czd(pManager, (VertexLayout*)*(int*)((nint)pSubset + 24));
+		czg(pManager, (VertexBuffer*)*(int*)((nint)pSubset + 36));
+		czh(pManager, (IndexBuffer*)*(int*)((nint)pSubset + 40));
+		cze(pManager, (VertexShader*)*(int*)((nint)pSubset + 28));
+		czf(pManager, (PixelShader*)*(int*)((nint)pSubset + 32));
 		czj(pManager, (uint)(*(int*)((nint)pSubset + 8)), (uint)(*(int*)((nint)pSubset + 12)), (uint)(*(int*)((nint)pSubset + 16)), (uint)(*(int*)((nint)pSubset + 20)));
 		// The triangle counter grows by the count at offset 20 divided by 3. For example, 30 gives
 		// 10 triangles.

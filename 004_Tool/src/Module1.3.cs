@@ -3,8 +3,7 @@ using Mix.Tool.Win32;
 using std;
 using System.Drawing;
 using Mix.Tool.Win32.Graphics;
-using Mix.Tool.Win32.Graphics.Material;
-using Mix.Tool.Math;
+using static Mix.Tool.Win32.Graphics.Material;
 
 partial class Module1
 {

@@ -2,14 +2,12 @@ using System;
 using System.Runtime.InteropServices;
 
 using Mix.Tool.Win32;
-using Mix.Tool.Win32.Common;
 using Mix.Tool.Win32.Dynamics;
 using Mix.Tool.Win32.Dynamics.Design;
 using Mix.Tool.Win32.Graphics;
 using Mix.Tool.Win32.File;
 
 using Object = Mix.Tool.Win32.Object;
-using Console = Mix.Tool.Logger.Console;
 
 internal partial class Module1
 {
@@ -610,10 +608,10 @@ internal partial class Module1
     // Mix.Tool.Win32.Graphics.VERTEX_TYPE
     internal static unsafe VertexLayout* dof(Material* a, VERTEX_TYPE vertexType)
     {
-        // A material not attached to a mesh has no layout or shaders; this and the next four
+        // A material without a shader (+12) has no layout or shaders; this and the next four
         // getters return null then.
-        uint p0 = a->mesh;
-        return (p0 != 0) ? dtw(p0, vertexType) : null;
+        uint p0 = *(uint*)((byte*)a + 12);
+        return (p0 != 0) ? MaterialShader_GetVertexLayout((MaterialShader*)p0, vertexType) : null;
     }
 
     // Mix.Tool.Win32.Graphics.Material
@@ -621,31 +619,31 @@ internal partial class Module1
     // Mix.Tool.Win32.Graphics.MAPPING_TYPE
     internal static unsafe VertexShader* dog(Material* a, VERTEX_TYPE vertexType, MAPPING_TYPE mappingType)
     {
-        uint p0 = a->mesh;
-        return (p0 != 0) ? dtx(p0, vertexType, mappingType) : null;
+        uint p0 = *(uint*)((byte*)a + 12);
+        return (p0 != 0) ? MaterialShader_GetVertexShader((MaterialShader*)p0, vertexType, mappingType) : null;
     }
 
     // Mix.Tool.Win32.Graphics.Material
     // Mix.Tool.Win32.Graphics.MAPPING_TYPE
     internal static unsafe PixelShader* doh(Material* a, MAPPING_TYPE mappingType)
     {
-        uint p0 = a->mesh;
-        return (p0 != 0) ? dty(p0, mappingType) : null;
+        uint p0 = *(uint*)((byte*)a + 12);
+        return (p0 != 0) ? MaterialShader_GetPixelShader((MaterialShader*)p0, mappingType) : null;
     }
 
     // Mix.Tool.Win32.Graphics.Material
     // Mix.Tool.Win32.Graphics.VERTEX_TYPE
     internal static unsafe VertexShader* doi(Material* a, VERTEX_TYPE vertexType)
     {
-        uint p0 = a->mesh;
-        return (p0 != 0) ? dtz(p0, vertexType) : null;
+        uint p0 = *(uint*)((byte*)a + 12);
+        return (p0 != 0) ? MaterialShader_GetSimpleVertexShader((MaterialShader*)p0, vertexType) : null;
     }
 
     // Mix.Tool.Win32.Graphics.Material
     internal static unsafe PixelShader* doj(Material* a)
     {
-        uint p0 = a->mesh;
-        return (p0 != 0) ? dua(p0) : null;
+        uint p0 = *(uint*)((byte*)a + 12);
+        return (p0 != 0) ? MaterialShader_GetSimplePixelShader((MaterialShader*)p0) : null;
     }
 
     // Mix.Tool.Win32.Graphics.Material

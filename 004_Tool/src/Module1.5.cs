@@ -794,6 +794,6 @@ internal partial class Module1 {
         }
     }
     internal static unsafe void Container_Destroy(std.re* container) {
-        dva(container);
+        MaterialVector_Tidy(container);
     }
 }

@@ -409,7 +409,7 @@ internal partial class Module1
     {
         *(uint*)((byte*)a + 36) = value;
     }
-    internal static unsafe uint MotionController_GetValue(Mix.Tool.Win32.Graphics.MotionController* a)
+    internal static unsafe uint dyc(Mix.Tool.Win32.Graphics.MotionController* a)
     {
         return *(uint*)((byte*)a + 36);
     }
@@ -824,7 +824,7 @@ internal partial class Module1
     }
     internal static unsafe void TranslationKeyVector_Destroy(std.th* a)
     {
-        Module1.ecy(a);
+        Module1.Tidy(a);
     }
     internal static unsafe void VectorKeyVector_Tidy(std.tb* a)
     {

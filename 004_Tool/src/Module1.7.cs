@@ -676,7 +676,7 @@ internal partial class Module1 {
 
     internal static unsafe uint* Rotate(uint* first, uint* middle, uint* last) {
         if (first != middle && middle != last) {
-            ejr(first, middle, last, null, null);
+            RotateUInts(first, middle, last, null, null);
         }
         return first + (last - middle);
     }

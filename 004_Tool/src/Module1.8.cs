@@ -32,7 +32,7 @@ internal partial class Module1 {
     /// at 396 is 0 for a null node and for any node whose attribute is not MESH, so it never keeps
     /// a stale mesh.
     /// </summary>
-    internal static unsafe void SetModelNode(Mix.Tool.Win32.Graphics.ObjectModel* model, Mix.Tool.Win32.Graphics.Node* pNode) { *(int*)((nint)model + 392) = (int)pNode; if (pNode != null) { if (edt(pNode) == Mix.Tool.Win32.Graphics.Node.ATTRIBUTE.MESH) { *(int*)((nint)model + 396) = (int)edx((Mix.Tool.Win32.Graphics.Node*)*(int*)((nint)model + 392)); } else { *(int*)((nint)model + 396) = 0; } } else { *(int*)((nint)model + 396) = 0; } }
+    internal static unsafe void SetModelNode(Mix.Tool.Win32.Graphics.ObjectModel* model, Mix.Tool.Win32.Graphics.Node* pNode) { *(int*)((nint)model + 392) = (int)pNode; if (pNode != null) { if (NodeGetAttribute(pNode) == Mix.Tool.Win32.Graphics.Node.ATTRIBUTE.MESH) { *(int*)((nint)model + 396) = (int)NodeGetMesh((Mix.Tool.Win32.Graphics.Node*)*(int*)((nint)model + 392)); } else { *(int*)((nint)model + 396) = 0; } } else { *(int*)((nint)model + 396) = 0; } }
 
     /// <summary>
     /// Depth-first: this node's colliders and sensors are built first, then its joints, then the
@@ -40,7 +40,7 @@ internal partial class Module1 {
     /// added to the lists stay there.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool BuildNodeDynamics(Mix.Tool.Win32.Graphics.Node* pNode, std.wf* colliderShapeList, std.wf* sensorShapeList, std.wg* colliderList, std.we* colliderMap, std.wh* sensorList, std.wi* jointList) { int index; int childCount = eeb(pNode); if (!ekj(edv(pNode), (Mix.Tool.Win32.Dynamics.Design.Basic*)edz(pNode), colliderShapeList, sensorShapeList, colliderList, colliderMap, sensorList)) { return false; } if (!ekl(edv(pNode), edz(pNode), colliderMap, jointList)) { return false; } index = 0; if (0 < childCount) { do { if (!BuildNodeDynamics(eec(pNode, index), colliderShapeList, sensorShapeList, colliderList, colliderMap, sensorList, jointList)) { return false; } index = index + 1; } while (index < childCount); } return true; }
+    internal static unsafe bool BuildNodeDynamics(Mix.Tool.Win32.Graphics.Node* pNode, std.wf* colliderShapeList, std.wf* sensorShapeList, std.wg* colliderList, std.we* colliderMap, std.wh* sensorList, std.wi* jointList) { int index; int childCount = NodeGetChildCount(pNode); if (!ekj(edv(pNode), (Mix.Tool.Win32.Dynamics.Design.Basic*)NodeGetPartDesigner(pNode), colliderShapeList, sensorShapeList, colliderList, colliderMap, sensorList)) { return false; } if (!ekl(edv(pNode), NodeGetPartDesigner(pNode), colliderMap, jointList)) { return false; } index = 0; if (0 < childCount) { do { if (!BuildNodeDynamics(eec(pNode, index), colliderShapeList, sensorShapeList, colliderList, colliderMap, sensorList, jointList)) { return false; } index = index + 1; } while (index < childCount); } return true; }
 
     internal static unsafe void ReleaseContainer(std.wj* container) { cdt((std.bb*)container, true, 0u); }
 
@@ -51,9 +51,9 @@ internal partial class Module1 {
 
     internal static unsafe Mix.Tool.Win32.Graphics.MotionController* GetCurrentMotionController(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MotionController*)*(int*)((nint)model + 388); }
 
-    internal static unsafe void SetModelFlags(Mix.Tool.Win32.Graphics.ObjectModel* model, uint flags) { *(int*)((nint)model + 424) = (int)flags; }
+    internal static unsafe void eky(Mix.Tool.Win32.Graphics.ObjectModel* model, uint flags) { *(int*)((nint)model + 424) = (int)flags; }
 
-    internal static unsafe uint GetModelFlags(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (uint)(*(int*)((nint)model + 424)); }
+    internal static unsafe uint ekz(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (uint)(*(int*)((nint)model + 424)); }
 
     /// <summary>
     /// An index outside [0, node count) is stored as 0 instead of being rejected. The node count is
@@ -65,20 +65,20 @@ internal partial class Module1 {
     /// Returns the address of the field inside the model, so writes through it change the model
     /// directly.
     /// </summary>
-    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_AXIS* GetMotionRootAxis(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_AXIS*)((nint)model + 432); }
+    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_AXIS* eld(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_AXIS*)((nint)model + 432); }
 
-    internal static unsafe void SetMotionRootHorizontal(Mix.Tool.Win32.Graphics.ObjectModel* model, Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL horiz) { *(int*)((nint)model + 444) = (int)horiz; }
+    internal static unsafe void ele(Mix.Tool.Win32.Graphics.ObjectModel* model, Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL horiz) { *(int*)((nint)model + 444) = (int)horiz; }
 
-    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL GetMotionRootHorizontal(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL)(*(int*)((nint)model + 444)); }
+    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL elf(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL)(*(int*)((nint)model + 444)); }
 
-    internal static unsafe void SetMotionRootVertical(Mix.Tool.Win32.Graphics.ObjectModel* model, Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL vert) { *(int*)((nint)model + 448) = (int)vert; }
+    internal static unsafe void elg(Mix.Tool.Win32.Graphics.ObjectModel* model, Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL vert) { *(int*)((nint)model + 448) = (int)vert; }
 
-    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL GetMotionRootVertical(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL)(*(int*)((nint)model + 448)); }
+    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL elh(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL)(*(int*)((nint)model + 448)); }
 
     /// <summary>
     /// Returns the address of the field inside the model; writes through it land at offset 452.
     /// </summary>
-    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_AXIS* GetMotionRootTargetAxis(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_AXIS*)((nint)model + 452); }
+    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_AXIS* elj(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_AXIS*)((nint)model + 452); }
 
     /// <summary>
     /// The actor is released only when its handle is nonzero.

@@ -1,5 +1,5 @@
 using Mix.Tool.Win32.Graphics;
-using Mix.Tool.Win32.Graphics.ObjectModel;
+using static Mix.Tool.Win32.Graphics.ObjectModel;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -90,9 +90,9 @@ internal partial class Module1
     {
         if (pNode != null)
         {
-            if (Module1.edt(pNode) == Node.ATTRIBUTE.A_OCTREE)
+            if (Module1.NodeGetAttribute(pNode) == Node.ATTRIBUTE.A_OCTREE)
             {
-                *(int*)((byte*)self + 240) = (int)Module1.dvh(Module1.edx(pNode));
+                *(int*)((byte*)self + 240) = (int)Module1.dvh(Module1.NodeGetMesh(pNode));
             }
             else
             {
@@ -711,7 +711,7 @@ internal partial class Module1
         uint num = *(uint*)((int)self + 100);
         if (num != 0u)
         {
-            return chv(output, cvb(*(int*)((int)self + 100)), cvc(num));
+            return chv(output, cvb((IndexBuffer*)*(int*)((int)self + 100)), cvc((IndexBuffer*)num));
         }
         return false;
     }
@@ -820,7 +820,7 @@ internal partial class Module1
     internal unsafe static void ClearElVector(std.el* self)
     {
         fpn((std._Container_base0*)self);
-        exi(self, *(int*)self, *(int*)((int)self + 4));
+        exi(self, (OptimizeMesh.O_MATERIAL*)*(int*)self, (OptimizeMesh.O_MATERIAL*)*(int*)((int)self + 4));
         *(int*)((int)self + 4) = *(int*)self;
     }
 

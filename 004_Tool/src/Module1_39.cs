@@ -1,4 +1,6 @@
 using Mix.Tool.Win32;
+using File = Mix.Tool.Win32.File;
+using Graphics = Mix.Tool.Win32.Graphics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using std;

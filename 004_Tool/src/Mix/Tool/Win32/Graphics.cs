@@ -1,0 +1,175 @@
+// The engine's graphics types (32-bit layouts). The engine code reaches them through pointers and
+// raw byte offsets; the few fields it names are placed at the offsets its other code uses.
+using System.Runtime.InteropServices;
+
+namespace Mix.Tool.Win32.Graphics
+{
+    [StructLayout(LayoutKind.Explicit)]
+    public struct Manager
+    {
+        [FieldOffset(0xA4)] public float unk_0xA4;
+        [FieldOffset(0xA8)] public float unk_0xA8;
+        [FieldOffset(0xAC)] public float unk_0xAC;
+        [FieldOffset(0xB0)] public std.bb unk_0xB0;
+        [FieldOffset(0xC8)] public std.bb unk_0xC8;
+        [FieldOffset(0xE0)] public std.bb unk_0xE0;
+
+        public struct MEP_FILE_INFO { }
+        public struct MEP_MTL_VS_WORK { }
+        public struct SHADER_MACRO { }
+        public enum RENDERSTATE_TYPE { }
+    }
+
+    // The named fields agree with the raw offsets of the Material_* functions: +4 the owning
+    // slot, +8 the update flag, +92 the shader type.
+    [StructLayout(LayoutKind.Explicit)]
+    public struct Material
+    {
+        [FieldOffset(4)] public uint mesh;
+        [FieldOffset(8)] public byte isActive;
+        [FieldOffset(92)] public SHADER_TYPE Type;
+        [FieldOffset(112)] public byte isAlphaBlended;
+        [FieldOffset(116)] public BLEND_MODE blendMode;
+        [FieldOffset(120)] public byte isAsRenderTargetColorUsed;
+        [FieldOffset(124)] public float asRenderTargetColorRatio;
+        [FieldOffset(128)] public byte isReceivingLightingEnabled;
+        [FieldOffset(129)] public byte isEnvironmentMapEnabled;
+        [FieldOffset(130)] public byte IsWireframeEnabled;
+        [FieldOffset(132)] public TRANSPARENCY_METHOD transparency;
+        [FieldOffset(136)] public float Thickness;
+        [FieldOffset(140)] public DIFFUSE_TYPE diffuseType;
+        [FieldOffset(188)] public byte isFresnelEnabled;
+        [FieldOffset(196)] public byte isRimEnabled;
+        [FieldOffset(432)] public _D3DTEXTUREADDRESS textureAddressMode;
+        [FieldOffset(436)] public _D3DTEXTUREFILTERTYPE textureFilterType;
+        [FieldOffset(440)] public byte isReceivingShadowEnabled;
+
+        public struct MTL_INFO_HEADER_1_1_0_0 { }
+        public struct MTL_DATA_HEADER_1_1_0_0 { }
+    }
+
+    public struct MaterialSlot { }
+    public struct MaterialShader { }
+
+    [StructLayout(LayoutKind.Explicit)]
+    public struct MapViewMesh
+    {
+        [FieldOffset(28)] public uint vertexCount;
+        [FieldOffset(32)] public uint indexCount;
+        [FieldOffset(36)] public uint maximumIndexCount;
+    }
+
+    [StructLayout(LayoutKind.Explicit)]
+    public unsafe struct MapModel
+    {
+        [FieldOffset(248)] public Dynamics.Design.Terrain* terrain;
+    }
+
+    public struct Camera { }
+    public struct Scene
+    {
+        public struct DepthTextureHelper { }
+    }
+    public struct SceneObject { }
+    public struct DrawObject
+    {
+        public struct DRAW_EVENT_ARGS { }
+    }
+    public struct DeviceObject { }
+    public struct Model { }
+    public struct ObjectModel
+    {
+        public struct MOTION_CTRL_SORT { }
+    }
+    public struct ObjectMesh { }
+    public struct OctreeModel
+    {
+        public struct IMPORT_CONFIG { }
+        public struct OCT_NODE { }
+    }
+    public struct OptimizeMesh
+    {
+        public struct BONE { }
+        public struct BUILD_CONFIG { }
+        public struct O_BONE_POLYGON { }
+        public struct O_BONE_POLYGON_INFO { }
+        public struct O_FACE { }
+        public struct O_INDEX_INFO { }
+        public struct O_MATERIAL { }
+        public struct O_MATERIAL_BLOCK { }
+        public struct SUBSET { }
+        public struct VERTEX { }
+    public struct VERTEX_ELEMENT { }
+    }
+    public struct MapMesh { }
+    public struct Mesh { }
+    public struct Node
+    {
+        public enum ATTRIBUTE
+        {
+            MESH,
+            SKELTON,
+            A_OCTREE,
+        }
+        public struct SHAPE_CONTEXT { }
+    }
+    public struct PolygonDivider { }
+    public struct FBX { }
+    public struct Motion { }
+    public struct MotionController { }
+    public struct MotionCurve
+    {
+        public struct MC_R_KEY { }
+        public struct MC_S_KEY { }
+        public struct MC_T_KEY { }
+    }
+    public struct RootMotionCurve { }
+    public struct BlankMesh
+    {
+        public struct O_INDEX_INFO { }
+    }
+    public struct BackBuffer { }
+    public struct Texture { }
+    public struct FileTexture { }
+    public struct CubeTexture { }
+    public struct TargetTexture { }
+    public struct SwapChain { }
+    public struct IndexBuffer { }
+    public struct VertexBuffer { }
+    public struct VertexLayout { }
+    public struct VertexShader { }
+    public struct PixelShader { }
+    public struct LineHelper { }
+
+    public struct BASE_SHAPE { }
+    public struct BASE_SUBSET { }
+    public struct OPACITY_SUBSET { }
+    public struct TRANSPARENCY_SUBSET { }
+    public struct PLANE { }
+    public struct POLYGON { }
+    public struct VERTEX { }
+    public struct VERTEX_ELEMENT { }
+    public struct BLANK_VERTEX { }
+    public struct BONE { }
+    public struct WEIGHT { }
+    public struct CURVE_KEY { }
+    public struct VECTOR_KEY { }
+    public struct QUATERNION_KEY { }
+    public struct RT_BLEND { }
+    public struct MOTION_RT_AXIS { }
+
+    public enum BLEND_MODE { NORMAL, ADD, SUB, MUL, SCREEN, COPY }
+    public enum BUMP_TYPE { NORMAL, PARALLAX }
+    public enum DIFFUSE_TYPE { NORMAL, HALF_LAMBERT }
+    public enum SPECULAR_TYPE { NONE, PHONG, BLINN_PHONG, COOK_TORRANCE }
+    public enum REFLECT_TYPE { NONE, NORMAL, FRESNEL }
+    public enum SHADER_TYPE { NORMAL, WATER, SHADELESS, MATERIAL }
+    public enum TRANSPARENCY_METHOD { INDIVIDUAL, LUMP }
+    public enum WAVE_TYPE { NORMAL, REFRACT }
+    public enum WAVE_DIR { POSITIVE_U, NEGATIVE_U, POSITIVE_V, NEGATIVE_V }
+    public enum MAPPING_TYPE { }
+    public enum VERTEX_TYPE { }
+    public enum MOTION_STATE { STOP }
+    public enum MOTION_RT_HORIZONAL { }
+    public enum MOTION_RT_VERTICAL { }
+}
