@@ -4,6 +4,9 @@ using System.Runtime.InteropServices;
 
 namespace Mix.Tool.Win32.Graphics
 {
+    // Besides the fields named here, Module1 reads the root directory (+4), the flags (+112), the
+    // perspective (+248..+324), the device state (+556..+1300) and keeps the registered MATERIAL
+    // materials in the vector at +28: a Manager block is at least 1340 bytes.
     [StructLayout(LayoutKind.Explicit)]
     public struct Manager
     {
@@ -89,10 +92,10 @@ namespace Mix.Tool.Win32.Graphics
     }
     public struct OptimizeMesh
     {
-        public struct BONE { }
+        [StructLayout(LayoutKind.Sequential, Size = 88)] public struct BONE { }
         public struct BUILD_CONFIG { }
-        public struct O_BONE_POLYGON { }
-        public struct O_BONE_POLYGON_INFO { }
+        [StructLayout(LayoutKind.Sequential, Size = 56)] public struct O_BONE_POLYGON { }
+        [StructLayout(LayoutKind.Sequential, Size = 12)] public struct O_BONE_POLYGON_INFO { }
         public struct O_FACE { }
         public struct O_INDEX_INFO { }
         public struct O_MATERIAL { }
@@ -107,9 +110,9 @@ namespace Mix.Tool.Win32.Graphics
     {
         public enum ATTRIBUTE
         {
-            MESH,
-            SKELTON,
-            A_OCTREE,
+            SKELTON = 1,
+            MESH = 2,
+            A_OCTREE = 3,
         }
         public struct SHAPE_CONTEXT { }
     }
@@ -141,24 +144,24 @@ namespace Mix.Tool.Win32.Graphics
     public struct PixelShader { }
     public struct LineHelper { }
 
-    public struct BASE_SHAPE { }
+    [StructLayout(LayoutKind.Sequential, Size = 84)] public struct BASE_SHAPE { }
     public struct BASE_SUBSET { }
-    public struct OPACITY_SUBSET { }
-    public struct TRANSPARENCY_SUBSET { }
+    [StructLayout(LayoutKind.Sequential, Size = 76)] public struct OPACITY_SUBSET { }
+    [StructLayout(LayoutKind.Sequential, Size = 88)] public struct TRANSPARENCY_SUBSET { }
     public struct PLANE { }
     public struct POLYGON { }
     public struct VERTEX { }
     public struct VERTEX_ELEMENT { }
     public struct BLANK_VERTEX { }
     public struct BONE { }
-    public struct WEIGHT { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct WEIGHT { }
     public struct CURVE_KEY { }
-    public struct VECTOR_KEY { }
-    public struct QUATERNION_KEY { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] public struct VECTOR_KEY { }
+    [StructLayout(LayoutKind.Sequential, Size = 20)] public struct QUATERNION_KEY { }
     public struct RT_BLEND { }
     public struct MOTION_RT_AXIS { }
 
-    public enum BLEND_MODE { NORMAL, ADD, SUB, MUL, SCREEN, COPY }
+    public enum BLEND_MODE { COPY, NORMAL, ADD, SUB, MUL, SCREEN }
     public enum BUMP_TYPE { NORMAL, PARALLAX }
     public enum DIFFUSE_TYPE { NORMAL, HALF_LAMBERT }
     public enum SPECULAR_TYPE { NONE, PHONG, BLINN_PHONG, COOK_TORRANCE }
@@ -169,7 +172,7 @@ namespace Mix.Tool.Win32.Graphics
     public enum WAVE_DIR { POSITIVE_U, NEGATIVE_U, POSITIVE_V, NEGATIVE_V }
     public enum MAPPING_TYPE { }
     public enum VERTEX_TYPE { }
-    public enum MOTION_STATE { STOP }
+    public enum MOTION_STATE { Play, Pause, Stop, STOP = Stop }
     public enum MOTION_RT_HORIZONAL { }
     public enum MOTION_RT_VERTICAL { }
 }
