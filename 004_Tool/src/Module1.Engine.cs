@@ -301,22 +301,17 @@ internal unsafe partial class Module1
         D3DXQUATERNION* q = (D3DXQUATERNION*)((byte*)node + 104);
         float* t = (float*)((byte*)node + 120);
         float* local = (float*)((byte*)node + 132);
-        float xx = q->x * q->x, yy = q->y * q->y, zz = q->z * q->z;
-        float xy = q->x * q->y, xz = q->x * q->z, yz = q->y * q->z;
-        float wx = q->w * q->x, wy = q->w * q->y, wz = q->w * q->z;
-        float* r = stackalloc float[9] { 1f - 2f * (yy + zz), 2f * (xy + wz), 2f * (xz - wy), 2f * (xy - wz), 1f - 2f * (xx + zz), 2f * (yz + wx), 2f * (xz + wy), 2f * (yz - wx), 1f - 2f * (xx + yy) };
+        PoseMatrix(local, q);
         for (int row = 0; row < 3; row++)
         {
             for (int column = 0; column < 3; column++)
             {
-                local[row * 4 + column] = r[row * 3 + column] * s[row];
+                local[row * 4 + column] *= s[row];
             }
-            local[row * 4 + 3] = 0f;
         }
         local[12] = t[0];
         local[13] = t[1];
         local[14] = t[2];
-        local[15] = 1f;
         float* world = (float*)((byte*)node + 404);
         if (parentWorldMat == null)
         {
@@ -365,6 +360,193 @@ internal unsafe partial class Module1
     internal static void fhg(uint obj, int scene)
     {
         fhg((SceneObject*)obj, (Scene*)scene);
+    }
+
+    // Scene: the reflection texture file name at +372, the cameras at +408, the light's pose
+    // matrix +288 and quaternion +352.
+    internal static unsafe char* fer(Scene* scene)
+    {
+        return CStr((std.bb*)((byte*)scene + 372));
+    }
+
+    internal static unsafe void fed(Scene* scene, Camera* camera)
+    {
+        fee(scene, camera);
+        PushPointer((int*)((byte*)scene + 408), camera);
+        fhg((SceneObject*)camera, scene);
+    }
+
+    internal static unsafe void fee(Scene* scene, Camera* camera)
+    {
+        if (RemovePointer((int*)((byte*)scene + 408), camera))
+        {
+            fhg((SceneObject*)camera, null);
+        }
+    }
+
+    internal static unsafe void feh(Scene* scene)
+    {
+        D3DXQUATERNION* pose = (D3DXQUATERNION*)((byte*)scene + 352);
+        pose->x = pose->y = pose->z = 0f;
+        pose->w = 1f;
+        PoseMatrix((float*)((byte*)scene + 288), pose);
+    }
+
+    // A vector of pointers {first, last, end}: append, and remove the first equal entry.
+    static unsafe void PushPointer(int* vector, void* item)
+    {
+        if (vector[1] == vector[2])
+        {
+            VectorReserve(vector, 1u, 4u);
+        }
+        *(int*)vector[1] = (int)item;
+        vector[1] += 4;
+    }
+
+    static unsafe bool RemovePointer(int* vector, void* item)
+    {
+        for (int* at = (int*)vector[0]; at != (int*)vector[1]; at++)
+        {
+            if (*at == (int)item)
+            {
+                memmove(at, at + 1, (uint)(vector[1] - (int)(at + 1)));
+                vector[1] -= 4;
+                return true;
+            }
+        }
+        return false;
+    }
+
+    // ---- draw objects and the manager ---------------------------------------------------------
+
+    // DrawObject::GetMaterialSlot: the slots at +92.
+    internal static unsafe MaterialSlot* coh(DrawObject* drawObject, uint index)
+    {
+        return index < cof(drawObject) ? (*(MaterialSlot***)((byte*)drawObject + 92))[index] : null;
+    }
+
+    // The root directory at +4.
+    internal static unsafe char* cxa(Manager* manager)
+    {
+        return CStr((std.bb*)((byte*)manager + 4));
+    }
+
+    // ---- camera: the pose quaternion +240 turns the view direction (0, 0, -1) into the eye
+    // offset +24 from the target +36; the Manager's sensitivities scale the mouse steps ---------
+
+    internal static unsafe void clj(Camera* camera)
+    {
+        D3DXQUATERNION* pose = (D3DXQUATERNION*)((byte*)camera + 240);
+        pose->x = pose->y = pose->z = 0f;
+        pose->w = 1f;
+        CameraLook(camera);
+    }
+
+    // Orbits the eye around the target: h turns about the world Y axis, v about the camera's X
+    // axis, in degrees.
+    internal static unsafe void clk(Camera* camera, int h, int v)
+    {
+        Manager* manager = cww();
+        if (manager != null)
+        {
+            D3DXVECTOR3 step;
+            dbo(manager, &step, h, v);
+            Rotate((D3DXQUATERNION*)((byte*)camera + 240), step.X, step.Y);
+            CameraLook(camera);
+        }
+    }
+
+    internal static unsafe void cll(Camera* camera)
+    {
+        D3DXVECTOR3* target = (D3DXVECTOR3*)((byte*)camera + 36);
+        target->x = target->y = target->z = 0f;
+    }
+
+    // Pans the target along the camera's right (h) and up (v) axes.
+    internal static unsafe void clm(Camera* camera, int h, int v)
+    {
+        Manager* manager = cww();
+        if (manager != null)
+        {
+            D3DXVECTOR3 step, right, up;
+            dbp(manager, &step, h, v);
+            D3DXQUATERNION* pose = (D3DXQUATERNION*)((byte*)camera + 240);
+            RotateVector(&right, pose, 1f, 0f, 0f);
+            RotateVector(&up, pose, 0f, 1f, 0f);
+            D3DXVECTOR3* target = (D3DXVECTOR3*)((byte*)camera + 36);
+            target->x += right.x * step.X + up.x * step.Y;
+            target->y += right.y * step.X + up.y * step.Y;
+            target->z += right.z * step.X + up.z * step.Y;
+        }
+    }
+
+    // Turns the light of the camera's scene (SceneObject +4) as clk turns the camera.
+    internal static unsafe void clt(Camera* camera, int h, int v)
+    {
+        Manager* manager = cww();
+        byte* scene = *(byte**)((byte*)camera + 4);
+        if (manager != null && scene != null)
+        {
+            D3DXVECTOR3 step;
+            dbo(manager, &step, h, v);
+            D3DXQUATERNION* pose = (D3DXQUATERNION*)(scene + 352);
+            Rotate(pose, step.X, step.Y);
+            PoseMatrix((float*)(scene + 288), pose);
+        }
+    }
+
+    static unsafe void CameraLook(Camera* camera)
+    {
+        RotateVector((D3DXVECTOR3*)((byte*)camera + 24), (D3DXQUATERNION*)((byte*)camera + 240), 0f, 0f, -1f);
+        cme(camera);
+    }
+
+    // pose = (about its own X by pitch) then pose then (about world Y by yaw), degrees.
+    static unsafe void Rotate(D3DXQUATERNION* pose, float yawDegrees, float pitchDegrees)
+    {
+        double yaw = yawDegrees * Math.PI / 360.0, pitch = pitchDegrees * Math.PI / 360.0;
+        D3DXQUATERNION qx = new D3DXQUATERNION { x = (float)Math.Sin(pitch), w = (float)Math.Cos(pitch) };
+        D3DXQUATERNION qy = new D3DXQUATERNION { y = (float)Math.Sin(yaw), w = (float)Math.Cos(yaw) };
+        D3DXQUATERNION turned = Multiply(Multiply(qx, *pose), qy);
+        float length = (float)Math.Sqrt(turned.x * turned.x + turned.y * turned.y + turned.z * turned.z + turned.w * turned.w);
+        pose->x = turned.x / length;
+        pose->y = turned.y / length;
+        pose->z = turned.z / length;
+        pose->w = turned.w / length;
+    }
+
+    // D3DX order: a then b.
+    static D3DXQUATERNION Multiply(D3DXQUATERNION a, D3DXQUATERNION b)
+    {
+        return new D3DXQUATERNION
+        {
+            x = b.w * a.x + b.x * a.w + b.y * a.z - b.z * a.y,
+            y = b.w * a.y - b.x * a.z + b.y * a.w + b.z * a.x,
+            z = b.w * a.z + b.x * a.y - b.y * a.x + b.z * a.w,
+            w = b.w * a.w - b.x * a.x - b.y * a.y - b.z * a.z,
+        };
+    }
+
+    static unsafe void RotateVector(D3DXVECTOR3* result, D3DXQUATERNION* q, float x, float y, float z)
+    {
+        D3DXQUATERNION v = new D3DXQUATERNION { x = x, y = y, z = z };
+        D3DXQUATERNION inverse = new D3DXQUATERNION { x = -q->x, y = -q->y, z = -q->z, w = q->w };
+        D3DXQUATERNION turned = Multiply(Multiply(inverse, v), *q);
+        result->x = turned.x;
+        result->y = turned.y;
+        result->z = turned.z;
+    }
+
+    // The row-major rotation matrix of a pose.
+    static unsafe void PoseMatrix(float* m, D3DXQUATERNION* q)
+    {
+        float xx = q->x * q->x, yy = q->y * q->y, zz = q->z * q->z;
+        float xy = q->x * q->y, xz = q->x * q->z, yz = q->y * q->z;
+        float wx = q->w * q->x, wy = q->w * q->y, wz = q->w * q->z;
+        m[0] = 1f - 2f * (yy + zz); m[1] = 2f * (xy + wz); m[2] = 2f * (xz - wy); m[3] = 0f;
+        m[4] = 2f * (xy - wz); m[5] = 1f - 2f * (xx + zz); m[6] = 2f * (yz + wx); m[7] = 0f;
+        m[8] = 2f * (xz + wy); m[9] = 2f * (yz - wx); m[10] = 1f - 2f * (xx + yy); m[11] = 0f;
+        m[12] = 0f; m[13] = 0f; m[14] = 0f; m[15] = 1f;
     }
 
     // ---- quaternion to angles (radians) -------------------------------------------------------
