@@ -154,6 +154,21 @@ internal unsafe partial class Module1
         return block;
     }
 
+    // The last release of a device object frees its file name and byte vector (where it has
+    // them), its device interface block and itself.
+    static unsafe void OnLastReleaseFree(void* obj, int device, int bytes, int name)
+    {
+        IntPtr at = (IntPtr)obj;
+        OnLastRelease((byte*)obj + 4, () =>
+        {
+            byte* o = (byte*)at;
+            if (name != 0) cds((std.bb*)(o + name));
+            if (bytes != 0) cng((std.fp*)(o + bytes));
+            delete(*(int*)(o + device));
+            delete(o);
+        });
+    }
+
     // BackBuffer (48 bytes): surface at +12, description at +16.
     internal static unsafe BackBuffer* cif(BackBuffer* buffer)
     {
@@ -161,6 +176,7 @@ internal unsafe partial class Module1
         *(int*)((byte*)buffer + 12) = (int)DeviceBlock(16u);
         *(int*)((byte*)buffer + 16) = (int)_D3DFORMAT.D3DFMT_A8R8G8B8;
         *(int*)((byte*)buffer + 40) = *(int*)((byte*)buffer + 44) = 0;
+        OnLastReleaseFree(buffer, 12, 0, 0);
         return buffer;
     }
 
@@ -173,6 +189,7 @@ internal unsafe partial class Module1
             t[i] = 0;
         }
         *(int*)(t + 8) = 1;
+        OnLastReleaseFree(texture, 24, 12, 0);
         return texture;
     }
 
@@ -187,6 +204,7 @@ internal unsafe partial class Module1
         }
         *(int*)(t + 8) = 1;
         cdu((std.bb*)(t + 12), pFileName);
+        OnLastReleaseFree(texture, 48, 36, 12);
         return texture;
     }
 
@@ -207,6 +225,7 @@ internal unsafe partial class Module1
             memmove((void*)*(int*)(b + 16), initialData, size);
         }
         *(int*)(b + 12) = (int)DeviceBlock(16u);
+        OnLastReleaseFree(buffer, 12, 16, 0);
         return buffer;
     }
 
@@ -222,6 +241,7 @@ internal unsafe partial class Module1
         cnc((std.fp*)(s + 12), bufferSize);
         memmove((void*)*(int*)(s + 12), pBuffer, bufferSize);
         fbd(shader);
+        OnLastReleaseFree(shader, 24, 12, 0);
         return shader;
     }
 
@@ -284,6 +304,7 @@ internal unsafe partial class Module1
         byte* texture = (byte*)DeviceBlock(48u);
         *(int*)(texture + 12) = (int)DeviceBlock(16u);
         *(int*)(texture + 16) = (int)format;
+        OnLastReleaseFree(texture, 12, 0, 0);
         return (TargetTexture*)texture;
     }
 

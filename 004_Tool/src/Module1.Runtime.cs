@@ -131,6 +131,8 @@ internal unsafe partial class Module1
         uint size = (uint)((int*)s)[4];
         if (own <= text && text < own + size * cs)
         {
+            uint rest = size - (uint)(text - own) / (uint)cs;
+            count = count < rest ? count : rest;
             memmove(own, text, count * (uint)cs);
             StrEos(s, cs, count);
         }
@@ -157,6 +159,10 @@ internal unsafe partial class Module1
         uint size = (uint)((int*)s)[4];
         byte* own = StrPtr(s, cs);
         long inside = own <= text && text < own + size * cs ? text - own : -1;
+        if (inside >= 0 && count > size - inside / cs)
+        {
+            count = size - (uint)(inside / cs);
+        }
         if (count != 0u && StrGrow(s, cs, size + count, false))
         {
             own = StrPtr(s, cs);
