@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Mix.Tool.Dynamics.Design;
 using Mix.Tool.Dynamics;
 using Mix.Tool.ModelEditor.Project;
-using Mix.Tool.Docking;
+using WeifenLuo.WinFormsUI.Docking;
 using Mix.Tool.Math;
 
 namespace Mix.Tool.ModelEditor
@@ -225,7 +225,7 @@ namespace Mix.Tool.ModelEditor
         {
             if (AvailableSource)
             {
-                Mix.Tool.ModelEditor.PhysicsMaterialComboBox.PhysicsMaterialComboBox _PMCB = sender as Mix.Tool.ModelEditor.PhysicsMaterialComboBox.PhysicsMaterialComboBox;
+                Mix.Tool.ModelEditor.PhysicsMaterialComboBox _PMCB = sender as Mix.Tool.ModelEditor.PhysicsMaterialComboBox;
                 src.PhysicsMaterial = _PMCB.Selected;
             }
         }
@@ -480,7 +480,7 @@ namespace Mix.Tool.ModelEditor
         private ComboBox cbStatus;
         private TableLayoutPanel tlpCenter;
         private Label lbPhysicsMaterial;
-        private Mix.Tool.ModelEditor.PhysicsMaterialComboBox.PhysicsMaterialComboBox cbPhysicsMaterial;
+        private Mix.Tool.ModelEditor.PhysicsMaterialComboBox cbPhysicsMaterial;
 
         #region Windows フォーム デザイナで生成されたコード
 
@@ -507,7 +507,7 @@ namespace Mix.Tool.ModelEditor
             this.cbStatus = new System.Windows.Forms.ComboBox();
             this.tlpCenter = new System.Windows.Forms.TableLayoutPanel();
             this.lbPhysicsMaterial = new System.Windows.Forms.Label();
-            this.cbPhysicsMaterial = new Mix.Tool.ModelEditor.PhysicsMaterialComboBox.PhysicsMaterialComboBox();
+            this.cbPhysicsMaterial = new Mix.Tool.ModelEditor.PhysicsMaterialComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.nudMass)).BeginInit();
             this.tlpMass.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudCPX)).BeginInit();
@@ -802,7 +802,7 @@ namespace Mix.Tool.ModelEditor
             this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.Name = "ActorRigidBodyEditorForm";
             this.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.ShowHint = Mix.Tool.Docking.DockState.Float;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
             this.Text = "リジッドボディ エディタ";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ActorRigidBodyEditorForm_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.nudMass)).EndInit();

@@ -1,10 +1,14 @@
 using Mix.Tool.Graphics;
 using Mix.Tool.ModelEditor.Project;
-using Mix.Tool.ModelEditor.Project.Manager;
+using static Mix.Tool.ModelEditor.Project.Manager;
 using Mix.Tool.ModelEditor.Properties;
 using Mix.Tool.Dynamics;
 using Mix.Tool.Dynamics.Design;
-using Mix.Tool.Docking;
+using Shape = Mix.Tool.Dynamics.Design.Shape;
+using BoxShape = Mix.Tool.Dynamics.Design.BoxShape;
+using CapsuleShape = Mix.Tool.Dynamics.Design.CapsuleShape;
+using SphereShape = Mix.Tool.Dynamics.Design.SphereShape;
+using WeifenLuo.WinFormsUI.Docking;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -1921,7 +1925,7 @@ public class AssetForm : DockContent
 		this.Controls.Add(this.tvAsset);
 		this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 		this.Name = "AssetForm";
-		this.ShowHint = Mix.Tool.Docking.DockState.Float;
+		this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
 		this.Text = "アセット";
 		this.ctxMenu.ResumeLayout(false);
 		this.ResumeLayout(false);

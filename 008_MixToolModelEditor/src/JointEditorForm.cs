@@ -7,7 +7,7 @@ using Joint = Mix.Tool.Dynamics.Joint;
 using PointJoint = Mix.Tool.Dynamics.PointJoint;
 using HingeJoint = Mix.Tool.Dynamics.HingeJoint;
 using BallJoint = Mix.Tool.Dynamics.BallJoint;
-using Mix.Tool.Docking;
+using WeifenLuo.WinFormsUI.Docking;
 
 using Mix.Tool.Math;
 
@@ -205,7 +205,7 @@ namespace Mix.Tool.ModelEditor {
             this.Controls.Add(this.pgJoint);
             this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.Name = "JointEditorForm";
-            this.ShowHint = Mix.Tool.Docking.DockState.DockBottom;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.DockBottom;
             this.Text = "ジョイント エディタ";
             this.tlpJointPivot.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.nudJPZ)).EndInit();

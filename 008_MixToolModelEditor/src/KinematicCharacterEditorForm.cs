@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Actor = Mix.Tool.Dynamics.Design.Actor;
-using Mix.Tool.Docking;
+using WeifenLuo.WinFormsUI.Docking;
 
 using Mix.Tool.Math;
 
@@ -219,7 +219,7 @@ namespace Mix.Tool.ModelEditor {
             this.Controls.Add(this.lbPhysicsMaterial);
             this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.Name = "KinematicCharacterEditorForm";
-            this.ShowHint = Mix.Tool.Docking.DockState.DockBottom;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.DockBottom;
             this.Text = "キャラクター エディタ";
             this.tlpCenter.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.nudCX)).EndInit();

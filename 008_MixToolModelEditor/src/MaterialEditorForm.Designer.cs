@@ -1892,7 +1892,7 @@ namespace Mix.Tool.ModelEditor
             this.Controls.Add(this.tabCtrl);
             this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.Name = "MaterialEditorForm";
-            this.ShowHint = Mix.Tool.Docking.DockState.Float;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
             this.Text = "マテリアル エディタ";
             this.tpBump.ResumeLayout(false);
             this.tpBump.PerformLayout();

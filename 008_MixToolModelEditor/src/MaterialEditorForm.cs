@@ -10,7 +10,7 @@ namespace Mix.Tool.ModelEditor
     /// <summary>
     /// マテリアル エディタ
     /// </summary>
-    public partial class MaterialEditorForm : Mix.Tool.Docking.DockContent
+    public partial class MaterialEditorForm : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         #region Private Field -------------------------------------------------
 

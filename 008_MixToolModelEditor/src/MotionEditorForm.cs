@@ -4,7 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using Mix.Tool.Docking;
+using WeifenLuo.WinFormsUI.Docking;
 using Mix.Tool.Graphics;
 
 namespace Mix.Tool.ModelEditor
@@ -213,7 +213,7 @@ namespace Mix.Tool.ModelEditor
 				return;
 
 			// ユーザの操作起因の移動だったらモーションを止めておく
-			if (e.Type == Timeline.ChangeTimeEventArgs.Types.UserOperation)
+			if (e.Type == Timeline.ChangeTimeEventArgs.Types.Click)
 			{
 				mot.Time = e.Time;
 
@@ -1196,7 +1196,7 @@ namespace Mix.Tool.ModelEditor
             this.MaximumSize = new System.Drawing.Size(1600, 1200);
             this.MinimumSize = new System.Drawing.Size(256, 256);
             this.Name = "MotionEditorForm";
-            this.ShowHint = Mix.Tool.Docking.DockState.Float;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
             this.Text = "モーション エディタ";
             ((System.ComponentModel.ISupportInitialize)(this.nudCtrlTime)).EndInit();
             this.tlpLoopRange.ResumeLayout(false);

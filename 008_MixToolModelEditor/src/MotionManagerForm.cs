@@ -10,7 +10,7 @@ namespace Mix.Tool.ModelEditor
     /// Panel that edits the root motion settings of one model. Every selection is written to
     /// model.RootTransform as soon as it changes.
     /// </summary>
-    public class MotionManagerForm : Mix.Tool.Docking.DockContent
+    public class MotionManagerForm : WeifenLuo.WinFormsUI.Docking.DockContent
 	{
 		private ObjectModel model;
 
@@ -602,7 +602,7 @@ namespace Mix.Tool.ModelEditor
             this.Controls.Add(this.lbNode);
             this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.Name = "MotionManagerForm";
-            this.ShowHint = Mix.Tool.Docking.DockState.Float;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
             this.Text = "モーション マネージャ";
             this.tlpRTAxis.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);

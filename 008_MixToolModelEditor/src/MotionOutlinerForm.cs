@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Mix.Tool.Docking;
+using WeifenLuo.WinFormsUI.Docking;
 using Mix.Tool.Graphics;
 using Mix.Tool.ModelEditor.Properties;
 

@@ -61,7 +61,7 @@ namespace Mix.Tool.ModelEditor
 			this.Controls.Add(this.tvNode);
 			this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.Name = "OutlinerForm";
-			this.ShowHint = Mix.Tool.Docking.DockState.Float;
+			this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
 			this.Text = "アウトライナ";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OutlinerForm_FormClosing);
 			this.ResumeLayout(false);

@@ -12,7 +12,7 @@ namespace Mix.Tool.ModelEditor
     /// identifier and attribute tables of that file. Both tables share the validation helpers
     /// below, which take the table's column names and bounds as parameters.
     /// </summary>
-    public class PhysicsManagerForm : Mix.Tool.Docking.DockContent
+    public class PhysicsManagerForm : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         private const string GROUP_NAME_COLUMN_NAME = "columnGroupName";
         private const string GROUP_VALUE_COLUMN_NAME = "columnGroupValue";
@@ -27,7 +27,7 @@ namespace Mix.Tool.ModelEditor
         private const int ATTR_MIN = 1;
         private const int ATTR_MAX = 32;
 
-        private Dynamics dynamics;
+        private Project.Dynamics dynamics;
 
         private System.ComponentModel.IContainer components = null;
         private TableLayoutPanel tlpMain;
@@ -51,14 +51,14 @@ namespace Mix.Tool.ModelEditor
         ///<summary>フィジクス マネージャ フォーム コンストラクタ</summary>
         ///--/// <parms name="_dynamics">フィジクス</parms>
         ///--------------------------------------------------------------------
-        public PhysicsManagerForm(Dynamics _dynamics)
+        public PhysicsManagerForm(Project.Dynamics _dynamics)
         {
             InitializeComponent();
 
             dynamics = _dynamics;
             // The tables and the save button are enabled and bound only when ChangedState is
             // raised. The constructor itself does not bind them.
-            dynamics.ChangedState += new Dynamics.ChangedStateEventHandler(Physics_ChangedState);
+            dynamics.ChangedState += new Project.Dynamics.ChangedStateEventHandler(Physics_ChangedState);
 
             // This shows whatever path the dynamics object already holds, before any load is
             // attempted from this form.
@@ -583,7 +583,7 @@ namespace Mix.Tool.ModelEditor
         private void dgvDataError(object sender, DataGridViewDataErrorEventArgs e, String title)
         {
             Mix.Tool.Logger.Print(
-                Mix.Tool.Logger.Type.Warning,
+                Mix.Tool.Logger.Type.WARNING,
                 String.Format(Mix.Tool.ModelEditor.Properties.Resources.ERROR_DGV_DATA_ERROR, title, e.Exception.Message)
                 );
 
@@ -618,7 +618,7 @@ namespace Mix.Tool.ModelEditor
         /// <param name="sender">イベント元</param>
         /// <param name="e">イベント引数</param>
         ///--------------------------------------------------------
-        private void Physics_ChangedState(object sender, Dynamics.ChangedStateEventArgs e)
+        private void Physics_ChangedState(object sender, Project.Dynamics.ChangedStateEventArgs e)
         {
             EnabledControlles(e.State);
         }
@@ -876,7 +876,7 @@ namespace Mix.Tool.ModelEditor
             Controls.Add(tlpMain);
             Font = new Font("MS UI Gothic", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
             Name = "PhysicsManagerForm";
-            ShowHint = Mix.Tool.Docking.DockState.Float;
+            ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
             Text = "フィジクス マネージャ";
             tlpMain.ResumeLayout(false);
             tlpMain.PerformLayout();

@@ -395,7 +395,7 @@ partial class PhysicsMaterialEditorForm
             this.Controls.Add(this.panelList);
             this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.Name = "PhysicsMaterialEditorForm";
-            this.ShowHint = Mix.Tool.Docking.DockState.Document;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Document;
             this.Text = "フィジクス マテリアル エディタ";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.PhysicsMaterialEditorForm_FormClosing);
             this.panelList.ResumeLayout(false);

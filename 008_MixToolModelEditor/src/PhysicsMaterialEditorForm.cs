@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using Mix.Tool.Dynamics;
 using Mix.Tool.ModelEditor.Project;
-using Properties = Mix.Tool.ModelEditor.Properties;
 using WForms = global::System.Windows.Forms;
 
 using Mix.Tool.Utility;
@@ -18,7 +17,7 @@ using Mix.Tool.Utility;
 ///////////////////////////////////////////////////////////////////////////////
 // クラス : PhysicsMaterialEditorForm
 ///////////////////////////////////////////////////////////////////////////////
-public partial class PhysicsMaterialEditorForm : Mix.Tool.Docking.DockContent
+public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.DockContent
 {
 	/// <summary>
 	/// 編集対象のダイナミクス

@@ -1211,7 +1211,7 @@ namespace Mix.Tool.ModelEditor {
 			this.Controls.Add(this.tabCtrl);
 			this.Font = new System.Drawing.Font( "MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 128 ) ) );
 			this.Name = "PreferenceForm";
-			this.ShowHint = Mix.Tool.Docking.DockState.Float;
+			this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
 			this.Text = "プリファレンス";
 			this.tpCtrl.ResumeLayout(false);
 			this.tpCtrl.PerformLayout();

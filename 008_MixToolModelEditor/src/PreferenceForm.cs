@@ -8,7 +8,7 @@ namespace Mix.Tool.ModelEditor {
 	/// <summary>
 	/// プリファレンスフォーム
 	/// </summary>
-	public partial class PreferenceForm : Docking.DockContent {
+	public partial class PreferenceForm : WeifenLuo.WinFormsUI.Docking.DockContent {
 		/// <summary>
 		/// フォームに表示するデータの参照
 		/// </summary>

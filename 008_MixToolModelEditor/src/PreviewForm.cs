@@ -10,7 +10,7 @@ namespace Mix.Tool.ModelEditor
     /// <summary>
     /// ビューフォームクラス
     /// </summary>
-    public class PreviewForm : Mix.Tool.Docking.DockContent
+    public class PreviewForm : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         #region //// イベント ////
 

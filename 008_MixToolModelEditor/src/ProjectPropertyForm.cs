@@ -1,6 +1,6 @@
 namespace Mix.Tool.ModelEditor
 {
-    using Mix.Tool.Docking;
+    using WeifenLuo.WinFormsUI.Docking;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -60,7 +60,7 @@ namespace Mix.Tool.ModelEditor
             // value.
             using (DirectoryBrowseDialog dialog = new DirectoryBrowseDialog())
             {
-                dialog.Root = DirectoryBrowseDialog.RootType.Computer;
+                dialog.Root = DirectoryBrowseDialog.RootType.MyComputer;
                 dialog.RootDirectoryName = "";
                 dialog.DirectoryName = this.tbBasicRootDir.Text;
                 if (dialog.ShowDialog() == DialogResult.OK)
@@ -229,7 +229,7 @@ namespace Mix.Tool.ModelEditor
         {
             using (DirectoryBrowseDialog dialog = new DirectoryBrowseDialog())
             {
-                dialog.Root = DirectoryBrowseDialog.RootType.Computer;
+                dialog.Root = DirectoryBrowseDialog.RootType.MyComputer;
                 dialog.RootDirectoryName = "";
                 dialog.DirectoryName = this.tbProjectDirPath.Text;
                 if (dialog.ShowDialog() == DialogResult.OK)

@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using Mix.Tool.ModelEditor.Project;
 using Mix;
 using Mix.Tool;
-using Mix.Tool.ModelEditor.Repres;
-using Mix.Tool.ModelEditor.Generator;
 using Mix.Tool.Graphics;
 using Mix.Tool.ModelEditor.Properties;
 

@@ -374,7 +374,7 @@ namespace Mix.Tool.ModelEditor
 			this.Controls.Add(this.lbPos);
 			this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.Name = "ShapeEditorForm";
-			this.ShowHint = Mix.Tool.Docking.DockState.Float;
+			this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
 			this.Text = "シェイプ エディタ";
 			this.tlpTransform.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.nudPZ)).EndInit();

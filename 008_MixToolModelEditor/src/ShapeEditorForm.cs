@@ -2,11 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Mix.Tool.Docking;
+using WeifenLuo.WinFormsUI.Docking;
 using Mix.Tool.Dynamics.Design;
 using Mix.Tool.Math;
 using Mix.Tool.ModelEditor.Project;
-using Mix.Tool.Partition;
 
 
 namespace Mix.Tool.ModelEditor

@@ -189,7 +189,7 @@ namespace Mix.Tool.ModelEditor
             this.Controls.Add(this.panelPart);
             this.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.Name = "TerrainRigidBodyEditorForm";
-            this.ShowHint = Mix.Tool.Docking.DockState.Right;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.DockRight;
             this.Text = "リジッドボディ エディタ - コライダー";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MapCollisionEditorForm_FormClosing);
             this.panelPart.ResumeLayout(false);

@@ -1,9 +1,7 @@
 using System;
 using System.Xml;
 using System.Windows.Forms;
-using Mix.Tool.Core;
 using Mix.Tool.Graphics;
-using Mix.Tool.Graphics.ProcessControl;
 using Mix.Tool.Dynamics.Design;
 
 namespace Mix.Tool.ModelEditor.Project

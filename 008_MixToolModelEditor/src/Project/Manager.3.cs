@@ -2,6 +2,10 @@ namespace Mix.Tool.ModelEditor.Project
 {
     using Mix.Tool.Dynamics;
     using Mix.Tool.Dynamics.Design;
+    using Shape = Mix.Tool.Dynamics.Design.Shape;
+    using BoxShape = Mix.Tool.Dynamics.Design.BoxShape;
+    using CapsuleShape = Mix.Tool.Dynamics.Design.CapsuleShape;
+    using SphereShape = Mix.Tool.Dynamics.Design.SphereShape;
     using Mix.Tool.ModelEditor.Properties;
     using System;
     using System.Xml;

@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using Mix.Tool.Graphics;
 using Mix.Tool.Dynamics;
 using Mix.Tool.Dynamics.Design;
-using Mix.Tool.Docking;
+using WeifenLuo.WinFormsUI.Docking;
 using Mix.Tool.ModelEditor.Properties;
 
 namespace Mix.Tool.ModelEditor.Project
@@ -203,8 +203,8 @@ namespace Mix.Tool.ModelEditor.Project
 		private void NotifyBeginLoad()
 		{
 			// コンテンツを破棄
-			if(n != null) n(this, new EventArgs());
-			// Subscribers to n are notified before the panels are closed, so they still see the
+			if(BeginLoad != null) BeginLoad(this, new EventArgs());
+			// Subscribers to BeginLoad are notified before the panels are closed, so they still see the
 			// old contents.
 			CloseDockContents();
 
@@ -217,7 +217,7 @@ namespace Mix.Tool.ModelEditor.Project
 
 		private void NotifyEndLoad()
 		{
-			if(o != null) o(this, new EventArgs());
+			if(EndLoad != null) EndLoad(this, new EventArgs());
 		}
 
 
@@ -255,12 +255,12 @@ namespace Mix.Tool.ModelEditor.Project
 				switch(tsk.Type)
 				{
 				case EndLoadTask.Types.New:
-					Mix.Tool.Logger.Print(Logger.Type.Information, "----------------------------------------------------------------------------------------------------");
-					Mix.Tool.Logger.Print(Logger.Type.Information, "  プロジェクトを作成しました : FilePath[" + fp + "]");
+					Mix.Tool.Logger.Print(Logger.Type.INFO, "----------------------------------------------------------------------------------------------------");
+					Mix.Tool.Logger.Print(Logger.Type.INFO, "  プロジェクトを作成しました : FilePath[" + fp + "]");
 					break;
 				case EndLoadTask.Types.Existing:
-					Mix.Tool.Logger.Print(Logger.Type.Information, "----------------------------------------------------------------------------------------------------");
-					Mix.Tool.Logger.Print(Logger.Type.Information, "  プロジェクトを開きました : FilePath[" + fp + "]");
+					Mix.Tool.Logger.Print(Logger.Type.INFO, "----------------------------------------------------------------------------------------------------");
+					Mix.Tool.Logger.Print(Logger.Type.INFO, "  プロジェクトを開きました : FilePath[" + fp + "]");
 					break;
 				}
 			}
@@ -279,9 +279,9 @@ namespace Mix.Tool.ModelEditor.Project
 			RootTransformFlags motRootTransformFlags,
 			Size mainWndSize,		FormWindowState mainWndState,	EditStyle mainWndStyle)
 		{
-			// A format other than Body or Terrain queues no import, and only the end-load task
+			// A format other than Actor or Terrain queues no import, and only the end-load task
 			// runs, leaving drawObject as it was.
-			if(this.config.Format == ModelFormats.Body)
+			if(this.config.Format == ModelFormats.Actor)
 			{
 				ObjectModel.ImportConfig imgObjMdlConfig = new ObjectModel.ImportConfig();
 				ObjectModel objMdl = new ObjectModel();
@@ -444,7 +444,7 @@ namespace Mix.Tool.ModelEditor.Project
 				}
 				catch
 				{
-					Mix.Tool.Logger.Print(Logger.Type.Information, "マップコリジョンをインポートに失敗しました(Import)");
+					Mix.Tool.Logger.Print(Logger.Type.INFO, "マップコリジョンをインポートに失敗しました(Import)");
 				}
 			}
 
@@ -457,11 +457,11 @@ namespace Mix.Tool.ModelEditor.Project
 				{
 					// The success message is printed only when ImportFinalize does not throw.
 					terrain.ImportFinalize();
-					Mix.Tool.Logger.Print(Logger.Type.Information, "マップコリジョンをインポートしました");
+					Mix.Tool.Logger.Print(Logger.Type.INFO, "マップコリジョンをインポートしました");
 				}
 				catch
 				{
-					Mix.Tool.Logger.Print(Logger.Type.Information, "マップコリジョンをインポートに失敗しました(ImportFinalize)");
+					Mix.Tool.Logger.Print(Logger.Type.INFO, "マップコリジョンをインポートに失敗しました(ImportFinalize)");
 				}
 			}
 		}

@@ -125,7 +125,7 @@ namespace Mix.Tool.ModelEditor.Project
         /// </summary>
         public Manager(BackgroundWorker _backgroundWorker,
                        Graphics.Manager _graphicsMgr, Graphics.Scene _scene,
-                       Form _mainForm, Docking.DockPanel _dockPanel, Docking.DeserializeDockContent _deserializeDockContent)
+                       Form _mainForm, WeifenLuo.WinFormsUI.Docking.DockPanel _dockPanel, WeifenLuo.WinFormsUI.Docking.DeserializeDockContent _deserializeDockContent)
         {
             backgroundWorker = _backgroundWorker;
 
@@ -480,8 +480,8 @@ namespace Mix.Tool.ModelEditor.Project
 
 
                 // ログメッセージ
-                Logger.Print(Logger.Type.Info, "----------------------------------------------------------------------------------------------------");
-                Logger.Print(Logger.Type.Info, "  プロジェクトを保存しました : FilePath[" + FilePath + "]");
+                Logger.Print(Logger.Type.INFO, "----------------------------------------------------------------------------------------------------");
+                Logger.Print(Logger.Type.INFO, "  プロジェクトを保存しました : FilePath[" + FilePath + "]");
             }
             catch
             {
@@ -999,8 +999,8 @@ namespace Mix.Tool.ModelEditor.Project
 
         // 編集データ, プレビューデータの入出力時に使用
         Form mainWindow = null;     // ウィンドウサイズ 取得, ウィンドウサイズ 指定
-        Docking.DockPanel dockPanel = null;
-        Docking.DeserializeDockContent deserializeDockContent = null;
+        WeifenLuo.WinFormsUI.Docking.DockPanel dockPanel = null;
+        WeifenLuo.WinFormsUI.Docking.DeserializeDockContent deserializeDockContent = null;
 
         // モデルオブジェクト（データクラス）: PreviewModuleでセットする
         Graphics.Model drawObject = null;
@@ -1010,29 +1010,6 @@ namespace Mix.Tool.ModelEditor.Project
 
         #endregion
 
-
-        #region イベントトリガ
-
-        /// <summary>
-        /// BeginLoad and EndLoad run on the calling thread, with no marshalling to the UI thread.
-        /// </summary>
-        private void NotifyBeginLoad()
-        {
-            if (BeginLoad != null)
-            {
-                BeginLoad(this, EventArgs.Empty);
-            }
-        }
-
-        private void NotifyEndLoad()
-        {
-            if (EndLoad != null)
-            {
-                EndLoad(this, EventArgs.Empty);
-            }
-        }
-
-        #endregion
 
         #endregion
     }

@@ -8,6 +8,11 @@ using System.Xml;
 namespace Mix.Tool.ModelEditor.Project {
     public partial class Manager : IDisposable {
         partial class ImportObjectModelTask : ImportModelTask, IBackgroundTask {
+            private Graphics.ObjectModel.ImportConfig importConfig;
+            private Graphics.ObjectModel objectModel;
+            private List<XmlElement> elmMotionControllers;
+            private XmlElement elmUnassignedMotions;
+            private XmlElement elmRootMotion;
             /// <summary>
             /// The model is stored twice: as the base model and as the object model. The motion and
             /// root motion code reads it through either reference.
@@ -49,7 +54,7 @@ namespace Mix.Tool.ModelEditor.Project {
                                     mot.Name = s1;
                                     this.Finish_ApplyMotionState(ec, mot);
                                 } else {
-                                    Logger.Print(Logger.Type.Warning, Properties.Resources.PROJECT_NOTFOUND_MOTION_FAILED_MOVE + " : ControllerName[" + motionController.Name + "] DefaultName[" + s0 + "] Name[" + s1 + "]");
+                                    Logger.Print(Logger.Type.WARNING, Properties.Resources.PROJECT_NOTFOUND_MOTION_FAILED_MOVE + " : ControllerName[" + motionController.Name + "] DefaultName[" + s0 + "] Name[" + s1 + "]");
                                 }
                             }
                         }
@@ -60,7 +65,7 @@ namespace Mix.Tool.ModelEditor.Project {
                         // One exception aborts the remaining controllers and skips the sort.
                         // Controllers already added, and the motions already moved into them, stay
                         // as they are.
-                        Logger.Print(Logger.Type.Error, " モーションコントローラーの設定に失敗 : プロジェクトファイルのフォーマットが異常です");
+                        Logger.Print(Logger.Type.ERROR, " モーションコントローラーの設定に失敗 : プロジェクトファイルのフォーマットが異常です");
                     }
                 }
                 // This runs after the controllers are rebuilt, so motions already moved out of the
@@ -81,7 +86,7 @@ namespace Mix.Tool.ModelEditor.Project {
                             }
                         }
                     } catch {
-                        Logger.Print(Logger.Type.Error, "  未分類モーションの設定に失敗 : プロジェクトファイルのフォーマットが異常です");
+                        Logger.Print(Logger.Type.ERROR, "  未分類モーションの設定に失敗 : プロジェクトファイルのフォーマットが異常です");
                     }
                 }
             }
@@ -112,7 +117,7 @@ namespace Mix.Tool.ModelEditor.Project {
                         }
                     }
                 } catch {
-                    Logger.Print(Logger.Type.Error, "  ルートモーションの設定に失敗 : プロジェクトファイルのフォーマットが異常です");
+                    Logger.Print(Logger.Type.ERROR, "  ルートモーションの設定に失敗 : プロジェクトファイルのフォーマットが異常です");
                 }
                 this.objectModel.RootTransform.EndUpdate();
             }
@@ -171,7 +176,7 @@ namespace Mix.Tool.ModelEditor.Project {
             /// The actor dispatches only basic and kinematic character elements. Other child names
             /// are ignored.
             /// </summary>
-            protected override void OnDynamicsActor(XmlElement elmActor, BoundingBoxCollection boundingBoxes, Design.Actor actor, string name) {
+            protected override void OnDynamicsActor(XmlElement elmActor, BoundingBoxCollection boundingBoxes, Mix.Tool.Dynamics.Design.Actor actor, string name) {
                 foreach (XmlElement e in elmActor.ChildNodes) {
                     if (e.Name.Equals(Properties.Resources.XML_PRJ_DYNAMICS_BASIC)) {
                         LoadDynamics_Basic(e, boundingBoxes, actor, name);
@@ -183,7 +188,7 @@ namespace Mix.Tool.ModelEditor.Project {
             /// <summary>
             /// The part dispatches only basic and joint elements. Other child names are ignored.
             /// </summary>
-            protected override void OnDynamicsPart(XmlElement elmPart, BoundingBoxCollection boundingBoxes, Design.Part part, string nodeName) {
+            protected override void OnDynamicsPart(XmlElement elmPart, BoundingBoxCollection boundingBoxes, Mix.Tool.Dynamics.Design.Part part, string nodeName) {
                 foreach (XmlElement e in elmPart.ChildNodes) {
                     if (e.Name.Equals(Properties.Resources.XML_PRJ_DYNAMICS_BASIC)) {
                         LoadDynamics_Basic(e, boundingBoxes, part, nodeName);
@@ -192,7 +197,7 @@ namespace Mix.Tool.ModelEditor.Project {
                     }
                 }
             }
-            void LoadDynamics_Basic(XmlElement elmBasic, BoundingBoxCollection boundingBoxes, Design.Basic basic, string name) {
+            void LoadDynamics_Basic(XmlElement elmBasic, BoundingBoxCollection boundingBoxes, Mix.Tool.Dynamics.Design.Basic basic, string name) {
                 // Only rigid body children are read. Each one adds its own child to the basic
                 // object.
                 foreach (XmlElement e in elmBasic.ChildNodes) {
@@ -206,8 +211,8 @@ namespace Mix.Tool.ModelEditor.Project {
             /// After the child is added, each property has its own try, so one bad value only
             /// leaves that property at its default.
             /// </summary>
-            void LoadDynamics_Basic_RigidBody(XmlElement elmRigidBody, BoundingBoxCollection boundingBoxes, Design.Basic basic, string nodeName) {
-                Design.BasicChild basicChild = null;
+            void LoadDynamics_Basic_RigidBody(XmlElement elmRigidBody, BoundingBoxCollection boundingBoxes, Mix.Tool.Dynamics.Design.Basic basic, string nodeName) {
+                Mix.Tool.Dynamics.Design.BasicChild basicChild = null;
                 {
                     BasicChildType basicChildType;
                     try {
@@ -291,11 +296,11 @@ namespace Mix.Tool.ModelEditor.Project {
                                     LoadDynamics_Basic_SphereShape(e, basicChild, boundingBox, nodeName);
                                 } else {
                                     //- BadShape
-                                    Logger.Print(Logger.Type.Warning, (0 < nodeName.Length ? string.Format(Properties.Resources.WARNING_LOAD_SHAPE_NODE, nodeName) : Properties.Resources.WARNING_LOAD_SHAPE_MODEL));
+                                    Logger.Print(Logger.Type.WARNING, (0 < nodeName.Length ? string.Format(Properties.Resources.WARNING_LOAD_SHAPE_NODE, nodeName) : Properties.Resources.WARNING_LOAD_SHAPE_MODEL));
                                 }
                             } else {
                                 //ERROR
-                                Logger.Print(Logger.Type.Warning, (0 < nodeName.Length ? string.Format(Properties.Resources.WARNING_LOAD_SHAPE_NODE, nodeName) : Properties.Resources.WARNING_LOAD_SHAPE_MODEL));
+                                Logger.Print(Logger.Type.WARNING, (0 < nodeName.Length ? string.Format(Properties.Resources.WARNING_LOAD_SHAPE_NODE, nodeName) : Properties.Resources.WARNING_LOAD_SHAPE_MODEL));
                                 continue;
                             }
                         } catch {
@@ -307,7 +312,7 @@ namespace Mix.Tool.ModelEditor.Project {
                     }
                 }
             }
-            void LoadDynamics_Basic_BoxShape(XmlElement elmShape, Design.BasicChild basicChild, BoundingBox boundingBox, string nodeName) {
+            void LoadDynamics_Basic_BoxShape(XmlElement elmShape, Mix.Tool.Dynamics.Design.BasicChild basicChild, BoundingBox boundingBox, string nodeName) {
                 try {
                     Mix.Tool.Math.Vector halfExtents = null;
                     bool halfExtentsB = false;
@@ -328,13 +333,13 @@ namespace Mix.Tool.ModelEditor.Project {
                     if (halfExtentsB) {
                         basicChild.Shapes.Add(new Mix.Tool.Dynamics.Design.BoxShape(boundingBox, halfExtents, rotation, position));
                     } else {
-                        Logger.Print(Logger.Type.Warning, (0 < nodeName.Length ? string.Format(Properties.Resources.WARNING_LOAD_SHAPE_NODE, nodeName) : Properties.Resources.WARNING_LOAD_SHAPE_MODEL));
+                        Logger.Print(Logger.Type.WARNING, (0 < nodeName.Length ? string.Format(Properties.Resources.WARNING_LOAD_SHAPE_NODE, nodeName) : Properties.Resources.WARNING_LOAD_SHAPE_MODEL));
                     }
                 } catch {
                     throw;
                 }
             }
-            void LoadDynamics_Basic_CapsuleShape(XmlElement elmShape, Design.BasicChild basicChild, BoundingBox boundingBox, string nodeName) {
+            void LoadDynamics_Basic_CapsuleShape(XmlElement elmShape, Mix.Tool.Dynamics.Design.BasicChild basicChild, BoundingBox boundingBox, string nodeName) {
                 try {
                     Axis axis = Mix.Tool.Dynamics.Axis.X;
                     float length = 0;
@@ -365,13 +370,13 @@ namespace Mix.Tool.ModelEditor.Project {
                     if (axisB && lengthB != false && radiusB != false) {
                         basicChild.Shapes.Add(new Mix.Tool.Dynamics.Design.CapsuleShape(boundingBox, axis, length, radius, rotation, position));
                     } else {
-                        Logger.Print(Logger.Type.Warning, (0 < nodeName.Length ? string.Format(Properties.Resources.WARNING_LOAD_SHAPE_NODE, nodeName) : Properties.Resources.WARNING_LOAD_SHAPE_MODEL));
+                        Logger.Print(Logger.Type.WARNING, (0 < nodeName.Length ? string.Format(Properties.Resources.WARNING_LOAD_SHAPE_NODE, nodeName) : Properties.Resources.WARNING_LOAD_SHAPE_MODEL));
                     }
                 } catch {
                     throw;
                 }
             }
-            void LoadDynamics_Basic_SphereShape(XmlElement elmShape, Design.BasicChild basicChild, BoundingBox boundingBox, string nodeName) {
+            void LoadDynamics_Basic_SphereShape(XmlElement elmShape, Mix.Tool.Dynamics.Design.BasicChild basicChild, BoundingBox boundingBox, string nodeName) {
                 try {
                     float radius = 0;
                     bool radiusB = false;
@@ -392,13 +397,13 @@ namespace Mix.Tool.ModelEditor.Project {
                     if (radiusB) {
                         basicChild.Shapes.Add(new Mix.Tool.Dynamics.Design.SphereShape(boundingBox, radius, rotation, position));
                     } else {
-                        Logger.Print(Logger.Type.Warning, (0 < nodeName.Length ? string.Format(Properties.Resources.WARNING_LOAD_SHAPE_NODE, nodeName) : Properties.Resources.WARNING_LOAD_SHAPE_MODEL));
+                        Logger.Print(Logger.Type.WARNING, (0 < nodeName.Length ? string.Format(Properties.Resources.WARNING_LOAD_SHAPE_NODE, nodeName) : Properties.Resources.WARNING_LOAD_SHAPE_MODEL));
                     }
                 } catch {
                     throw;
                 }
             }
-            void LoadDynamics_Actor_KinematicCharacter(XmlElement elmKC, Design.Actor actor) {
+            void LoadDynamics_Actor_KinematicCharacter(XmlElement elmKC, Mix.Tool.Dynamics.Design.Actor actor) {
                 // The character is created before parsing and assigned at the end whatever
                 // happens. The actor therefore always gets a character, with default values
                 // wherever parsing failed.
@@ -471,7 +476,7 @@ namespace Mix.Tool.ModelEditor.Project {
                     // The fields are only copied after the whole loop succeeds, so one unparsable
                     // value leaves every field at its default. The exception is the center, which
                     // is also copied only after the loop.
-                    Logger.Print(Logger.Type.Warning, Properties.Resources.WARNING_LOAD_KINEMATIC_CHARACTER);
+                    Logger.Print(Logger.Type.WARNING, Properties.Resources.WARNING_LOAD_KINEMATIC_CHARACTER);
                 }
                 actor.KinematicCharacter = dmyKC;
             }

@@ -6,21 +6,10 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Xml;
 using Mix.Tool.Graphics;
-using Mix.Tool.ModelEditor.Docking;
-using Mix.Tool.ModelEditor.EditView;
-using Mix.Tool.Graphics.Effect;
-using Mix.Tool.Graphics.Material;
 using Mix.Tool.Dynamics;
 using Mix.Tool.Dynamics.Design;
 using Mix.Tool.ModelEditor.Properties;
-using Mix.Tool.ModelEditor.PhysicsMaterial;
-using Mix.Tool.ModelEditor.WaitDialog;
-using Mix.Tool.MessageDialog;
 using Mix.Tool.Math;
-using Mix.Tool.Partition;
-using Mix.Tool.ModelEditor.TimelineView;
-using Mix.Tool.Timeline;
-using Mix.Tool.Timeline.SetTrackEntities;
 
 namespace Mix.Tool.ModelEditor.Project
 {
@@ -80,7 +69,7 @@ namespace Mix.Tool.ModelEditor.Project
                         // number or bool, discards all parsed settings for this joint and logs a
                         // warning naming the node.
                         part.Joint = new PointJoint();
-                        Logger.Print(Logger.Type.Warning,
+                        Logger.Print(Logger.Type.WARNING,
                             String.Format(Resources.WARNING_LOAD_JOINT,
                             Resources.EN_POINT_JOINT, nodeName));
                     }
@@ -131,7 +120,7 @@ namespace Mix.Tool.ModelEditor.Project
                         else
                         {
                             part.Joint = new HingeJoint();
-                            Logger.Print(Logger.Type.Warning, String.Format(Resources.WARNING_LOAD_JOINT, Resources.EN_HINGE_JOINT, nodeName));
+                            Logger.Print(Logger.Type.WARNING, String.Format(Resources.WARNING_LOAD_JOINT, Resources.EN_HINGE_JOINT, nodeName));
                         }
                     }
                     catch
@@ -139,7 +128,7 @@ namespace Mix.Tool.ModelEditor.Project
                         // Parse failures are treated like missing values: default hinge and the
                         // same warning.
                         part.Joint = new HingeJoint();
-                        Logger.Print(Logger.Type.Warning, String.Format(Resources.WARNING_LOAD_JOINT, Resources.EN_HINGE_JOINT, nodeName));
+                        Logger.Print(Logger.Type.WARNING, String.Format(Resources.WARNING_LOAD_JOINT, Resources.EN_HINGE_JOINT, nodeName));
                     }
                 }
                 else if (type.Equals(Resources.XML_PRJ_DYNAMICS_BALL))
@@ -208,7 +197,7 @@ namespace Mix.Tool.ModelEditor.Project
                         else
                         {
                             part.Joint = new BallJoint();
-                            Logger.Print(Logger.Type.Warning, String.Format(Resources.WARNING_LOAD_JOINT, Resources.EN_BALL_JOINT, nodeName));
+                            Logger.Print(Logger.Type.WARNING, String.Format(Resources.WARNING_LOAD_JOINT, Resources.EN_BALL_JOINT, nodeName));
                         }
                     }
                     catch
@@ -216,7 +205,7 @@ namespace Mix.Tool.ModelEditor.Project
                         // Parse failures are treated like missing values: default ball joint and
                         // the same warning.
                         part.Joint = new BallJoint();
-                        Logger.Print(Logger.Type.Warning, String.Format(Resources.WARNING_LOAD_JOINT, Resources.EN_BALL_JOINT, nodeName));
+                        Logger.Print(Logger.Type.WARNING, String.Format(Resources.WARNING_LOAD_JOINT, Resources.EN_BALL_JOINT, nodeName));
                     }
                 }
                 // The pivot is applied for every joint type, including unrecognised types and
