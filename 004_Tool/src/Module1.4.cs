@@ -2,8 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 
 using Mix.Tool.Win32;
-using Mix.Tool.Win32.Dynamics;
-using Mix.Tool.Win32.Dynamics.Design;
+using static Mix.Tool.Win32.Dynamics;
+using static Mix.Tool.Win32.Dynamics.Design;
 using Mix.Tool.Win32.Graphics;
 using Mix.Tool.Win32.File;
 

@@ -13,17 +13,17 @@ internal unsafe partial class Module1
 
     // ---- strings and names --------------------------------------------------------------------
 
-    static unsafe char* CStr(std.bb* str)
+    internal static unsafe char* CStr(std.bb* str)
     {
         return 8u <= *(uint*)((nint)str + 20) ? (char*)*(int*)str : (char*)str;
     }
 
-    static unsafe string ManagedString(std.bb* str)
+    internal static unsafe string ManagedString(std.bb* str)
     {
         return new string(CStr(str), 0, *(int*)((nint)str + 16));
     }
 
-    static unsafe void AssignString(std.bb* str, string text)
+    internal static unsafe void AssignString(std.bb* str, string text)
     {
         fixed (char* chars = text)
         {
@@ -393,7 +393,7 @@ internal unsafe partial class Module1
     }
 
     // A vector of pointers {first, last, end}: append, and remove the first equal entry.
-    static unsafe void PushPointer(int* vector, void* item)
+    internal static unsafe void PushPointer(int* vector, void* item)
     {
         if (vector[1] == vector[2])
         {
@@ -403,7 +403,7 @@ internal unsafe partial class Module1
         vector[1] += 4;
     }
 
-    static unsafe bool RemovePointer(int* vector, void* item)
+    internal static unsafe bool RemovePointer(int* vector, void* item)
     {
         for (int* at = (int*)vector[0]; at != (int*)vector[1]; at++)
         {
@@ -527,7 +527,7 @@ internal unsafe partial class Module1
         };
     }
 
-    static unsafe void RotateVector(D3DXVECTOR3* result, D3DXQUATERNION* q, float x, float y, float z)
+    internal static unsafe void RotateVector(D3DXVECTOR3* result, D3DXQUATERNION* q, float x, float y, float z)
     {
         D3DXQUATERNION v = new D3DXQUATERNION { x = x, y = y, z = z };
         D3DXQUATERNION inverse = new D3DXQUATERNION { x = -q->x, y = -q->y, z = -q->z, w = q->w };
@@ -538,7 +538,7 @@ internal unsafe partial class Module1
     }
 
     // The row-major rotation matrix of a pose.
-    static unsafe void PoseMatrix(float* m, D3DXQUATERNION* q)
+    internal static unsafe void PoseMatrix(float* m, D3DXQUATERNION* q)
     {
         float xx = q->x * q->x, yy = q->y * q->y, zz = q->z * q->z;
         float xy = q->x * q->y, xz = q->x * q->z, yz = q->y * q->z;

@@ -22,7 +22,7 @@ namespace std
     public struct acm { }
     public struct aco { }
     public struct acp { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] public struct bb { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] public partial struct bb { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] public struct bf { }
     public struct bg { }
     public struct cg { }

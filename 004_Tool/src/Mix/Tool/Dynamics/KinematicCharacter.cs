@@ -13,7 +13,7 @@ namespace Mix.Tool.Dynamics
 		internal unsafe Mix.Tool.Win32.Dynamics.KinematicCharacter* ImplW32KinematicCharacter { get{ return impl; } }
 
 		[Browsable( false )]
-		public PhysicsMaterial PhysicsMaterial { get { return m_PhysicsMaterial; } }
+		public PhysicsMaterial PhysicsMaterial { get { return m_PhysicsMaterial; } set { m_PhysicsMaterial = value; } }
 
 		/// <summary>
 		/// The base class sees the native character through its CollisionObject pointer.

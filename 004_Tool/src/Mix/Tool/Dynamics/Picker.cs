@@ -8,7 +8,7 @@ namespace Mix.Tool.Dynamics
 	/// Borrows the world pointer handed in by World. Neither Cleanup nor Dispose frees anything
 	/// native; they only drop the pointer.
 	/// </summary>
-	public class Picker : IDisposable
+	public partial class Picker : IDisposable
 	{
 		// 所有者
 		unsafe private MixWin32.Dynamics.World* impl;

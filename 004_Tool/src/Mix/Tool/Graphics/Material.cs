@@ -10,7 +10,7 @@ namespace Mix.Tool.Graphics
     /// <summary>
     /// Represents material.
     /// </summary>
-    public class Material : IDisposable
+    public partial class Material : IDisposable
     {
         #region Private Fields
 

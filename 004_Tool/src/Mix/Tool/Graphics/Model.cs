@@ -49,7 +49,12 @@ namespace Mix.Tool.Graphics
 
         #region Interface
 
-        public unsafe string ModelFilePath { get { return new string(implModel->getFilePathRef()->Ptr); } }
+        public unsafe string ModelFilePath { get { return new string(implModel->getFilePathRef()->Ptr); } set { Module1.AssignString(implModel->getFilePathRef(), value ?? ""); } }
+
+        /// <summary>
+        /// The name of the imported file, without its extension.
+        /// </summary>
+        public unsafe string Name { get { return new string(Module1.Model_GetName(implModel)); } }
 
         public Node RootNode { get { return m_RootNode; } }
         /// <summary>
@@ -147,7 +152,7 @@ namespace Mix.Tool.Graphics
         /// <summary>
         /// Entry point for the root: the created node gets no parent and is returned to the caller.
         /// </summary>
-        private unsafe Node BuildNodeTree(Win32.Graphics.Node* implNode)
+        internal unsafe Node BuildNodeTree(Win32.Graphics.Node* implNode)
         {
             if (implNode == null)
                 throw new System.ArgumentNullException("implNode");

@@ -48,6 +48,20 @@ namespace Mix.Tool.Graphics
                 [return: MarshalAs(UnmanagedType.U1)]
                 get { return m_bAvailableDescend; }
             }
+
+
+
+            /// <summary>
+            /// A box of its own that copies this one, with the depth its children are leaves at.
+            /// </summary>
+            public override unsafe BoundingBox Descend(int depth)
+            {
+                if (!m_bAvailableDescend || implBoundingBox == null)
+                    throw new System.InvalidOperationException();
+                InternalBoundingBox box = new InternalBoundingBox(implNode, depth);
+                box.implBoundingBox = Module1.Shape_Copy(implBoundingBox);
+                return box;
+            }
             
             
             

@@ -63,7 +63,7 @@ namespace Mix.Tool.Win32.Graphics
     }
 
     [StructLayout(LayoutKind.Explicit)]
-    public unsafe struct MapModel
+    public unsafe partial struct MapModel
     {
         [FieldOffset(248)] public Dynamics.Design.Terrain* terrain;
     }
@@ -79,8 +79,11 @@ namespace Mix.Tool.Win32.Graphics
         public struct DRAW_EVENT_ARGS { }
     }
     public struct DeviceObject { }
-    public struct Model { }
-    public struct ObjectModel
+    public partial struct Model
+    {
+        public enum IMPORT_OPTION_TYPE { None, FBX_Maya, FBX_3DStudioMax }
+    }
+    public partial struct ObjectModel
     {
         public struct MOTION_CTRL_SORT { }
     }
@@ -105,9 +108,17 @@ namespace Mix.Tool.Win32.Graphics
     public struct VERTEX_ELEMENT { }
     }
     public struct MapMesh { }
-    public struct Mesh { }
-    public struct Node
+    [StructLayout(LayoutKind.Explicit)]
+    public struct Mesh
     {
+        [FieldOffset(4)] public uint share_MeshKey;
+        [FieldOffset(24)] public bool enableViewRenderingMesh;
+    }
+    [StructLayout(LayoutKind.Explicit)]
+    public partial struct Node
+    {
+        [FieldOffset(52)] public ATTRIBUTE Attribute;
+
         public enum ATTRIBUTE
         {
             SKELTON = 1,
@@ -118,9 +129,9 @@ namespace Mix.Tool.Win32.Graphics
     }
     public struct PolygonDivider { }
     public struct FBX { }
-    public struct Motion { }
-    public struct MotionController { }
-    public struct MotionCurve
+    public partial struct Motion { }
+    public partial struct MotionController { }
+    public partial struct MotionCurve
     {
         public struct MC_R_KEY { }
         public struct MC_S_KEY { }
@@ -144,7 +155,14 @@ namespace Mix.Tool.Win32.Graphics
     public struct PixelShader { }
     public struct LineHelper { }
 
-    [StructLayout(LayoutKind.Sequential, Size = 84)] public struct BASE_SHAPE { }
+    // A bounding box: its name, centre, half sizes and rotation.
+    [StructLayout(LayoutKind.Explicit, Size = 84)]
+    public struct BASE_SHAPE
+    {
+        [FieldOffset(24)] public D3DXVECTOR3 m_position;
+        [FieldOffset(36)] public D3DXVECTOR3 m_halfExtents;
+        [FieldOffset(48)] public D3DXQUATERNION m_rotation;
+    }
     public struct BASE_SUBSET { }
     [StructLayout(LayoutKind.Sequential, Size = 76)] public struct OPACITY_SUBSET { }
     [StructLayout(LayoutKind.Sequential, Size = 88)] public struct TRANSPARENCY_SUBSET { }
@@ -173,6 +191,7 @@ namespace Mix.Tool.Win32.Graphics
     public enum MAPPING_TYPE { }
     public enum VERTEX_TYPE { }
     public enum MOTION_STATE { Play, Pause, Stop, STOP = Stop }
-    public enum MOTION_RT_HORIZONAL { }
-    public enum MOTION_RT_VERTICAL { }
+    public enum MOTION_RT_VECTOR { NEGATIVE_X, POSITIVE_X, NEGATIVE_Y, POSITIVE_Y, NEGATIVE_Z, POSITIVE_Z }
+    public enum MOTION_RT_HORIZONAL { MOTION_RT_HORIZONTAL_XY, MOTION_RT_HORIZONTAL_XZ, MOTION_RT_HORIZONTAL_YZ }
+    public enum MOTION_RT_VERTICAL { X, Y, Z }
 }

@@ -3,12 +3,12 @@ namespace Mix.Tool.Dynamics.Design
     using Mix.Tool;
     using Mix.Tool.Dynamics.Design;
     using Mix.Tool.Math;
-    using Mix.Tool.Win32.Dynamics.Design;
+    using static Mix.Tool.Win32.Dynamics.Design;
     using System;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
 
-    public class Actor : Basic, ISimulator
+    public partial class Actor : Basic, ISimulator
     {
         private unsafe Mix.Tool.Win32.Dynamics.Design.Actor* implActor;
         private KinematicCharacter m_KinematicCharacter;

@@ -4,7 +4,7 @@ using Mix.Tool.Win32;
 namespace Mix.Tool.Dynamics.Design
 {
     /// <summary>ベーシック オブジェクトに追加するデータです。</summary>
-    public class BasicChild : IDisposable
+    public partial class BasicChild : IDisposable
     {
         /// <summary>BasicChild の名前が変更されたときに発生するイベントです。</summary>
         public event System.EventHandler NameChanged;

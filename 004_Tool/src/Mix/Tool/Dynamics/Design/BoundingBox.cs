@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Mix.Tool.Math;
 using Mix.Tool.Win32.Graphics;
+using static Module1;
 
 namespace Mix.Tool.Dynamics.Design
 {
@@ -123,7 +124,7 @@ namespace Mix.Tool.Dynamics.Design
     }
 
     /// <summary>バウンディング ボックスを表すクラスです。</summary>
-    public abstract class BoundingBox : IDisposable
+    public abstract partial class BoundingBox : IDisposable
     {
 
         protected unsafe BASE_SHAPE* implBoundingBox;

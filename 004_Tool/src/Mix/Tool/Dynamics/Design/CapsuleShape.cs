@@ -9,7 +9,7 @@ namespace Mix.Tool.Dynamics.Design
 	/// カプセル物理形状機能の CLR ラッパークラスです。<br/>
 	/// この CLR ラッパーは非公開です。エンドユーザが操作することはできません。<br/>
 	/// </summary>
-	public class CapsuleShape : Shape
+	public partial class CapsuleShape : Shape
 	{
 		/// <summary>
 		/// 形状クラスのデストラクタです。

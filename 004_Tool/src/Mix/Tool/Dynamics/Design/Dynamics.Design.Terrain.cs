@@ -5,7 +5,7 @@ namespace Mix.Tool.Dynamics.Design
 	/// Available, or back to Destroyed if the native step fails. Destroy is refused while
 	/// Importing.
 	/// </summary>
-	public class Terrain : System.IDisposable
+	public partial class Terrain : System.IDisposable
 	{
 		private unsafe Mix.Tool.Win32.Dynamics.Design.Terrain* implTerrain;
 

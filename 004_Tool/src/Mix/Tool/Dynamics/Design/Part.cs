@@ -3,13 +3,13 @@ namespace Mix.Tool.Dynamics.Design
     using Mix.Tool;
     using Mix.Tool.Dynamics.Design;
     using Mix.Tool.Math;
-    using Mix.Tool.Win32.Dynamics.Design;
+    using static Mix.Tool.Win32.Dynamics.Design;
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
 
-    public class Part : Basic
+    public partial class Part : Basic
     {
         private unsafe Mix.Tool.Win32.Dynamics.Design.Part* implPart;
         private Joint m_Joint;

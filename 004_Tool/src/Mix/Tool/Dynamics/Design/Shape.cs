@@ -11,7 +11,7 @@ namespace Mix.Tool.Dynamics.Design
 	/// <summary>
 	/// 体積型オブジェクトの基部です。
 	/// </summary>
-	public class Shape : IDisposable
+	public partial class Shape : IDisposable
 	{
 		/// <summary>
 		/// Starts detached: all three handles stay null until OnAdded.
