@@ -6,6 +6,9 @@ using Xunit;
 
 namespace Mix.Tool.Tests
 {
+  // Mix.Tool.Utility (the engine wrapper's namespace) would hide the Archive Editor's class.
+  using Utility = Mix.Tool.ArchiveEditor.Utility;
+
   public class ArchiveEditorTests : IDisposable
   {
     readonly string dir = Path.Combine(Path.GetTempPath(), "ae" + Guid.NewGuid().ToString("N"));

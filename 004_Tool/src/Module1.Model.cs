@@ -756,7 +756,8 @@ internal unsafe partial class Module1
         PushPointer((int*)((byte*)owner + 92), slot);
         Material* material = Material_Create(slot, pName, true);
         *(Material**)(s + 72) = material;
-        MaterialSlot_SetActiveMaterial(slot, material);
+        *(Material**)(s + 76) = material;
+        Material_SetActive(material, true);
         return slot;
     }
 

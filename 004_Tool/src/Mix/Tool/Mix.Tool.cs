@@ -44,6 +44,41 @@ namespace Mix.Tool
 
 		private Mix.Tool.Graphics.Manager m_GraphicsManager;
 
+		/// <summary>
+		/// Starts the engine at the base rate: the performance counters, the period of one frame
+		/// (the counter frequency over baseFps), the graphics manager and the dynamics world.
+		/// </summary>
+		public unsafe Engine(int baseFps)
+		{
+			if (baseFps <= 0)
+			{
+				throw new ArgumentOutOfRangeException("baseFps");
+			}
+			this.m_BaseFps = baseFps;
+			this.m_Freq = NewCounter();
+			this.m_Period = NewCounter();
+			this.m_BeforeTime = NewCounter();
+			this.m_AfterTime = NewCounter();
+			this.m_TimeDiff = NewCounter();
+			this.m_SleepTime = NewCounter();
+			this.m_OverSleepTime = NewCounter();
+			this.m_PrevCalcTime = NewCounter();
+			this.m_TempTime = NewCounter();
+			*(long*)this.m_Freq = System.Diagnostics.Stopwatch.Frequency;
+			*(long*)this.m_Period = *(long*)this.m_Freq / baseFps;
+			Module1.QueryPerformanceCounter(this.m_BeforeTime);
+			*(long*)this.m_PrevCalcTime = *(long*)this.m_BeforeTime;
+			this.m_GraphicsManager = new Mix.Tool.Graphics.Manager();
+			this.m_DynamicsWorld = new Mix.Tool.Dynamics.World();
+		}
+
+		private static unsafe _LARGE_INTEGER* NewCounter()
+		{
+			_LARGE_INTEGER* counter = (_LARGE_INTEGER*)Module1.@new(8u);
+			*(long*)counter = 0L;
+			return counter;
+		}
+
 		private unsafe void _Dispose()
 		{
 			Mix.Tool.Graphics.Manager graphicsManager = this.m_GraphicsManager;

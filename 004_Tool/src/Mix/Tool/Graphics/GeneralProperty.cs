@@ -31,6 +31,14 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fcx(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
+            set
+            {
+                float* vColor = (float*)Module1.fcx(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
+            }
         }
 
         public unsafe Vector TextColor
@@ -39,6 +47,14 @@ namespace Mix.Tool.Graphics
             {
                 float* vColor = (float*)Module1.fdf(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+            set
+            {
+                float* vColor = (float*)Module1.fdf(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
             }
         }
 
@@ -49,6 +65,14 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdj(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
+            set
+            {
+                float* vColor = (float*)Module1.fdj(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
+            }
         }
 
         public unsafe Vector ViewVolumeColor
@@ -57,6 +81,14 @@ namespace Mix.Tool.Graphics
             {
                 float* vColor = (float*)Module1.fdh(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+            set
+            {
+                float* vColor = (float*)Module1.fdh(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
             }
         }
 
@@ -76,6 +108,14 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdn(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
+            set
+            {
+                float* vColor = (float*)Module1.fdn(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
+            }
         }
 
         public unsafe Vector CollisionColor
@@ -84,6 +124,14 @@ namespace Mix.Tool.Graphics
             {
                 float* vColor = (float*)Module1.fdp(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+            set
+            {
+                float* vColor = (float*)Module1.fdp(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
             }
         }
 
@@ -94,6 +142,14 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdr(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
+            set
+            {
+                float* vColor = (float*)Module1.fdr(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
+            }
         }
 
         public unsafe Vector JointBallColor
@@ -103,6 +159,14 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdt(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
+            set
+            {
+                float* vColor = (float*)Module1.fdt(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
+            }
         }
 
         public unsafe Vector JointLimitColor
@@ -111,6 +175,14 @@ namespace Mix.Tool.Graphics
             {
                 float* vColor = (float*)Module1.fdv(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+            set
+            {
+                float* vColor = (float*)Module1.fdv(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
             }
         }
 
@@ -129,6 +201,14 @@ namespace Mix.Tool.Graphics
             {
                 float* vColor = (float*)Module1.fdz(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
+            }
+            set
+            {
+                float* vColor = (float*)Module1.fdz(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
             }
         }
 

@@ -36,6 +36,14 @@ namespace Mix.Tool.Graphics
 		{
 			// Builds a new managed string from the native characters on every read.
 			get { return new string(Module1.cxa(this.impl)); }
+			// Directories shorter than four characters are ignored, as cxb does.
+			set
+			{
+				fixed (char* pDirectoryName = value)
+				{
+					Module1.cxb(this.impl, pDirectoryName);
+				}
+			}
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1819:PropertiesShouldNotReturnArrays", Justification = "<ÀÛ¶ÆÒµ>")]
@@ -167,6 +175,15 @@ namespace Mix.Tool.Graphics
 			public unsafe void Save()
 			{
 				Module1.cxd(this.implManager);
+			}
+
+			/// <summary>
+			/// Sets the shader models and process flags the package is built for, and the file
+			/// (directory and name) it is saved to.
+			/// </summary>
+			public unsafe void Load(ShaderModels models, ShaderProcessFlags flags, string directoryPath, string name)
+			{
+				Module1.EffectPackage_Load(this.implManager, (uint)models, (uint)flags, directoryPath, name);
 			}
 
 			public unsafe void Compile()

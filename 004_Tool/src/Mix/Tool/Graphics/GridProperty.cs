@@ -27,6 +27,14 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fcz(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
+            set
+            {
+                float* vColor = (float*)Module1.fcz(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+                vColor[3] = value.W;
+            }
         }
 
         unsafe public float Pitch

@@ -28,6 +28,14 @@ namespace Mix.Tool.Graphics
                 // instead.
                 return new Vector(vColor[0], vColor[1], vColor[2], 1.0f);
             }
+            set
+            {
+                // Only red, green and blue are written; the fourth float is Shading.
+                float* vColor = (float*)Module1.fef(this.impl);
+                vColor[0] = value.X;
+                vColor[1] = value.Y;
+                vColor[2] = value.Z;
+            }
         }
 
         public unsafe Vector DiffuseColor
@@ -42,6 +50,18 @@ namespace Mix.Tool.Graphics
                 }
                 // White is returned once the pointer has been cleared.
                 return new Vector(1.0f, 1.0f, 1.0f, 1.0f);
+            }
+            set
+            {
+                Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
+                if (impl != null)
+                {
+                    float* vColor = (float*)Module1.fem(impl);
+                    vColor[0] = value.X;
+                    vColor[1] = value.Y;
+                    vColor[2] = value.Z;
+                    vColor[3] = value.W;
+                }
             }
         }
 
@@ -58,6 +78,14 @@ namespace Mix.Tool.Graphics
                 }
                 // Fallback after Dispose.
                 return 0.5f;
+            }
+            set
+            {
+                Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
+                if (impl != null)
+                {
+                    ((float*)((byte*)Module1.fef(impl) + 12))[0] = value;
+                }
             }
         }
 
@@ -90,6 +118,16 @@ namespace Mix.Tool.Graphics
                 // Four consecutive floats, copied in native order.
                 float* qPose = (float*)Module1.fek(this.impl);
                 return new Vector(qPose[0], qPose[1], qPose[2], qPose[3]);
+            }
+            set
+            {
+                // The pose matrix follows the quaternion, as ResetPose does.
+                D3DXQUATERNION* qPose = Module1.fek(this.impl);
+                qPose->x = value.X;
+                qPose->y = value.Y;
+                qPose->z = value.Z;
+                qPose->w = value.W;
+                Module1.PoseMatrix((float*)Module1.fei(this.impl), qPose);
             }
         }
 

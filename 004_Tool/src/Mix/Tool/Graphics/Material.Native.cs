@@ -10,6 +10,10 @@ namespace Mix.Tool.Graphics
     /// </summary>
     public partial class Material
     {
+        internal unsafe Win32.Graphics.Material* Impl { get { return impl; } }
+
+        private static unsafe void MixLib_SetMaterialName(Win32.Graphics.Material* m, char* pName) { Module1.don(m, pName); }
+        private static unsafe void MixLib_SetMaterialSaveFilePath(Win32.Graphics.Material* m, char* pFilePath) { Module1.Material_SetSaveFilePath(m, pFilePath); }
         private static unsafe char* MixLib_GetMaterialDefaultName(Win32.Graphics.Material* m) { return Module1.Material_GetDefaultName(m); }
         private static unsafe char* MixLib_GetMaterialName(Win32.Graphics.Material* m) { return Module1.Material_GetName(m); }
         private static unsafe char* MixLib_GetMaterialSaveFilePath(Win32.Graphics.Material* m) { return Module1.Material_GetSaveFilePath(m); }
@@ -54,6 +58,7 @@ namespace Mix.Tool.Graphics
         private static unsafe D3DXVECTOR4* MixLib_GetDiffusePropertyColor(Win32.Graphics.Material* m) { return Module1.dpu(m); }
         private static unsafe char* MixLib_GetDiffusePropertyTextureFileName(Win32.Graphics.Material* m) { return Module1.Material_GetTextureFileName(m, 160); }
         private static unsafe bool MixLib_LoadDiffusePropertyTexture(Win32.Graphics.Material* m) { return Module1.Material_LoadDiffuseTexture(m); }
+        private static unsafe bool MixLib_LoadDiffusePropertyTexture(Win32.Graphics.Material* m, char* pFileName) { return Module1.Material_LoadDiffuseTexture(m, pFileName); }
         private static unsafe bool MixLib_GetDiffusePropertyFresnel(Win32.Graphics.Material* m) { return Module1.dpq(m); }
         private static unsafe void MixLib_SetDiffusePropertyFresnel(Win32.Graphics.Material* m, bool value) { Module1.dpr(m, value); }
         private static unsafe float MixLib_GetDiffusePropertyFresnelRatio(Win32.Graphics.Material* m) { return Module1.Material_GetDiffuseFresnelRatio(m); }
@@ -70,6 +75,7 @@ namespace Mix.Tool.Graphics
         private static unsafe D3DXVECTOR4* MixLib_GetSpecularPropertyColor(Win32.Graphics.Material* m) { return Module1.Material_GetSpecularColor(m); }
         private static unsafe char* MixLib_GetSpecularPropertyTextureFileName(Win32.Graphics.Material* m) { return Module1.Material_GetTextureFileName(m, 244); }
         private static unsafe bool MixLib_LoadSpecularPropertyTexture(Win32.Graphics.Material* m) { return Module1.Material_LoadSpecularTexture(m); }
+        private static unsafe bool MixLib_LoadSpecularPropertyTexture(Win32.Graphics.Material* m, char* pFileName) { return Module1.Material_LoadSpecularTexture(m, pFileName); }
         private static unsafe float MixLib_GetSpecularPropertyHardness(Win32.Graphics.Material* m) { return Module1.Material_GetSpecularHardness(m); }
         private static unsafe void MixLib_SetSpecularPropertyHardness(Win32.Graphics.Material* m, float value) { Module1.Material_SetSpecularHardness(m, value); }
         private static unsafe float MixLib_GetSpecularPropertyScale(Win32.Graphics.Material* m) { return Module1.Material_GetSpecularScale(m); }
@@ -94,11 +100,13 @@ namespace Mix.Tool.Graphics
         private static unsafe D3DXVECTOR4* MixLib_GetEmissivePropertyColor(Win32.Graphics.Material* m) { return Module1.Material_GetEmissiveColor(m); }
         private static unsafe char* MixLib_GetEmissivePropertyTextureFileName(Win32.Graphics.Material* m) { return Module1.Material_GetTextureFileName(m, 316); }
         private static unsafe bool MixLib_LoadEmissivePropertyTexture(Win32.Graphics.Material* m) { return Module1.Material_LoadEmissiveTexture(m); }
+        private static unsafe bool MixLib_LoadEmissivePropertyTexture(Win32.Graphics.Material* m, char* pFileName) { return Module1.Material_LoadEmissiveTexture(m, pFileName); }
         private static unsafe float MixLib_GetEmissivePropertyScale(Win32.Graphics.Material* m) { return Module1.Material_GetEmissiveScale(m); }
         private static unsafe void MixLib_SetEmissivePropertyScale(Win32.Graphics.Material* m, float value) { Module1.Material_SetEmissiveScale(m, value); }
 
         private static unsafe char* MixLib_GetBumpPropertyTextureFileName(Win32.Graphics.Material* m) { return Module1.Material_GetTextureFileName(m, 344); }
         private static unsafe bool MixLib_LoadBumpPropertyTexture(Win32.Graphics.Material* m) { return Module1.Material_LoadBumpTexture(m); }
+        private static unsafe bool MixLib_LoadBumpPropertyTexture(Win32.Graphics.Material* m, char* pFileName) { return Module1.Material_LoadBumpTexture(m, pFileName); }
         private static unsafe BUMP_TYPE MixLib_GetBumpPropertyParallaxEnabled(Win32.Graphics.Material* m) { return Module1.Material_GetBumpType(m); }
         private static unsafe void MixLib_SetBumpPropertyParallaxEnabled(Win32.Graphics.Material* m, BUMP_TYPE type) { Module1.Material_SetBumpType(m, type); }
         private static unsafe float MixLib_GetBumpPropertyParallaxHeightScale(Win32.Graphics.Material* m) { return Module1.Material_GetBumpScale(m); }

@@ -58,10 +58,19 @@ namespace Mix.Tool.Graphics
         public unsafe string DefaultName { get { return new string(MixLib_GetMaterialDefaultName(impl)); } }
 
         ///<returns>file name</returns>
-        public unsafe string Name { get { return new string(MixLib_GetMaterialName(impl)); } }
+        public unsafe string Name
+        {
+            get { return new string(MixLib_GetMaterialName(impl)); }
+            // Made unique among the materials of its slot; an empty name is ignored.
+            set { fixed (char* pName = value) { MixLib_SetMaterialName(impl, pName); } }
+        }
 
         /// <returns>saving path</returns>
-        public unsafe string SaveFilePath { get { return new string(MixLib_GetMaterialSaveFilePath(impl)); } }
+        public unsafe string SaveFilePath
+        {
+            get { return new string(MixLib_GetMaterialSaveFilePath(impl)); }
+            set { fixed (char* pFilePath = value ?? "") { MixLib_SetMaterialSaveFilePath(impl, pFilePath); } }
+        }
 
         /// <summary>
         /// Specifies whether this material is updated when a texture is updated.
@@ -188,6 +197,14 @@ namespace Mix.Tool.Graphics
                 // ambient color can only be read through this class.
                 D3DXVECTOR4* color = MixLib_GetMaterialAmbientColor(impl);
                 return new Vector(color->x, color->y, color->z, color->w);
+            }
+            set
+            {
+                D3DXVECTOR4* color = MixLib_GetMaterialAmbientColor(impl);
+                color->x = value.X;
+                color->y = value.Y;
+                color->z = value.Z;
+                color->w = value.W;
             }
         }
 
@@ -705,6 +722,14 @@ namespace Mix.Tool.Graphics
                     D3DXVECTOR4* color = MixLib_GetDiffusePropertyColor(impl);
                     return new Vector(color->x, color->y, color->z, color->w);
                 }
+                set
+                {
+                    D3DXVECTOR4* color = MixLib_GetDiffusePropertyColor(impl);
+                    color->x = value.X;
+                    color->y = value.Y;
+                    color->z = value.Z;
+                    color->w = value.W;
+                }
             }
 
             #endregion
@@ -722,6 +747,14 @@ namespace Mix.Tool.Graphics
             public unsafe void LoadTexture()
             {
                 MixLib_LoadDiffusePropertyTexture(impl);
+            }
+
+            /// <summary>
+            /// Sets the texture file name and loads it. False when the file cannot be loaded.
+            /// </summary>
+            public unsafe bool LoadTexture(string filePath)
+            {
+                fixed (char* pFileName = filePath ?? "") { return MixLib_LoadDiffusePropertyTexture(impl, pFileName); }
             }
             #endregion
 
@@ -879,6 +912,14 @@ namespace Mix.Tool.Graphics
                     D3DXVECTOR4* color = MixLib_GetSpecularPropertyColor(impl);
                     return new Vector(color->x, color->y, color->z, color->w);
                 }
+                set
+                {
+                    D3DXVECTOR4* color = MixLib_GetSpecularPropertyColor(impl);
+                    color->x = value.X;
+                    color->y = value.Y;
+                    color->z = value.Z;
+                    color->w = value.W;
+                }
             }
 
             #endregion
@@ -894,6 +935,14 @@ namespace Mix.Tool.Graphics
             public unsafe void LoadTexture() 
             {
                 MixLib_LoadSpecularPropertyTexture(impl);
+            }
+
+            /// <summary>
+            /// Sets the texture file name and loads it. False when the file cannot be loaded.
+            /// </summary>
+            public unsafe bool LoadTexture(string filePath)
+            {
+                fixed (char* pFileName = filePath ?? "") { return MixLib_LoadSpecularPropertyTexture(impl, pFileName); }
             }
             #endregion
 
@@ -1092,6 +1141,14 @@ namespace Mix.Tool.Graphics
                     D3DXVECTOR4* color = MixLib_GetEmissivePropertyColor(impl);
                     return new Vector(color->x, color->y, color->z, color->w);
                 }
+                set
+                {
+                    D3DXVECTOR4* color = MixLib_GetEmissivePropertyColor(impl);
+                    color->x = value.X;
+                    color->y = value.Y;
+                    color->z = value.Z;
+                    color->w = value.W;
+                }
             }
 
             #endregion
@@ -1107,6 +1164,14 @@ namespace Mix.Tool.Graphics
             public unsafe void LoadTexture()
             {
                 MixLib_LoadEmissivePropertyTexture(impl);
+            }
+
+            /// <summary>
+            /// Sets the texture file name and loads it. False when the file cannot be loaded.
+            /// </summary>
+            public unsafe bool LoadTexture(string filePath)
+            {
+                fixed (char* pFileName = filePath ?? "") { return MixLib_LoadEmissivePropertyTexture(impl, pFileName); }
             }
             #endregion
 
@@ -1174,6 +1239,14 @@ namespace Mix.Tool.Graphics
             public unsafe void LoadTexture() 
             {
                 MixLib_LoadBumpPropertyTexture(impl);
+            }
+
+            /// <summary>
+            /// Sets the texture file name and loads it. False when the file cannot be loaded.
+            /// </summary>
+            public unsafe bool LoadTexture(string filePath)
+            {
+                fixed (char* pFileName = filePath ?? "") { return MixLib_LoadBumpPropertyTexture(impl, pFileName); }
             }
             #endregion
 

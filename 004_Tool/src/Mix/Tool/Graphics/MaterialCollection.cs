@@ -106,6 +106,19 @@ namespace Mix.Tool.Graphics
             m_List.Add(mat);
             return mat;
         }
+        /// <summary>
+        /// Removes and disposes a material of this slot. The default material is never removed.
+        /// </summary>
+        unsafe public void Remove(Graphics.Material material)
+        {
+            if (material == null)
+                throw new System.ArgumentNullException("material");
+            if (m_List.Contains(material) && Module1.MaterialSlot_RemoveMaterial(impl, material.Impl))
+            {
+                m_List.Remove(material);
+                material.Dispose();
+            }
+        }
         public virtual System.Collections.IEnumerator GetEnumerator() { return (System.Collections.IEnumerator)m_List.GetEnumerator(); }
 
 

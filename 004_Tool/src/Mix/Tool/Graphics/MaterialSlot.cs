@@ -42,7 +42,12 @@ namespace Mix.Tool.Graphics
         /// Each read copies the native text into a new managed string.
         /// </summary>
         unsafe public string DefaultName { get { return new string(NativeMethods.Graphics_MaterialSlot_GetDefaultName(impl)); } }
-        unsafe public string Name { get { return new string(NativeMethods.Graphics_MaterialSlot_GetName(impl)); } }
+        unsafe public string Name
+        {
+            get { return new string(NativeMethods.Graphics_MaterialSlot_GetName(impl)); }
+            // Made unique among the model's slots; an empty name is ignored.
+            set { fixed (char* pName = value) { Module1.MaterialSlot_SetName(impl, pName); } }
+        }
         public MaterialCollection Materials { get { return m_MaterialCollection; } }
 
 

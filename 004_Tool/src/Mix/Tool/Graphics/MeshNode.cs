@@ -35,6 +35,7 @@ namespace Mix.Tool.Graphics
         public unsafe bool Visible
         {
             get { if (implMesh == null) throw new System.InvalidOperationException(); return implMesh->enableViewRenderingMesh;}
+            set { if (implMesh == null) throw new System.InvalidOperationException(); Module1.Mesh_SetState(implMesh, value); }
         }
         #endregion
 

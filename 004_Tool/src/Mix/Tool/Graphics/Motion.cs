@@ -336,6 +336,12 @@ namespace Mix.Tool.Graphics
                 if (_impl == null) throw new InvalidOperationException("モーションが初期化されていないか、既に解放されているため、この操作は行えません");
                 return new String(_impl->GetName ());
             }
+            set
+            {   Impl.Motion* _impl = this.impl;
+                if (_impl == null) throw new InvalidOperationException("モーションが初期化されていないか、既に解放されているため、この操作は行えません");
+                // Made unique among the motions of its controller.
+                fixed (char* pName = value) Module1.Motion_ChangeName (_impl, pName);
+            }
         }
         #endregion
 
@@ -583,6 +589,11 @@ namespace Mix.Tool.Graphics
 			{   Impl.Motion* _impl = this.impl;
 				if (_impl == null) throw new InvalidOperationException("モーションが初期化されていないか、既に解放されているため、この操作は行えません");
 				return new String (_impl->GetExporterFilePath ());
+			}
+			set
+			{   Impl.Motion* _impl = this.impl;
+				if (_impl == null) throw new InvalidOperationException("モーションが初期化されていないか、既に解放されているため、この操作は行えません");
+				fixed (char* pFilePath = value ?? "") Module1.Motion_SetSaveFilePath (_impl, pFilePath);
 			}
 		}
 		#endregion

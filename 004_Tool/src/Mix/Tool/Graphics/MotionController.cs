@@ -409,6 +409,12 @@ namespace Mix.Tool.Graphics
                 if (_impl == null) throw new InvalidOperationException("モーションコントローラーが初期化されていないか、既に解放されているため、この操作は行えません");
                 return new String(_impl->GetName ());
             }
+            set
+            {   Impl.MotionController* _impl = this.impl;
+                if (_impl == null) throw new InvalidOperationException("モーションコントローラーが初期化されていないか、既に解放されているため、この操作は行えません");
+                // Made unique among the controllers of the model.
+                fixed (char* pName = value) Module1.MotionController_ChangeName (_impl, pName);
+            }
         }
         #endregion
 

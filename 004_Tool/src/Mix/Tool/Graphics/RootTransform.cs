@@ -114,6 +114,10 @@ namespace Mix.Tool.Graphics
                 MOTION_RT_VECTOR* vectors = (MOTION_RT_VECTOR*)src;
                 return new RootTransformAxis(this.ToCLRVector(vectors[0]), this.ToCLRVector(vectors[1]), this.ToCLRVector(vectors[2]));
             }
+            set
+            {
+                this.SetAxis(Module1.eld(this.impl), value);
+            }
         }
 
         unsafe public RootTransformHorizonal TranslationHorizonal
@@ -185,6 +189,35 @@ namespace Mix.Tool.Graphics
                 MOTION_RT_VECTOR* vectors = (MOTION_RT_VECTOR*)src;
                 return new RootTransformAxis(this.ToCLRVector(vectors[0]), this.ToCLRVector(vectors[1]), this.ToCLRVector(vectors[2]));
             }
+            set
+            {
+                this.SetAxis(Module1.elj(this.impl), value);
+            }
+        }
+
+        /// <summary>
+        /// The name of the node the root motion follows ("" when the model has no nodes). An
+        /// unknown name selects the first node.
+        /// </summary>
+        unsafe public string NodeName
+        {
+            get { return Module1.ObjectModel_GetRootNodeName(this.impl); }
+            set
+            {
+                Module1.ObjectModel_SetRootNodeName(this.impl, value);
+            }
+        }
+
+        unsafe private void SetAxis(MOTION_RT_AXIS* dst, RootTransformAxis value)
+        {
+            if (value == null)
+            {
+                throw new ArgumentNullException("value");
+            }
+            MOTION_RT_VECTOR* vectors = (MOTION_RT_VECTOR*)dst;
+            vectors[0] = this.ToWIN32Vector(value.X);
+            vectors[1] = this.ToWIN32Vector(value.Y);
+            vectors[2] = this.ToWIN32Vector(value.Z);
         }
 
         /// <summary>

@@ -51,6 +51,7 @@ namespace Mix.Tool.Graphics
         {
             // Builds a new managed string from the native characters on every read.
             get { return new string(Module1.fer(this.impl)); }
+            set { Module1.Scene_SetReflectionTextureFileName(this.impl, value); }
         }
         
 #region Memeber Section

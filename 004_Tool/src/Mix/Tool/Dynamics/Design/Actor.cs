@@ -114,6 +114,17 @@ namespace Mix.Tool.Dynamics.Design
                 float* pfVector = (float*) Module1.fnw(implActor);
                 return new Vector(pfVector[0], pfVector[1], pfVector[2], 1f);
             }
+            set
+            {
+                if (this.implActor == null)
+                {
+                    throw new InvalidOperationException();
+                }
+                float* pfVector = (float*) Module1.fnw(this.implActor);
+                pfVector[0] = value.X;
+                pfVector[1] = value.Y;
+                pfVector[2] = value.Z;
+            }
         }
 
         public virtual unsafe World World

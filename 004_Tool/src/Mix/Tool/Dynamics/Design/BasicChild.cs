@@ -118,18 +118,27 @@ namespace Mix.Tool.Dynamics.Design
             }
         }
 
-        /// <summary>このオブジェクトが使用する物理マテリアルを取得します。</summary>
+        /// <summary>このオブジェクトが使用する物理マテリアルを取得または設定します。</summary>
         public PhysicsMaterial PhysicsMaterial
         {
             get
             {
                 return m_PhysicsMaterial;
             }
+            set
+            {
+                m_PhysicsMaterial = value;
+            }
         }
 
         /// <summary>剛体の物理的な表示状態を設定します。</summary>
         public unsafe BasicChildStatus Status
         {
+            // Reads back the last value sent to native.
+            get
+            {
+                return m_Status;
+            }
             set
             {
                 Win32.Dynamics.Design.Basic.COLLIDER_TYPE type;
@@ -160,12 +169,17 @@ namespace Mix.Tool.Dynamics.Design
                 {
                     throw new Exception("Basic::Collider_SetType がエラーを返しました");
                 }
+                m_Status = value;
             }
         }
 
         /// <summary>剛体の質量を設定します。</summary>
         public unsafe float Mass
         {
+            get
+            {
+                return m_Mass;
+            }
             set
             {
                 float mass;
@@ -185,6 +199,7 @@ namespace Mix.Tool.Dynamics.Design
                     {
                         throw new Exception("Basic::Collider_SetMass がエラーを返しました");
                     }
+                    m_Mass = mass;
                     return;
                 }
                 throw new InvalidOperationException();
@@ -194,6 +209,10 @@ namespace Mix.Tool.Dynamics.Design
         /// <summary>シミュレーション中、剛体を常にアクティブに保つかどうかを設定します。</summary>
         public unsafe bool AlwaysActive
         {
+            get
+            {
+                return m_AlwaysActive;
+            }
             set
             {
                 if ((implBasic != null) && (hObject != null))
@@ -202,6 +221,7 @@ namespace Mix.Tool.Dynamics.Design
                     {
                         throw new Exception("Basic::Collider_SetAlwaysActive がエラーを返しました");
                     }
+                    m_AlwaysActive = value;
                     return;
                 }
                 throw new InvalidOperationException();
@@ -211,6 +231,10 @@ namespace Mix.Tool.Dynamics.Design
         /// <summary>剛体の回転可能軸を指すフラグを設定します。</summary>
         public unsafe RotationAxisFlags RotationAxisFlags
         {
+            get
+            {
+                return m_RotationAxisFlags;
+            }
             set
             {
                 int flags;
@@ -237,6 +261,7 @@ namespace Mix.Tool.Dynamics.Design
                     {
                         throw new Exception("Basic::Collider_SetRotationAxis がエラーを返しました");
                     }
+                    m_RotationAxisFlags = value & (RotationAxisFlags.X | RotationAxisFlags.Y | RotationAxisFlags.Z);
                     return;
                 }
                 throw new InvalidOperationException();

@@ -132,6 +132,11 @@ namespace Mix.Tool.Dynamics.Design
 		[Description( "ＸＹＺ軸の半分の長さを指定します。" )]
 		public Mix.Tool.Math.Vector HalfExtents
 		{
+			// What the native shape holds.
+			get
+			{
+				return ShapeHalfExtents;
+			}
 			set
 			{
 				try

@@ -56,9 +56,23 @@ namespace Mix.Tool.Dynamics.Design
 			get { return this.m_Image; }
 		}
 
+		/// <summary>
+		/// The part follows the material's values until the material changes or is disposed.
+		/// </summary>
 		public PhysicsMaterial PhysicsMaterial
 		{
 			get { return this.m_PhysicsMaterial; }
+			set
+			{
+				this.RemovePhysicsMaterialEvents();
+				this.m_PhysicsMaterial = value;
+				if (value != null)
+				{
+					value.ValueChanged += this.PhysicsMaterial_ValueChanged;
+					value.Disposing += this.PhysicsMaterial_Disposing;
+				}
+				this.PhysicsMaterial_ValueChanged(value, System.EventArgs.Empty);
+			}
 		}
 
 		private void RemovePhysicsMaterialEvents()

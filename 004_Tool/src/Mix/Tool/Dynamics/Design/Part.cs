@@ -116,6 +116,17 @@ namespace Mix.Tool.Dynamics.Design
                 float* pfVector = (float*) Module1.fpf(implPart);
                 return new Vector(pfVector[0], pfVector[1], pfVector[2], 1f);
             }
+            set
+            {
+                if (this.implPart == null)
+                {
+                    throw new InvalidOperationException();
+                }
+                float* pfVector = (float*) Module1.fpf(this.implPart);
+                pfVector[0] = value.X;
+                pfVector[1] = value.Y;
+                pfVector[2] = value.Z;
+            }
         }
     }
 }

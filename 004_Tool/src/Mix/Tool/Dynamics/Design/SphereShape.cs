@@ -127,6 +127,11 @@ namespace Mix.Tool.Dynamics.Design
 		[Description( "半径を指定します。" )]
 		public float Radius
 		{
+			// What the native shape holds.
+			get
+			{
+				return ShapeRadius;
+			}
 			set
 			{
 				try
