@@ -88,17 +88,23 @@ Connections:  {
     [Fact]
     public void EngineRunsFramesPacedToItsBaseRate()
     {
+      // The rate is measured over each second of frames; the second measurement covers only
+      // frames paced to 1/60 s.
       Stopwatch watch = Stopwatch.StartNew();
-      int frames = 0;
       while (engine.Fps == 0f && watch.ElapsedMilliseconds < 5000)
+      {
+        engine.Update();
+      }
+      Assert.NotEqual(0f, engine.Fps);
+      int frames = 0;
+      watch.Restart();
+      while (watch.ElapsedMilliseconds < 1200)
       {
         engine.Update();
         frames++;
       }
-      // The rate is first measured after a second of frames, each paced to 1/60 s.
-      Assert.True(watch.ElapsedMilliseconds >= 1000);
-      Assert.InRange(frames, 20, 75);
-      Assert.InRange(engine.Fps, 20f, 61f);
+      Assert.InRange(frames, 50, 75);
+      Assert.InRange(engine.Fps, 40f, 61f);
       Assert.Equal(1.0 / engine.Fps, engine.Dt, 4);
       Assert.Equal(engine.Fps / 60.0, engine.Mag, 4);
     }
