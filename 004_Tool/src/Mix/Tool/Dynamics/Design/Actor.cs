@@ -3,12 +3,12 @@ namespace Mix.Tool.Dynamics.Design
     using Mix.Tool;
     using Mix.Tool.Dynamics.Design;
     using Mix.Tool.Math;
-    using Mix.Tool.Win32.Dynamics.Design;
+    using static Mix.Tool.Win32.Dynamics.Design;
     using System;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
 
-    public class Actor : Basic, ISimulator
+    public partial class Actor : Basic, ISimulator
     {
         private unsafe Mix.Tool.Win32.Dynamics.Design.Actor* implActor;
         private KinematicCharacter m_KinematicCharacter;
@@ -113,6 +113,17 @@ namespace Mix.Tool.Dynamics.Design
                 // kept, and W is set to 1 so the result is a point.
                 float* pfVector = (float*) Module1.fnw(implActor);
                 return new Vector(pfVector[0], pfVector[1], pfVector[2], 1f);
+            }
+            set
+            {
+                if (this.implActor == null)
+                {
+                    throw new InvalidOperationException();
+                }
+                float* pfVector = (float*) Module1.fnw(this.implActor);
+                pfVector[0] = value.X;
+                pfVector[1] = value.Y;
+                pfVector[2] = value.Z;
             }
         }
 

@@ -3,13 +3,13 @@ namespace Mix.Tool.Dynamics.Design
     using Mix.Tool;
     using Mix.Tool.Dynamics.Design;
     using Mix.Tool.Math;
-    using Mix.Tool.Win32.Dynamics.Design;
+    using static Mix.Tool.Win32.Dynamics.Design;
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
 
-    public class Part : Basic
+    public partial class Part : Basic
     {
         private unsafe Mix.Tool.Win32.Dynamics.Design.Part* implPart;
         private Joint m_Joint;
@@ -115,6 +115,17 @@ namespace Mix.Tool.Dynamics.Design
                 // point.
                 float* pfVector = (float*) Module1.fpf(implPart);
                 return new Vector(pfVector[0], pfVector[1], pfVector[2], 1f);
+            }
+            set
+            {
+                if (this.implPart == null)
+                {
+                    throw new InvalidOperationException();
+                }
+                float* pfVector = (float*) Module1.fpf(this.implPart);
+                pfVector[0] = value.X;
+                pfVector[1] = value.Y;
+                pfVector[2] = value.Z;
             }
         }
     }
