@@ -20,7 +20,7 @@ namespace Mix.Tool.Tests
   public class WrapperTests : IDisposable
   {
     // A body mesh (an 2 x 4 x 6 box of vertices) with one material, and a two-bone skeleton.
-    const string ModelFile = @"; FBX 7.4.0 project file
+    internal const string ModelFile = @"; FBX 7.4.0 project file
 FBXHeaderExtension:  {
 	FBXVersion: 7400
 }

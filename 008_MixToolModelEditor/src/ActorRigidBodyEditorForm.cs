@@ -23,7 +23,7 @@ namespace Mix.Tool.ModelEditor
             /// <summary>
             /// フィールド。
             /// </summary>
-            private BasicChildStatus value = BasicChildStatus.Normal;
+            private BasicChildStatus value = BasicChildStatus.Default;
 
             /// <summary>
             /// フィールド。
@@ -107,9 +107,9 @@ namespace Mix.Tool.ModelEditor
                             // SelectedValue is a BasicChildStatus rather than a StatusItem.
                             cbStatus.SelectedValue = src.Status;
                             nudMass.Value = Convert.ToDecimal(src.Mass);
-                            cbRX.Checked = (form & RotationAxisFlags.RotationX) == RotationAxisFlags.RotationX;
-                            cbRY.Checked = (form & RotationAxisFlags.RotationY) == RotationAxisFlags.RotationY;
-                            cbRZ.Checked = (form & RotationAxisFlags.RotationZ) == RotationAxisFlags.RotationZ;
+                            cbRX.Checked = (form & RotationAxisFlags.X) == RotationAxisFlags.X;
+                            cbRY.Checked = (form & RotationAxisFlags.Y) == RotationAxisFlags.Y;
+                            cbRZ.Checked = (form & RotationAxisFlags.Z) == RotationAxisFlags.Z;
                             cbAlwaysActive.Checked = src.AlwaysActive;
                         }
                         EndInitControl();
@@ -142,7 +142,7 @@ namespace Mix.Tool.ModelEditor
             // handlers from writing.
             BeginInitControl();
             List<StatusItem> _StatusList = new List<StatusItem>();
-            _StatusList.Add(new StatusItem(Properties.Resources.JP_DEFAULT, BasicChildStatus.Normal));
+            _StatusList.Add(new StatusItem(Properties.Resources.JP_DEFAULT, BasicChildStatus.Default));
             _StatusList.Add(new StatusItem(Properties.Resources.JP_STATIC, BasicChildStatus.Static));
             _StatusList.Add(new StatusItem(Properties.Resources.JP_KINEMATIC, BasicChildStatus.Kinematic));
             cbPhysicsMaterial.DataSource = _dynamics.PhysicsMaterials.DataSource;
@@ -433,15 +433,15 @@ namespace Mix.Tool.ModelEditor
                 RotationAxisFlags _Flags = RotationAxisFlags.None;
                 if (cbRX.Checked)
                 {
-                    _Flags |= RotationAxisFlags.RotationX;
+                    _Flags |= RotationAxisFlags.X;
                 }
                 if (cbRY.Checked)
                 {
-                    _Flags |= RotationAxisFlags.RotationY;
+                    _Flags |= RotationAxisFlags.Y;
                 }
                 if (cbRZ.Checked)
                 {
-                    _Flags |= RotationAxisFlags.RotationZ;
+                    _Flags |= RotationAxisFlags.Z;
                 }
                 src.RotationAxisFlags = _Flags;
             }

@@ -660,8 +660,8 @@ public class AssetForm : DockContent
 			cmAddController_Character.Enabled = (actor.KinematicCharacter == null);
 			cmAddController_Wheel.Enabled = false;
 			cmAddRigidBody.Enabled = true;
-			cmAddRigidBody_Collider.Enabled = actor.Childs.Addable(BasicChildType.COLLIDER);
-			cmAddRigidBody_Sensor.Enabled = actor.Childs.Addable(BasicChildType.SENSOR);
+			cmAddRigidBody_Collider.Enabled = actor.Childs.Addable(BasicChildType.Collider);
+			cmAddRigidBody_Sensor.Enabled = actor.Childs.Addable(BasicChildType.Sensor);
 			cmAddShape.Enabled = false;
 			cmAddShape_Box.Enabled = false;
 			cmAddShape_Capsule.Enabled = false;
@@ -683,7 +683,7 @@ public class AssetForm : DockContent
 			cmAddController_Wheel.Enabled = false;
 			cmAddRigidBody.Enabled = true;
 			// A map takes a single terrain collider, offered only while it is uncreated.
-			cmAddRigidBody_Collider.Enabled = mm.DynamicsDesigner.Status == TerrainStatus.UNCREATED;
+			cmAddRigidBody_Collider.Enabled = mm.DynamicsDesigner.Status == TerrainStatus.Destroyed;
 			cmAddRigidBody_Sensor.Enabled = false;
 			cmAddShape.Enabled = false;
 			cmAddShape_Box.Enabled = false;
@@ -709,8 +709,8 @@ public class AssetForm : DockContent
 				cmAddController_Character.Enabled = false;
 				cmAddController_Wheel.Enabled = false;
 				cmAddRigidBody.Enabled = true;
-				cmAddRigidBody_Collider.Enabled = part.Childs.Addable(BasicChildType.COLLIDER);
-				cmAddRigidBody_Sensor.Enabled = part.Childs.Addable(BasicChildType.SENSOR);
+				cmAddRigidBody_Collider.Enabled = part.Childs.Addable(BasicChildType.Collider);
+				cmAddRigidBody_Sensor.Enabled = part.Childs.Addable(BasicChildType.Sensor);
 				cmAddShape.Enabled = false;
 				cmAddShape_Box.Enabled = false;
 				cmAddShape_Capsule.Enabled = false;
@@ -897,7 +897,7 @@ public class AssetForm : DockContent
 		if(node.Tag is IBasicDocument)
 		{
 			IBasicDocument doc = node.Tag as IBasicDocument;
-			BasicChild bc = doc.DynamicsDesigner.Childs.Add(BasicChildType.COLLIDER);
+			BasicChild bc = doc.DynamicsDesigner.Childs.Add(BasicChildType.Collider);
 			tvAsset.SelectedNode = AddTreeNode(node, bc);
 		}
 		else if(node.Tag is ITerrainDocument)
@@ -926,7 +926,7 @@ public class AssetForm : DockContent
 		if(node.Tag is IBasicDocument)
 		{
 			IBasicDocument doc = node.Tag as IBasicDocument;
-			BasicChild bc = doc.DynamicsDesigner.Childs.Add(BasicChildType.SENSOR);
+			BasicChild bc = doc.DynamicsDesigner.Childs.Add(BasicChildType.Sensor);
 			tvAsset.SelectedNode = AddTreeNode(node, bc);
 		}
 	}
@@ -1266,7 +1266,7 @@ public class AssetForm : DockContent
 
 		// The terrain node is shown only once the terrain is created, but the terrain notification
 		// is sent either way.
-		if(dynTerrain.Status == TerrainStatus.CREATED)
+		if(dynTerrain.Status == TerrainStatus.Available)
 		{
 			AddTreeNode(parentTreeNode, dynTerrain);
 		}
@@ -1391,12 +1391,12 @@ public class AssetForm : DockContent
 		{
 			BasicChild bc = tag as BasicChild;
 
-			if(bc.Type == BasicChildType.COLLIDER)
+			if(bc.Type == BasicChildType.Collider)
 			{
 				name = bc.Name;
 				imageKey = IK_COLLIDER;
 			}
-			else if(bc.Type == BasicChildType.SENSOR)
+			else if(bc.Type == BasicChildType.Sensor)
 			{
 				name = bc.Name;
 				imageKey = IK_SENSOR;
@@ -1677,7 +1677,7 @@ public class AssetForm : DockContent
 
 				// The node is added only if the import left the terrain created. Selecting it
 				// raises AfterSelect and so the terrain notification.
-				if(doc.DynamicsDesigner.Status == TerrainStatus.CREATED)
+				if(doc.DynamicsDesigner.Status == TerrainStatus.Available)
 				{
 					tvAsset.SelectedNode = AddTreeNode(treeNode, doc.DynamicsDesigner);
 				}

@@ -80,7 +80,7 @@ namespace Mix.Tool.ModelEditor
             // items by enum value, so item order only affects the list display.
             ComboBoxItem<ShaderTypes>[] items1 =
              {
-                 new ComboBoxItem<ShaderTypes>(MEP.Resources.JP_DEFAULT, ShaderTypes.Default),
+                 new ComboBoxItem<ShaderTypes>(MEP.Resources.JP_DEFAULT, ShaderTypes.Normal),
                  new ComboBoxItem<ShaderTypes>(MEP.Resources.JP_WATER, ShaderTypes.Water),
                  new ComboBoxItem<ShaderTypes>(MEP.Resources.JP_SHADELESS, ShaderTypes.Shadeless),
              };
@@ -93,8 +93,8 @@ namespace Mix.Tool.ModelEditor
                 new ComboBoxItem<BlendModes>(MEP.Resources.JP_COPY, BlendModes.Copy),
                 new ComboBoxItem<BlendModes>(MEP.Resources.JP_NORMAL, BlendModes.Normal),
                 new ComboBoxItem<BlendModes>(MEP.Resources.JP_ADD, BlendModes.Add),
-                new ComboBoxItem<BlendModes>(MEP.Resources.JP_SUB, BlendModes.Subtract),
-                new ComboBoxItem<BlendModes>(MEP.Resources.JP_MUL, BlendModes.Multiply),
+                new ComboBoxItem<BlendModes>(MEP.Resources.JP_SUB, BlendModes.Sub),
+                new ComboBoxItem<BlendModes>(MEP.Resources.JP_MUL, BlendModes.Mul),
                 new ComboBoxItem<BlendModes>(MEP.Resources.JP_SCREEN, BlendModes.Screen),
             };
             this.cbBlendMode.DataSource = items2;
@@ -103,8 +103,8 @@ namespace Mix.Tool.ModelEditor
 
             ComboBoxItem<TransparencyMethods>[] items3 =
             {
-                new ComboBoxItem<TransparencyMethods>(MEP.Resources.JP_DRAW_LUMP, TransparencyMethods.UseRenderStates),
-                new ComboBoxItem<TransparencyMethods>(MEP.Resources.JP_DRAW_POLYGON, TransparencyMethods.UsePolygonSorting),
+                new ComboBoxItem<TransparencyMethods>(MEP.Resources.JP_DRAW_LUMP, TransparencyMethods.Lump),
+                new ComboBoxItem<TransparencyMethods>(MEP.Resources.JP_DRAW_POLYGON, TransparencyMethods.Individual),
             };
             this.cbTransparencyMethod.DataSource = items3;
             this.cbTransparencyMethod.DisplayMember = "Text";
@@ -162,7 +162,7 @@ namespace Mix.Tool.ModelEditor
             ComboBoxItem<WaveTypes>[] items9 =
             {
                 new ComboBoxItem<WaveTypes>(MEP.Resources.JP_NORMAL, WaveTypes.Normal),
-                new ComboBoxItem<WaveTypes>(MEP.Resources.JP_REFRACTION, WaveTypes.Refraction),
+                new ComboBoxItem<WaveTypes>(MEP.Resources.JP_REFRACTION, WaveTypes.Refract),
             };
             this.cbBumpWaveType.DataSource = items9;
             this.cbBumpWaveType.DisplayMember = "Text";
@@ -170,10 +170,10 @@ namespace Mix.Tool.ModelEditor
 
             ComboBoxItem<WaveDirs>[] items10 =
             {
-                new ComboBoxItem<WaveDirs>(MEP.Resources.JP_UV_UP, WaveDirs.UVUp),
-                new ComboBoxItem<WaveDirs>(MEP.Resources.JP_UV_DOWN, WaveDirs.UVDown),
-                new ComboBoxItem<WaveDirs>(MEP.Resources.JP_UV_LEFT, WaveDirs.UVLeft),
-                new ComboBoxItem<WaveDirs>(MEP.Resources.JP_UV_RIGHT, WaveDirs.UVRight),
+                new ComboBoxItem<WaveDirs>(MEP.Resources.JP_UV_UP, WaveDirs.NegativeV),
+                new ComboBoxItem<WaveDirs>(MEP.Resources.JP_UV_DOWN, WaveDirs.PositiveV),
+                new ComboBoxItem<WaveDirs>(MEP.Resources.JP_UV_LEFT, WaveDirs.NegativeU),
+                new ComboBoxItem<WaveDirs>(MEP.Resources.JP_UV_RIGHT, WaveDirs.PositiveU),
             };
             this.cbBumpWaveDir.DataSource = items10;
             this.cbBumpWaveDir.DisplayMember = "Text";
@@ -950,8 +950,8 @@ namespace Mix.Tool.ModelEditor
                     this.cbTexMappingAddressing.Enabled = true;
 
                     // The shadow check boxes still show the stored flags but can only be changed
-                    // when the effect package has the ShadowMapping process flag.
-                    bool shadow = (manager.EffectPackage.ProcessFlags & ShaderProcessFlags.ShadowMapping) == ShaderProcessFlags.ShadowMapping;
+                    // when the effect package has the Shadow process flag.
+                    bool shadow = (manager.EffectPackage.ProcessFlags & ShaderProcessFlags.Shadow) == ShaderProcessFlags.Shadow;
                     this.cbShadowReceive.Checked = material.ShadowMapping.Receive;
                     this.cbShadowCast.Checked = material.ShadowMapping.Cast;
                     this.partShadow.Enabled = shadow;
@@ -1221,10 +1221,10 @@ namespace Mix.Tool.ModelEditor
                         if (material.ShaderType == ShaderTypes.Water)
                         {
                             // Refraction intensity needs all four: Water, material transparency
-                            // on, the effect package's Transparency flag, and WaveType Refraction.
+                            // on, the effect package's Refract flag, and WaveType Refract.
                             // A non-empty bump texture name is required to reach this point.
-                            sw4 = material.TransparencyEnabled && ((flag & ShaderProcessFlags.Transparency) == ShaderProcessFlags.Transparency)
-                                && (material.Bump.WaveType == WaveTypes.Refraction);
+                            sw4 = material.TransparencyEnabled && ((flag & ShaderProcessFlags.Refract) == ShaderProcessFlags.Refract)
+                                && (material.Bump.WaveType == WaveTypes.Refract);
                         }
                         else
                         {

@@ -185,7 +185,7 @@ namespace Mix.Tool.ModelEditor
 				return;
 
 			// モーションが再生中かどうか
-			bool is_motion_play = (mot.State == MotionState.PLAY);
+			bool is_motion_play = (mot.State == MotionState.Play);
 
 			// プレイ/ポーズボタンのイメージとモーションの状態が通常と異なっていたら
 			// ボタンのイメージを既定のものにあわせておく
@@ -218,7 +218,7 @@ namespace Mix.Tool.ModelEditor
 				mot.Time = e.Time;
 
 				// ユーザ操作時は一時停止状態に持っていく
-				if (mot.State == MotionState.PLAY)
+				if (mot.State == MotionState.Play)
 				{
 					mot.Pause();
 				}
@@ -243,7 +243,7 @@ namespace Mix.Tool.ModelEditor
 				return;
 
 			// 再生中でなければ再生する
-			if (mot.State != MotionState.PLAY)
+			if (mot.State != MotionState.Play)
 			{
 				// At the last frame, playing restarts from 0 instead of staying at the end.
 				if (mot.LastTime == mot.Time)
@@ -255,7 +255,7 @@ namespace Mix.Tool.ModelEditor
 			}
 
 			// 再生中であれば一時停止する
-			else if (mot.State == MotionState.PLAY)
+			else if (mot.State == MotionState.Play)
 			{
 				mot.Pause();
 			}
@@ -633,9 +633,9 @@ namespace Mix.Tool.ModelEditor
 
 				// ルートトランスフォームコントロールを初期化
 				BeginInitRootTransformControls();
-				cbRTRotation.Checked = ((rt_flags & RootTransformFlags.ROTATION) == RootTransformFlags.ROTATION);
-				cbRTTranslationXZ.Checked = ((rt_flags & RootTransformFlags.TRANSLATION_XZ) == RootTransformFlags.TRANSLATION_XZ);
-				cbRTTranslationY.Checked = ((rt_flags & RootTransformFlags.TRANSLATION_Y) == RootTransformFlags.TRANSLATION_Y);
+				cbRTRotation.Checked = ((rt_flags & RootTransformFlags.Rotation) == RootTransformFlags.Rotation);
+				cbRTTranslationXZ.Checked = ((rt_flags & RootTransformFlags.TranslationXZ) == RootTransformFlags.TranslationXZ);
+				cbRTTranslationY.Checked = ((rt_flags & RootTransformFlags.TranslationY) == RootTransformFlags.TranslationY);
 				EndInitRootTransformControls();
 
 
@@ -669,19 +669,19 @@ namespace Mix.Tool.ModelEditor
 			switch (mot.State)
 			{
 			// 再生中はポーズボタンを表示
-			case MotionState.PLAY:
+			case MotionState.Play:
 				btCtrlPlay.ImageKey = IK_PAUSE;
 				break;
 
 			// 一時停止中、停止中はプレイボタンを表示
-			case MotionState.PAUSE:
-			case MotionState.STOP:
+			case MotionState.Pause:
+			case MotionState.Stop:
 				btCtrlPlay.ImageKey = IK_PLAY;
 				break;
 			}
 
 			// 停止中はストップボタンを押せないようにしておく
-			btCtrlStop.Enabled = mot.State != MotionState.STOP;
+			btCtrlStop.Enabled = mot.State != MotionState.Stop;
 		}
 
 		/// <summary>
@@ -723,17 +723,17 @@ namespace Mix.Tool.ModelEditor
 
 			if (cbRTRotation.Checked)
 			{
-				rt_flags |= RootTransformFlags.ROTATION;
+				rt_flags |= RootTransformFlags.Rotation;
 			}
 
 			if (cbRTTranslationXZ.Checked)
 			{
-				rt_flags |= RootTransformFlags.TRANSLATION_XZ;
+				rt_flags |= RootTransformFlags.TranslationXZ;
 			}
 
 			if (cbRTTranslationY.Checked)
 			{
-				rt_flags |= RootTransformFlags.TRANSLATION_Y;
+				rt_flags |= RootTransformFlags.TranslationY;
 			}
 
 			mot.RootTransform = rt_flags;

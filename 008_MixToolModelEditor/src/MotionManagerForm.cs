@@ -79,12 +79,12 @@ namespace Mix.Tool.ModelEditor
                 verticalList[1] = new ComboBoxItem<RootTransformVertical>("Y", RootTransformVertical.Y);
                 verticalList[2] = new ComboBoxItem<RootTransformVertical>("Z", RootTransformVertical.Z);
 
-                vectorList[0] = new ComboBoxItem<RootTransformVector>("-X", RootTransformVector.MinusX);
-                vectorList[1] = new ComboBoxItem<RootTransformVector>("+X", RootTransformVector.PlusX);
-                vectorList[2] = new ComboBoxItem<RootTransformVector>("-Y", RootTransformVector.MinusY);
-                vectorList[3] = new ComboBoxItem<RootTransformVector>("+Y", RootTransformVector.PlusY);
-                vectorList[4] = new ComboBoxItem<RootTransformVector>("-Z", RootTransformVector.MinusZ);
-                vectorList[5] = new ComboBoxItem<RootTransformVector>("+Z", RootTransformVector.PlusZ);
+                vectorList[0] = new ComboBoxItem<RootTransformVector>("-X", RootTransformVector.NegativeX);
+                vectorList[1] = new ComboBoxItem<RootTransformVector>("+X", RootTransformVector.PositiveX);
+                vectorList[2] = new ComboBoxItem<RootTransformVector>("-Y", RootTransformVector.NegativeY);
+                vectorList[3] = new ComboBoxItem<RootTransformVector>("+Y", RootTransformVector.PositiveY);
+                vectorList[4] = new ComboBoxItem<RootTransformVector>("-Z", RootTransformVector.NegativeZ);
+                vectorList[5] = new ComboBoxItem<RootTransformVector>("+Z", RootTransformVector.PositiveZ);
 
                 this.cbRAxisX.DisplayMember = "Text";
                 this.cbRAxisX.ValueMember = "Value";

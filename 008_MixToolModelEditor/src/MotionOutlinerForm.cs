@@ -460,7 +460,7 @@ namespace Mix.Tool.ModelEditor
 				}
 				else
 				{
-					bool run = motion.State == MotionState.PLAY ? true : false;
+					bool run = motion.State == MotionState.Play ? true : false;
 					if (treeNode.ImageKey.Equals(IK_MOT_DEF) && run ||
 						treeNode.ImageKey.Equals(IK_MOT_DEF_RUN) && !run)
 					{
@@ -582,7 +582,7 @@ namespace Mix.Tool.ModelEditor
 			if (treeNode.Tag is Motion)
 			{
 				Motion motion = treeNode.Tag as Motion;
-				bool run = motion.State == MotionState.PLAY ? true : false;
+				bool run = motion.State == MotionState.Play ? true : false;
 				// Both keys are set so that selecting the node does not swap its icon.
 				treeNode.ImageKey = treeNode.SelectedImageKey = run ? IK_MOT_DEF_RUN : IK_MOT_DEF;
 			}

@@ -371,9 +371,9 @@ namespace Mix.Tool.ModelEditor
 
             switch (cbOption.SelectedIndex)
             {
-                case CB_OPTION_DEFAULT: project.Config.Option = Graphics.ModelImportOption.DEFAULT; break;
-                case CB_OPTION_FBX_MAYA: project.Config.Option = Graphics.ModelImportOption.FBX_MAYA; break;
-                case CB_OPTION_FBX_3DSMAX: project.Config.Option = Graphics.ModelImportOption.FBX_3DSMAX; break;
+                case CB_OPTION_DEFAULT: project.Config.Option = Graphics.ModelImportOption.Default; break;
+                case CB_OPTION_FBX_MAYA: project.Config.Option = Graphics.ModelImportOption.FBX_Maya; break;
+                case CB_OPTION_FBX_3DSMAX: project.Config.Option = Graphics.ModelImportOption.FBX_3DStudioMax; break;
                 default: throw new Exception();
             }
 
@@ -400,8 +400,8 @@ namespace Mix.Tool.ModelEditor
             }
             switch (cbOutputMotTimeMode.SelectedIndex)
             {
-                case CB_OUTPUT_MTM_30: project.Config.OM_TimeMode = Graphics.ObjectModel.TimeModes.Frame30; break;
-                case CB_OUTPUT_MTM_60: project.Config.OM_TimeMode = Graphics.ObjectModel.TimeModes.Frame60; break;
+                case CB_OUTPUT_MTM_30: project.Config.OM_TimeMode = Graphics.ObjectModel.TimeModes.Frames30; break;
+                case CB_OUTPUT_MTM_60: project.Config.OM_TimeMode = Graphics.ObjectModel.TimeModes.Frames60; break;
                 default: throw new Exception();
             }
             // Cell sizes are whole numbers from 1 to 1000 and convert to float exactly.

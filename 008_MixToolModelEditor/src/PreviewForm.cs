@@ -169,15 +169,15 @@ namespace Mix.Tool.ModelEditor
             // Every display button starts checked in the designer. CheckedChanged therefore fires
             // only for bits missing from dispType, and its handler clears that bit in
             // camera.DrawType, so the camera must exist before this block.
-            tsbtDispGrid.Checked      = ((dispType & Camera.DrawTypes.GridAll) == Camera.DrawTypes.GridAll    );
+            tsbtDispGrid.Checked      = ((dispType & Camera.DrawTypes.Grid) == Camera.DrawTypes.Grid    );
             tsbtDispLight.Checked     = ((dispType & Camera.DrawTypes.Light)   == Camera.DrawTypes.Light      );
-            tsbtDispModel.Checked     = ((dispType & Camera.DrawTypes.Model)   == Camera.DrawTypes.Model      );
-            tsbtDispVV.Checked        = ((dispType & Camera.DrawTypes.Frustum) == Camera.DrawTypes.Frustum    );
+            tsbtDispModel.Checked     = ((dispType & Camera.DrawTypes.Body)   == Camera.DrawTypes.Body      );
+            tsbtDispVV.Checked        = ((dispType & Camera.DrawTypes.ViewVolume) == Camera.DrawTypes.ViewVolume    );
             tsbtDispBone.Checked      = ((dispType & Camera.DrawTypes.Bone)    == Camera.DrawTypes.Bone       );
             tsbtDispCollision.Checked = ((dispType & Camera.DrawTypes.Collision)==Camera.DrawTypes.Collision  );
             tsbtDispJoint.Checked     = ((dispType & Camera.DrawTypes.Joint)   == Camera.DrawTypes.Joint      );
-            tsbtDispFPS.Checked       = ((dispType & Camera.DrawTypes.FPS)     == Camera.DrawTypes.FPS        );
-            tsbtDispPrimCount.Checked = ((dispType & Camera.DrawTypes.PrimCount)== Camera.DrawTypes.PrimCount );
+            tsbtDispFPS.Checked       = ((dispType & Camera.DrawTypes.FramesPerSec)     == Camera.DrawTypes.FramesPerSec        );
+            tsbtDispPrimCount.Checked = ((dispType & Camera.DrawTypes.PrimitiveCount)== Camera.DrawTypes.PrimitiveCount );
             // This button starts unchecked, so its handler fires only when the camera already has
             // the flag, and it writes the same value back.
             tsbtInvisibleSelection.Checked = camera.InvisibleSelection;
@@ -466,7 +466,7 @@ namespace Mix.Tool.ModelEditor
 
         private void tsbtDispGrid_CheckedChanged(object sender, EventArgs e)
         {
-            SetDisplayEnabled(Camera.DrawTypes.GridAll, tsbtDispGrid.Checked);
+            SetDisplayEnabled(Camera.DrawTypes.Grid, tsbtDispGrid.Checked);
         }
 
         #endregion
@@ -484,7 +484,7 @@ namespace Mix.Tool.ModelEditor
 
         private void tsbtDispModel_CheckedChanged(object sender, EventArgs e)
         {
-            SetDisplayEnabled(Camera.DrawTypes.Model, tsbtDispModel.Checked);
+            SetDisplayEnabled(Camera.DrawTypes.Body, tsbtDispModel.Checked);
         }
 
         #endregion
@@ -492,7 +492,7 @@ namespace Mix.Tool.ModelEditor
 
         private void tsbtDispVV_CheckedChanged(object sender, EventArgs e)
         {
-            SetDisplayEnabled(Camera.DrawTypes.Frustum, tsbtDispVV.Checked);
+            SetDisplayEnabled(Camera.DrawTypes.ViewVolume, tsbtDispVV.Checked);
         }
 
         #endregion
@@ -527,7 +527,7 @@ namespace Mix.Tool.ModelEditor
 
         private void tsbtDispFPS_CheckedChanged(object sender, EventArgs e)
         {
-            SetDisplayEnabled(Camera.DrawTypes.FPS, tsbtDispFPS.Checked);
+            SetDisplayEnabled(Camera.DrawTypes.FramesPerSec, tsbtDispFPS.Checked);
         }
 
         #endregion
@@ -536,7 +536,7 @@ namespace Mix.Tool.ModelEditor
 
         private void tsbtDispPrimCount_CheckedChanged(object sender, EventArgs e)
         {
-            SetDisplayEnabled(Camera.DrawTypes.PrimCount, tsbtDispPrimCount.Checked);
+            SetDisplayEnabled(Camera.DrawTypes.PrimitiveCount, tsbtDispPrimCount.Checked);
         }
 
         #endregion
@@ -562,7 +562,7 @@ namespace Mix.Tool.ModelEditor
 
         private void tsbtWireframe_Click(object sender, EventArgs e)
         {
-            SetFillMode(Camera.FillModes.Wire);
+            SetFillMode(Camera.FillModes.Wireframe);
         }
 
         #endregion
@@ -622,7 +622,7 @@ namespace Mix.Tool.ModelEditor
                     tsbtSolid.Checked = true;
                     tsbtWireframe.Checked = false;
                     break;
-                case Camera.FillModes.Wire:
+                case Camera.FillModes.Wireframe:
                     tsbtSolid.Checked = false;
                     tsbtWireframe.Checked = true;
                     break;
@@ -636,9 +636,9 @@ namespace Mix.Tool.ModelEditor
             switch(camera.FillMode)
             {
                 case Camera.FillModes.Solid:
-                    SetFillMode(Camera.FillModes.Wire);
+                    SetFillMode(Camera.FillModes.Wireframe);
                     break;
-                case Camera.FillModes.Wire:
+                case Camera.FillModes.Wireframe:
                     SetFillMode(Camera.FillModes.Solid);
                     break;
             }
@@ -701,7 +701,7 @@ namespace Mix.Tool.ModelEditor
             }
 
             // Only a model that is IBasicDocument has its actor's SimulationMode set. Stop maps to
-            // SimulationMode.None.
+            // SimulationMode.Stop.
             if(model is IBasicDocument)
             {
                 IBasicDocument designer = model as IBasicDocument;
@@ -710,7 +710,7 @@ namespace Mix.Tool.ModelEditor
                 switch(mode)
                 {
                     case Project.Preview.WorldModes.Stop:
-                        actor.SimulationMode = SimulationMode.None;
+                        actor.SimulationMode = SimulationMode.Stop;
                         break;
                     case Project.Preview.WorldModes.Stand:
                         actor.SimulationMode = SimulationMode.Stand;
@@ -770,7 +770,7 @@ namespace Mix.Tool.ModelEditor
                 // Flags are rebuilt from both buttons each time rather than toggled, so Active
                 // matches the two buttons. An unchecked button shows its _Invalid image. Nothing
                 // happens for a model that is not an ObjectModel.
-                RootTransformFlags flag = RootTransformFlags.None;
+                RootTransformFlags flag = RootTransformFlags.Init;
 
                 if(tsbtRTRotation.Checked)
                 {

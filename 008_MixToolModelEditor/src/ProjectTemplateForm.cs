@@ -797,15 +797,15 @@ namespace Mix.Tool.ModelEditor
 				//メンバ.
 				//-------.
 				//シェーダーモデル.
-				ShaderModels shaderModels = ShaderModels.None;
+				ShaderModels shaderModels = ShaderModels.Init;
 				if (cbShaderModel3.Checked == true)
-					shaderModels	|= ShaderModels.Model3;
+					shaderModels	|= ShaderModels.DirectX9_3_0;
 				if (cbShaderModel4.Checked == true)
-					shaderModels	|= ShaderModels.Model4;
+					shaderModels	|= ShaderModels.DirectX10_4_0;
 				if (cbShaderModel5.Checked == true)
-					shaderModels	|= ShaderModels.Model5;
+					shaderModels	|= ShaderModels.DirectX11_5_0;
 				//シェーダープロセス.
-				ShaderProcessFlags shaderProcs = ShaderProcessFlags.None;
+				ShaderProcessFlags shaderProcs = ShaderProcessFlags.Init;
 				if (cbProcFog.Checked == true)
 					shaderProcs	|= ShaderProcessFlags.Fog;
 				if (cbProcShadow.Checked == true)
@@ -813,7 +813,7 @@ namespace Mix.Tool.ModelEditor
 				if (cbProcRefract.Checked == true)
 					shaderProcs	|= ShaderProcessFlags.Refract;
 				if (cbProcScattering.Checked == true)
-					shaderProcs	|= ShaderProcessFlags.Scattering;
+					shaderProcs	|= ShaderProcessFlags.Atmosphere;
 				if (cbProcSSAO.Checked == true)
 					shaderProcs	|= ShaderProcessFlags.SSAO;
 				//[XML].
@@ -875,14 +875,14 @@ namespace Mix.Tool.ModelEditor
 			tbGeneFilePath.Text		= template.FilePath;
 			tbGeneDesc.Text			= template.Desc;
 			//シェーダーモデル.
-			cbShaderModel3.Checked	= (template.ShaderModels & ShaderModels.Model3) == ShaderModels.Model3;
-			cbShaderModel4.Checked	= (template.ShaderModels & ShaderModels.Model4) == ShaderModels.Model4;
-			cbShaderModel5.Checked	= (template.ShaderModels & ShaderModels.Model5) == ShaderModels.Model5;
+			cbShaderModel3.Checked	= (template.ShaderModels & ShaderModels.DirectX9_3_0) == ShaderModels.DirectX9_3_0;
+			cbShaderModel4.Checked	= (template.ShaderModels & ShaderModels.DirectX10_4_0) == ShaderModels.DirectX10_4_0;
+			cbShaderModel5.Checked	= (template.ShaderModels & ShaderModels.DirectX11_5_0) == ShaderModels.DirectX11_5_0;
 			//シェーダープロセス.
 			cbProcFog.Checked		= (template.ShaderProcFlags & ShaderProcessFlags.Fog) == ShaderProcessFlags.Fog;
 			cbProcShadow.Checked	= (template.ShaderProcFlags & ShaderProcessFlags.Shadow) == ShaderProcessFlags.Shadow;
 			cbProcRefract.Checked	= (template.ShaderProcFlags & ShaderProcessFlags.Refract) == ShaderProcessFlags.Refract;
-			cbProcScattering.Checked	= (template.ShaderProcFlags & ShaderProcessFlags.Scattering) == ShaderProcessFlags.Scattering;
+			cbProcScattering.Checked	= (template.ShaderProcFlags & ShaderProcessFlags.Atmosphere) == ShaderProcessFlags.Atmosphere;
 			cbProcSSAO.Checked			= (template.ShaderProcFlags & ShaderProcessFlags.SSAO) == ShaderProcessFlags.SSAO;
 			//出力.
 			tbEffectPackageName.Text		= template.EffectPackageName;

@@ -14,7 +14,7 @@ namespace Mix.Tool.ModelEditor.Project
         {
             // Starts as IDENTITY because the root transform element is only written when the drawn
             // object is an ObjectModel. A file saved without one leaves the flags here.
-            rtFlags = RootTransformFlags.IDENTITY;
+            rtFlags = RootTransformFlags.Init;
 
             // Each child is cast to XmlElement, so a comment or text node directly under the
             // preview element throws. Unknown element names are skipped, and child order does not
@@ -466,9 +466,9 @@ namespace Mix.Tool.ModelEditor.Project
             {
                 //-- 물리
                 MapModel mm = (model as MapModel);
-                // Terrain physics is saved only when its status is COMPLETE. An unfinished terrain
+                // Terrain physics is saved only when its status is Available. An unfinished terrain
                 // designer leaves the model element without physics data.
-                if (mm.DynamicsDesigner != null && mm.DynamicsDesigner.Status == Mix.Tool.Dynamics.Design.TerrainStatus.COMPLETE)
+                if (mm.DynamicsDesigner != null && mm.DynamicsDesigner.Status == Mix.Tool.Dynamics.Design.TerrainStatus.Available)
                 {
                     SaveDynamics_Terrain(doc, xelm, mm.DynamicsDesigner);
                 }

@@ -484,13 +484,13 @@ namespace Mix.Tool.ModelEditor.Project
 
         /// <summary>
         /// Unlike the other writers, a null terrain is silently skipped instead of throwing.
-        /// Terrain is only written when its status is List, so any other status leaves elmParent
+        /// Terrain is only written when its status is Available, so any other status leaves elmParent
         /// unchanged.
         /// </summary>
         private static void SaveDynamics_Terrain(XmlDocument doc, XmlElement elmParent, Terrain terrain)
         {
             if (terrain == null ||
-                terrain.Status != TerrainStatus.List)
+                terrain.Status != TerrainStatus.Available)
             {
                 return;
             }

@@ -408,12 +408,12 @@ namespace Mix.Tool.ModelEditor.Project
 			/// <param name="_serializeCapacity">シリアライズ容量</param>
 			public ImportMapCollisionTask(Terrain _terrain, string _filePath, int _serializeCapacity)
 			{
-				// The terrain must be in the Destroy state before a new import; the checks run in
+				// The terrain must be in the Destroyed state before a new import; the checks run in
 				// order, so a null terrain is reported before its state is read.
 				if(_terrain == null)
 					throw new System.ArgumentNullException("_terrain");
 				else 
-				if(_terrain.Status != TerrainStatus.Destroy)
+				if(_terrain.Status != TerrainStatus.Destroyed)
 					throw new Exception("破棄されている状態でないとインポートはできません");
 				else
 				if(_filePath == null)
@@ -577,6 +577,195 @@ namespace Mix.Tool.ModelEditor.Project
 					}
 				}
 
+			}
+
+			/// <summary>
+			/// SaveNode の出力を読み戻します : メッシュノードの表示、ノードのダイナミクスパーツ、名前の一致する子ノード
+			/// </summary>
+			protected void Execute_ApplyNode(XmlElement elmNode, Mix.Tool.Graphics.Node node)
+			{
+				XmlAttribute visibleAttr = elmNode.Attributes[Resources.XML_PRJ_VISIBLE];
+				if((visibleAttr != null) && (node is MeshNode))
+					(node as MeshNode).Visible = bool.Parse(visibleAttr.Value);
+
+				foreach(XmlElement elmChild in elmNode.ChildNodes)
+				{
+					if(elmChild.Name.Equals(Resources.XML_PRJ_DYNAMICS))
+					{
+						foreach(XmlElement elmPart in elmChild.ChildNodes)
+						{
+							if(elmPart.Name.Equals(Resources.XML_PRJ_DYNAMICS_PART) && (node.DynamicsDesigner is Part))
+								OnDynamicsPart(elmPart, node.BoundingBoxes, node.DynamicsDesigner as Part, node.Name);
+						}
+					}
+					else if(elmChild.Name.Equals(Resources.XML_PRJ_NODE))
+					{
+						// 子ノードは名前で探す(見つからないノードは無視)
+						int index = node.Childs.IndexOfName(elmChild.Attributes[Resources.XML_PRJ_NAME].Value);
+						if(index >= 0)
+							Execute_ApplyNode(elmChild, node.Childs[index]);
+					}
+				}
+			}
+
+			/// <summary>
+			/// モデルのダイナミクスエレメント(SaveDynamics_Actor / SaveDynamics_Terrain の出力)を適用します
+			/// </summary>
+			protected void Execute_ApplyModel_Dynamics(XmlElement elmDynamics)
+			{
+				foreach(XmlElement elm in elmDynamics.ChildNodes)
+				{
+					if(elm.Name.Equals(Resources.XML_PRJ_DYNAMICS_ACTOR) && (model is ObjectModel))
+					{
+						ObjectModel objModel = model as ObjectModel;
+						OnDynamicsActor(elm, objModel.BoundingBoxes, objModel.DynamicsDesigner as Actor, "");
+					}
+					else if(elm.Name.Equals(Resources.XML_PRJ_DYNAMICS_TERRAIN) && (model is MapModel))
+					{
+						OnDynamicsTerrain(elm, (model as MapModel).DynamicsDesigner);
+					}
+				}
+			}
+
+			/// <summary>
+			/// SaveMaterialSlot の出力を読み戻します(新規プロジェクトではリストが null)。
+			/// スロットはデフォルト名で探し、デフォルトマテリアル以外のマテリアルは追加します
+			/// </summary>
+			protected void Finish_ApplyMaterialSlots()
+			{
+				if(elmMaterialSlots == null)
+					return;
+
+				foreach(XmlElement elmSlot in elmMaterialSlots)
+				{
+					try
+					{
+						string defName = elmSlot.Attributes[Resources.XML_PRJ_DEFAULTNAME].Value;
+						MaterialSlot slot = null;
+						foreach(MaterialSlot s in model.MaterialSlots)
+						{
+							if(s.DefaultName.Equals(defName))
+							{
+								slot = s;
+								break;
+							}
+						}
+						if(slot == null)
+							continue;
+
+						slot.Name = elmSlot.Attributes[Resources.XML_PRJ_NAME].Value;
+						Material defMat = null;
+						foreach(Material m in slot.Materials)
+						{
+							if(m.IsDefault)
+								defMat = m;
+						}
+
+						foreach(XmlElement elmMat in elmSlot.ChildNodes)
+						{
+							Material mat = (bool.Parse(elmMat.Attributes[Resources.XML_PRJ_DEFAULT].Value) && (defMat != null)) ? defMat : slot.Materials.Add();
+							mat.Name = elmMat.Attributes[Resources.XML_PRJ_NAME].Value;
+							Finish_ApplyMaterial(elmMat, mat, "");
+							if(bool.Parse(elmMat.Attributes[Resources.XML_PRJ_ACTIVE].Value))
+								slot.Materials.ActiveMaterial = mat;
+						}
+					}
+					catch
+					{
+						Logger.Print(Logger.Type.ERROR, "  マテリアルスロットの設定に失敗 : プロジェクトファイルのフォーマットが異常です");
+					}
+				}
+			}
+
+			/// <summary>
+			/// マテリアルの設定エレメントを適用します。group は親のグループエレメントの名前です(直下は "")
+			/// </summary>
+			private static void Finish_ApplyMaterial(XmlElement elmParent, Material mat, string group)
+			{
+				foreach(XmlElement e in elmParent.ChildNodes)
+				{
+					string n = e.Name;
+					XmlAttribute attr = e.Attributes[Resources.XML_PRJ_VALUE];
+					if(attr == null)
+					{
+						// グループ(テクスチャマッピング、シャドウ、ディフューズ、スペキュラ、エミッシブ、バンプ)
+						Finish_ApplyMaterial(e, mat, n);
+						continue;
+					}
+					string v = attr.Value;
+
+					if(group.Length == 0)
+					{
+						if(n.Equals(Resources.XML_PRJ_SAVEFILEPATH))					mat.SaveFilePath = v;
+						else if(n.Equals(Resources.XML_PRJ_SHADERTYPE))				mat.ShaderType = (ShaderTypes)Enum.Parse(typeof(ShaderTypes), v);
+						else if(n.Equals(Resources.XML_PRJ_AMBIENT_COLOR))			mat.AmbientColor = Mix.Tool.Math.Vector.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_BOTH_LIGHTING))			mat.BothLighting = bool.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_BLENDMODE))				mat.BlendMode = (BlendModes)Enum.Parse(typeof(BlendModes), v);
+						else if(n.Equals(Resources.XML_PRJ_TRANSPARENCY))			mat.TransparencyEnabled = bool.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_TRANSPARENCY_METHOD))	mat.TransparencyMethod = (TransparencyMethods)Enum.Parse(typeof(TransparencyMethods), v);
+						else if(n.Equals(Resources.XML_PRJ_ZWRITE))					mat.ZWrite = bool.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_SOFTEDGE))				mat.SoftEdgeEnabled = bool.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_SOFTEDGE_TICKNESS))		mat.SoftEdgeTickness = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_BACKCULLING))			mat.Backculling = bool.Parse(v);
+					}
+					else if(group.Equals(Resources.XML_PRJ_TEXTUREMAPPING))
+					{
+						if(n.Equals(Resources.XML_PRJ_FILTER))						mat.TextureMapping.FilterType = (TextureFilterTypes)Enum.Parse(typeof(TextureFilterTypes), v);
+						else if(n.Equals(Resources.XML_PRJ_ADDRESS))				mat.TextureMapping.AddressType = (TextureAddressTypes)Enum.Parse(typeof(TextureAddressTypes), v);
+					}
+					else if(group.Equals(Resources.XML_PRJ_SHADOWMAPPING))
+					{
+						if(n.Equals(Resources.XML_PRJ_RECEIVE))						mat.ShadowMapping.Receive = bool.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_CAST))					mat.ShadowMapping.Cast = bool.Parse(v);
+					}
+					else if(group.Equals(Resources.XML_PRJ_DIFFUSE))
+					{
+						if(n.Equals(Resources.XML_PRJ_TYPE))						mat.Diffuse.Type = (DiffuseTypes)Enum.Parse(typeof(DiffuseTypes), v);
+						else if(n.Equals(Resources.XML_PRJ_COLOR))					mat.Diffuse.Color = Mix.Tool.Math.Vector.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_TEXTUREFILENAME))		{ if(v.Length > 0) mat.Diffuse.LoadTexture(v); }
+						else if(n.Equals(Resources.XML_PRJ_FRESNEL))				mat.Diffuse.Fresnel = bool.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_FRESNEL_INTENSITY))		mat.Diffuse.FresnelRatio = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_RL))						mat.Diffuse.RimLighting = bool.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_RL_HARDNESS))			mat.Diffuse.RimLightingHardness = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_RL_SCALE))				mat.Diffuse.RimLightingScale = float.Parse(v);
+					}
+					else if(group.Equals(Resources.XML_PRJ_SPECULAR))
+					{
+						if(n.Equals(Resources.XML_PRJ_TYPE))						mat.Specular.Type = (SpecularTypes)Enum.Parse(typeof(SpecularTypes), v);
+						else if(n.Equals(Resources.XML_PRJ_COLOR))					mat.Specular.Color = Mix.Tool.Math.Vector.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_TEXTUREFILENAME))		{ if(v.Length > 0) mat.Specular.LoadTexture(v); }
+						else if(n.Equals(Resources.XML_PRJ_HARDNESS))				mat.Specular.Hardness = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_SCALE))					mat.Specular.Scale = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_FRESNEL))				mat.Specular.CookTorranceFresnel = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_ROUGHNESS))				mat.Specular.CookTorranceRoughness = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_REFLECT_TYPE))			mat.Specular.ReflectType = (ReflectTypes)Enum.Parse(typeof(ReflectTypes), v);
+						else if(n.Equals(Resources.XML_PRJ_REFLECT_SCALE))			mat.Specular.ReflectScale = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_REFLECT_INTENSITY))		mat.Specular.ReflectIntensity = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_REFLECT_BIAS))			mat.Specular.ReflectBias = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_REFLECT_EXP))			mat.Specular.ReflectExprosure = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_REFLECT_BUMP_RATIO))		mat.Specular.ReflectBumpRatio = float.Parse(v);
+					}
+					else if(group.Equals(Resources.XML_PRJ_EMISSIVE))
+					{
+						if(n.Equals(Resources.XML_PRJ_COLOR))						mat.Emissive.Color = Mix.Tool.Math.Vector.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_TEXTUREFILENAME))		{ if(v.Length > 0) mat.Emissive.LoadTexture(v); }
+						else if(n.Equals(Resources.XML_PRJ_SCALE))					mat.Emissive.Scale = float.Parse(v);
+					}
+					else if(group.Equals(Resources.XML_PRJ_BUMP))
+					{
+						if(n.Equals(Resources.XML_PRJ_TEXTUREFILENAME))				{ if(v.Length > 0) mat.Bump.LoadTexture(v); }
+						else if(n.Equals(Resources.XML_PRJ_PARALLAXMAPPING))		mat.Bump.ParallaxEnabled = bool.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_PARALLAXMAPPING_HS))		mat.Bump.ParallaxHeightScale = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_PARALLAXMAPPING_SAMPLE))	mat.Bump.ParallaxSample = int.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_WAVE_TYPE))				mat.Bump.WaveType = (WaveTypes)Enum.Parse(typeof(WaveTypes), v);
+						else if(n.Equals(Resources.XML_PRJ_WAVE_DIR))				mat.Bump.WaveDir = (WaveDirs)Enum.Parse(typeof(WaveDirs), v);
+						else if(n.Equals(Resources.XML_PRJ_WAVE_INVERT))			mat.Bump.WaveInvert = bool.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_WAVE_VEL))				mat.Bump.WaveVelocity = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_WAVE_UV))				mat.Bump.WaveUVOffset = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_WAVE_GAP))				mat.Bump.WaveGap = float.Parse(v);
+						else if(n.Equals(Resources.XML_PRJ_WAVE_REFRACTION))		mat.Bump.WaveRefraction = float.Parse(v);
+					}
+				}
 			}
 		}
 

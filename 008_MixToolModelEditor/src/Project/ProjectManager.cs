@@ -289,7 +289,7 @@ namespace Mix.Tool.ModelEditor.Project
         /// <summary>
         /// Time mode for OM.
         /// </summary>
-        private ObjectModel.TimeModes omTimeMode = ObjectModel.TimeModes.CONTINUOS;
+        private ObjectModel.TimeModes omTimeMode = ObjectModel.TimeModes.Frames60;
         /// <summary>
         /// Accessor : Time mode for OM.
         /// </summary>
@@ -339,7 +339,7 @@ namespace Mix.Tool.ModelEditor.Project
         /// <summary>
         /// Fill mode parameters.
         /// </summary>
-        Camera.FillModes fillMode = Graphics.Camera.FillModes.SOLID;
+        Camera.FillModes fillMode = Graphics.Camera.FillModes.Solid;
         /// <summary>
         /// Accessor fillmode.
         /// </summary>
@@ -347,7 +347,7 @@ namespace Mix.Tool.ModelEditor.Project
         /// <summary>
         /// Display flags.
         /// </summary>
-        Camera.DrawTypes display = Camera.DrawTypes.MESH | Camera.DrawTypes.TEXT;
+        Camera.DrawTypes display = Camera.DrawTypes.Body | Camera.DrawTypes.FramesPerSec | Camera.DrawTypes.PrimitiveCount;
         /// <summary>
         /// Accesor display flags.
         /// </summary>
@@ -510,7 +510,7 @@ namespace Mix.Tool.ModelEditor.Project
                 // folders may be empty.
                 if (filePath.Length == 0) { return false; }
                 if (desc.Length == 0) { return false; }
-                if (mepShaderModels == ShaderModels.NONE) { return false; }
+                if (mepShaderModels == ShaderModels.Init) { return false; }
                 if (mepName.Length == 0) { return false; }
                 if (mepDirPath.Length == 0) { return false; }
                 return true;
@@ -524,8 +524,8 @@ namespace Mix.Tool.ModelEditor.Project
             // Everything is parsed into locals and only assigned at the end, so if any check or
             // parse throws, the fields keep their previous values instead of a half-loaded mix.
             string tDescr = "";
-            ShaderModels tShaderModels = ShaderModels.NONE;
-            ShaderProcessFlags tProcFlags = ShaderProcessFlags.NONE;
+            ShaderModels tShaderModels = ShaderModels.Init;
+            ShaderProcessFlags tProcFlags = ShaderProcessFlags.Init;
             string tEffectPackageName = "";
             string tEffectPackageDirectoryPath = "";
             List<string> tEffectSearchDirCollection = new List<string>();
@@ -568,7 +568,7 @@ namespace Mix.Tool.ModelEditor.Project
                     else if (e.Name.Equals(Resources.XML_PT_MEP))
                     {
                         // An element that is absent leaves its default: empty strings for name and
-                        // directory, and NONE for the flags.
+                        // directory, and Init for the flags.
                         foreach (XmlElement e2 in e.ChildNodes)
                         {
                             if (e2.Name.Equals(Resources.XML_PT_NAME))
@@ -589,49 +589,49 @@ namespace Mix.Tool.ModelEditor.Project
                                     // Flags are only ever OR-ed in, so duplicate elements set a
                                     // model if any of them is true. A false value never clears one
                                     // that an earlier element set.
-                                    tShaderModels |= ShaderModels.SM3;
+                                    tShaderModels |= ShaderModels.DirectX9_3_0;
                                 }
                             }
                             else if (e2.Name.Equals(Resources.XML_PT_SHADERMODEL4))
                             {
                                 if (bool.Parse(e2.Attributes[Resources.XML_PT_VALUE].Value))
                                 {
-                                    tShaderModels |= ShaderModels.SM4;
+                                    tShaderModels |= ShaderModels.DirectX10_4_0;
                                 }
                             }
                             else if (e2.Name.Equals(Resources.XML_PT_SHADERMODEL5))
                             {
                                 if (bool.Parse(e2.Attributes[Resources.XML_PT_VALUE].Value))
                                 {
-                                    tShaderModels |= ShaderModels.SM5;
+                                    tShaderModels |= ShaderModels.DirectX11_5_0;
                                 }
                             }
                             else if (e2.Name.Equals(Resources.XML_PT_PROCESS_FOG))
                             {
                                 if (bool.Parse(e2.Attributes[Resources.XML_PT_VALUE].Value))
                                 {
-                                    tProcFlags |= ShaderProcessFlags.FOG;
+                                    tProcFlags |= ShaderProcessFlags.Fog;
                                 }
                             }
                             else if (e2.Name.Equals(Resources.XML_PT_PROCESS_SHADOW))
                             {
                                 if (bool.Parse(e2.Attributes[Resources.XML_PT_VALUE].Value))
                                 {
-                                    tProcFlags |= ShaderProcessFlags.SHADOW;
+                                    tProcFlags |= ShaderProcessFlags.Shadow;
                                 }
                             }
                             else if (e2.Name.Equals(Resources.XML_PT_PROCESS_REFRACT))
                             {
                                 if (bool.Parse(e2.Attributes[Resources.XML_PT_VALUE].Value))
                                 {
-                                    tProcFlags |= ShaderProcessFlags.REFRACT;
+                                    tProcFlags |= ShaderProcessFlags.Refract;
                                 }
                             }
                             else if (e2.Name.Equals(Resources.XML_PT_PROCESS_SCATTERING))
                             {
                                 if (bool.Parse(e2.Attributes[Resources.XML_PT_VALUE].Value))
                                 {
-                                    tProcFlags |= ShaderProcessFlags.SCATTERING;
+                                    tProcFlags |= ShaderProcessFlags.Atmosphere;
                                 }
                             }
                             else if (e2.Name.Equals(Resources.XML_PT_PROCESS_SSAO))
@@ -661,7 +661,7 @@ namespace Mix.Tool.ModelEditor.Project
                 // Assign variables
                 //---------------------
                 desc = tDescr;
-                // When no shader model element is true, this stays NONE and Available reports
+                // When no shader model element is true, this stays Init and Available reports
                 // false after loading.
                 mepShaderModels = tShaderModels;
                 mepProcFlags = tProcFlags;
@@ -719,43 +719,43 @@ namespace Mix.Tool.ModelEditor.Project
                     Attribut = Doc.CreateAttribute(Resources.XML_PT_VALUE);
                     // Each flag is written explicitly, even when false. For example, SM3 | SM5
                     // writes SM3 "True", SM4 "False" and SM5 "True".
-                    Attribut.Value = ((mepShaderModels & ShaderModels.SM3) == ShaderModels.SM3).ToString();
+                    Attribut.Value = ((mepShaderModels & ShaderModels.DirectX9_3_0) == ShaderModels.DirectX9_3_0).ToString();
                     element2.Attributes.Append(Attribut);
                     Element.AppendChild(element2);
 
                     element2 = Doc.CreateElement(Resources.XML_PT_SHADERMODEL4);
                     Attribut = Doc.CreateAttribute(Resources.XML_PT_VALUE);
-                    Attribut.Value = ((mepShaderModels & ShaderModels.SM4) == ShaderModels.SM4).ToString();
+                    Attribut.Value = ((mepShaderModels & ShaderModels.DirectX10_4_0) == ShaderModels.DirectX10_4_0).ToString();
                     element2.Attributes.Append(Attribut);
                     Element.AppendChild(element2);
 
                     element2 = Doc.CreateElement(Resources.XML_PT_SHADERMODEL5);
                     Attribut = Doc.CreateAttribute(Resources.XML_PT_VALUE);
-                    Attribut.Value = ((mepShaderModels & ShaderModels.SM5) == ShaderModels.SM5).ToString();
+                    Attribut.Value = ((mepShaderModels & ShaderModels.DirectX11_5_0) == ShaderModels.DirectX11_5_0).ToString();
                     element2.Attributes.Append(Attribut);
                     Element.AppendChild(element2);
 
                     element2 = Doc.CreateElement(Resources.XML_PT_PROCESS_FOG);
                     Attribut = Doc.CreateAttribute(Resources.XML_PT_VALUE);
-                    Attribut.Value = ((mepProcFlags & ShaderProcessFlags.FOG) == ShaderProcessFlags.FOG).ToString();
+                    Attribut.Value = ((mepProcFlags & ShaderProcessFlags.Fog) == ShaderProcessFlags.Fog).ToString();
                     element2.Attributes.Append(Attribut);
                     Element.AppendChild(element2);
 
                     element2 = Doc.CreateElement(Resources.XML_PT_PROCESS_SHADOW);
                     Attribut = Doc.CreateAttribute(Resources.XML_PT_VALUE);
-                    Attribut.Value = ((mepProcFlags & ShaderProcessFlags.SHADOW) == ShaderProcessFlags.SHADOW).ToString();
+                    Attribut.Value = ((mepProcFlags & ShaderProcessFlags.Shadow) == ShaderProcessFlags.Shadow).ToString();
                     element2.Attributes.Append(Attribut);
                     Element.AppendChild(element2);
 
                     element2 = Doc.CreateElement(Resources.XML_PT_PROCESS_REFRACT);
                     Attribut = Doc.CreateAttribute(Resources.XML_PT_VALUE);
-                    Attribut.Value = ((mepProcFlags & ShaderProcessFlags.REFRACT) == ShaderProcessFlags.REFRACT).ToString();
+                    Attribut.Value = ((mepProcFlags & ShaderProcessFlags.Refract) == ShaderProcessFlags.Refract).ToString();
                     element2.Attributes.Append(Attribut);
                     Element.AppendChild(element2);
 
                     element2 = Doc.CreateElement(Resources.XML_PT_PROCESS_SCATTERING);
                     Attribut = Doc.CreateAttribute(Resources.XML_PT_VALUE);
-                    Attribut.Value = ((mepProcFlags & ShaderProcessFlags.SCATTERING) == ShaderProcessFlags.SCATTERING).ToString();
+                    Attribut.Value = ((mepProcFlags & ShaderProcessFlags.Atmosphere) == ShaderProcessFlags.Atmosphere).ToString();
                     element2.Attributes.Append(Attribut);
                     Element.AppendChild(element2);
 
