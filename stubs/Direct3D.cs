@@ -353,10 +353,6 @@ internal unsafe partial class Module1
     internal static unsafe void dar(Manager* manager, uint handle) { }
     internal static void dts(int shader, uint flags) { }
 
-    // The key of the mesh drawn at a pixel of the camera's view, read back from the key target:
-    // nothing is drawn, so no mesh is there.
-    internal static unsafe uint Camera_SelectMesh(Camera* camera, int x, int y) { return 0u; }
-
     // The effect package's shaders, the render lists and the frame: nothing to compile or draw.
     internal static unsafe void cxm(Manager* manager) { }
     internal static unsafe void cye(Manager* manager) { }

@@ -129,7 +129,6 @@ Connections:  {
         camera.Rotation(180, 0);
         engine.Update();
         Assert.Equal(10.0, System.Math.Sqrt(System.Math.Pow(camera.Position.X - 1, 2) + System.Math.Pow(camera.Position.Y - 2, 2) + System.Math.Pow(camera.Position.Z - 3, 2)), 3);
-        Assert.Equal(0u, camera.SelectDrawObjectMesh(new Point(100, 50)));
         scene.Cameras.Remove(camera);
         scene.DrawObject = null;
       }

@@ -330,6 +330,62 @@ internal unsafe partial class Module1
         result[1] = eye[1] + right.y * viewX + up.y * viewY + direction[1] * viewZ;
         result[2] = eye[2] + right.z * viewX + up.z * viewY + direction[2] * viewZ;
     }
+
+    // The key of the mesh under a pixel of a view of the given size: the nearest mesh of the
+    // scene's model whose bounding box the ray through the pixel meets; a hidden mesh only with
+    // invisible selection (+284). 0 when none is met.
+    internal static uint Camera_SelectMesh(Camera* camera, int x, int y, float width, float height)
+    {
+        byte* scene = *(byte**)((byte*)camera + 4);
+        byte* model = scene != null ? *(byte**)(scene + 396) : null;
+        if (model == null || (*(TYPE*)model != TYPE.OBJECT_MODEL && *(TYPE*)model != TYPE.MAP_MODEL) || !Model_IsValid((Model*)model))
+        {
+            return 0u;
+        }
+        float* from = stackalloc float[3];
+        float* to = stackalloc float[3];
+        Camera_Unproject(camera, x, y, 0f, width, height, from);
+        Camera_Unproject(camera, x, y, 1f, width, height, to);
+        uint key = 0u;
+        float nearest = float.MaxValue;
+        foreach (IntPtr node in Items(model + 344))
+        {
+            Mesh* mesh = NodeGetMesh((Node*)node);
+            if (mesh == null || (!Mesh_GetState(mesh) && !clq(camera)))
+            {
+                continue;
+            }
+            for (BASE_SHAPE* box = *(BASE_SHAPE**)((byte*)node + 80); box != *(BASE_SHAPE**)((byte*)node + 84); box = (BASE_SHAPE*)((byte*)box + 84))
+            {
+                // The ray in the box's frame: along each of its axes, the part of the ray between
+                // the two faces (slabs); the ray meets the box where all three parts overlap.
+                float enter = 0f, leave = 1f;
+                for (int i = 0; i < 3 && enter <= leave; i++)
+                {
+                    D3DXVECTOR3 axis;
+                    RotateVector(&axis, &box->m_rotation, i == 0 ? 1f : 0f, i == 1 ? 1f : 0f, i == 2 ? 1f : 0f);
+                    float* center = (float*)&box->m_position;
+                    float start = (from[0] - center[0]) * axis.x + (from[1] - center[1]) * axis.y + (from[2] - center[2]) * axis.z;
+                    float step = (to[0] - from[0]) * axis.x + (to[1] - from[1]) * axis.y + (to[2] - from[2]) * axis.z;
+                    float half = ((float*)&box->m_halfExtents)[i];
+                    if (Math.Abs(step) < 1e-9f)
+                    {
+                        if (Math.Abs(start) > half) enter = 2f;
+                        continue;
+                    }
+                    float t0 = (-half - start) / step, t1 = (half - start) / step;
+                    enter = Math.Max(enter, Math.Min(t0, t1));
+                    leave = Math.Min(leave, Math.Max(t0, t1));
+                }
+                if (enter <= leave && enter < nearest)
+                {
+                    nearest = enter;
+                    key = Mesh_GetKey(mesh);
+                }
+            }
+        }
+        return key;
+    }
 }
 
 internal unsafe partial class Module1

@@ -55,6 +55,9 @@ namespace Mix.Tool.ModelEditor.Project
                     scene.Light.Pose = Mix.Tool.Math.Vector.Parse(elmChild.Attributes[Properties.Resources.XML_PRJ_VALUE].Value);
                 }
             }
+            // The loading layout's preview camera takes the values read, so that closing it (its
+            // Flush) for the project's layout keeps them.
+            preview.Camera = preview.Camera;
         }
         /// <summary>
         /// The same element-only and parse rules apply here as in LoadPreview. Unknown children are

@@ -127,7 +127,7 @@ namespace Mix.Tool.Graphics
         }
 
         /// <summary>
-        /// The key of the mesh drawn at the control's point, 0 when none is.
+        /// The key of the nearest mesh under the control's point, 0 when none is.
         /// </summary>
         public unsafe uint SelectDrawObjectMesh(Point point)
         {
@@ -135,7 +135,8 @@ namespace Mix.Tool.Graphics
             {
                 throw new InvalidOperationException();
             }
-            return Module1.Camera_SelectMesh(this.impl, point.X, point.Y);
+            Size size = this.m_Panel.ClientSize;
+            return Module1.Camera_SelectMesh(this.impl, point.X, point.Y, size.Width, size.Height);
         }
     }
 }
