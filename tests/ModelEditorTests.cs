@@ -27,6 +27,7 @@ namespace Mix.Tool.Tests
     readonly string dir = Path.Combine(Path.GetTempPath(), "me" + Guid.NewGuid().ToString("N"));
     Engine engine;
     BackgroundWorker worker;
+    Scene scene;
     Form form;
     int endLoads;
 
@@ -68,7 +69,8 @@ namespace Mix.Tool.Tests
       DockPanel dock = new DockPanel();
       form.Controls.Add(dock);
       worker = new BackgroundWorker(4);
-      Manager project = new Manager(worker, engine.GraphicsManager, new Scene(), form, dock, persistString => null);
+      scene = new Scene();
+      Manager project = new Manager(worker, engine.GraphicsManager, scene, form, dock, persistString => null);
       project.EndLoad += delegate { endLoads++; };
       return project;
     }
@@ -210,6 +212,13 @@ namespace Mix.Tool.Tests
       body.Visible = false;
       BasicChild collider = body.DynamicsDesigner.Childs.Add(BasicChildType.Collider);
       collider.Shapes.Add(new BoxShape(body.BoundingBoxes[0]));
+      project.Dynamics.FilePath = FilePath("d.pdd");
+      PhysicsMaterial rock = project.Dynamics.PhysicsMaterials.Add();
+      rock.Name = "Rock";
+      collider.Status = BasicChildStatus.Static;
+      collider.PhysicsMaterial = rock;
+      model.MotionControllers.Add().Name = "Walk";
+      scene.Grid.Pitch = 25f;
       model.DynamicsDesigner.Childs.Add(BasicChildType.Sensor);
       MaterialSlot slot = model.MaterialSlots[0];
       slot.Name = "Coat";
@@ -228,6 +237,7 @@ namespace Mix.Tool.Tests
 
       project.Config.Transform.Scaling = 1f;
       project.Preview.FillMode = Camera.FillModes.Solid;
+      scene.Grid.Pitch = 10f;
       project.Load(path);
       WaitEndLoad(1);
       Assert.Equal(2f, project.Config.Transform.Scaling);
@@ -239,6 +249,10 @@ namespace Mix.Tool.Tests
       body = (MeshNode)model.RootNode.Childs[0];
       Assert.False(body.Visible);
       Assert.Equal(1, body.DynamicsDesigner.Childs[0].Shapes.Count);
+      Assert.Equal(BasicChildStatus.Static, body.DynamicsDesigner.Childs[0].Status);
+      Assert.Equal("Rock", body.DynamicsDesigner.Childs[0].PhysicsMaterial.Name);
+      Assert.Equal("Walk", model.MotionControllers[0].Name);
+      Assert.Equal(25f, scene.Grid.Pitch);
       Assert.Equal(BasicChildType.Sensor, model.DynamicsDesigner.Childs[0].Type);
       slot = model.MaterialSlots[0];
       Assert.Equal("Coat", slot.Name);
@@ -280,7 +294,7 @@ namespace Mix.Tool.Tests
     }
 
     [Fact]
-    public void OpeningAnotherFileOrVersionFailsAndEndsTheLoad()
+    public void OpeningAnUnreadableOrOtherFileOrVersionOrWithoutItsTemplateFailsAndEndsTheLoad()
     {
       Manager project = StartedProject();
       string path = project.FilePath;
@@ -294,10 +308,14 @@ namespace Mix.Tool.Tests
       {
         text.Replace("<" + root, "<Other").Replace("</" + root, "</Other"),
         text.Replace(version.Name + "=\"" + version.Value + "\"", version.Name + "=\"0.0.1\""),
+        "not a project",
+        null,
       };
       foreach (string other in others)
       {
-        File.WriteAllText(path, other);
+        // null: the project as saved, but its template file is gone.
+        File.WriteAllText(path, other ?? text);
+        if (other == null) File.Delete(project.Template.FilePath);
         int before = endLoads;
         Assert.ThrowsAny<Exception>(() => project.Load(path));
         Assert.True(endLoads > before);

@@ -25,6 +25,7 @@ namespace Mix.Tool.ModelEditor
 		private Project.BackgroundWorker backgroundWorker;
 		private Project.Manager project;
 		private ToolStripItem[] projectItems;
+		private ToolStripItem motionStyle;
 
 		// The docked forms that are joined to each other (the latest of each kind).
 		private OutlinerForm outliner;
@@ -66,7 +67,7 @@ namespace Mix.Tool.ModelEditor
 
 			ToolStripMenuItem style = new ToolStripMenuItem("エディットスタイル(&E)");
 			style.DropDownItems.Add("マテリアル(&M)", null, delegate { Run(delegate { SetEditStyle(EditStyle.Material); }); });
-			style.DropDownItems.Add("モーション(&O)", null, delegate { Run(delegate { SetEditStyle(EditStyle.Motion); }); });
+			motionStyle = style.DropDownItems.Add("モーション(&O)", null, delegate { Run(delegate { SetEditStyle(EditStyle.Motion); }); });
 			style.DropDownItems.Add("物理(&P)", null, delegate { Run(delegate { SetEditStyle(EditStyle.Physics); }); });
 
 			ToolStripMenuItem tool = new ToolStripMenuItem("ツール(&T)");
@@ -133,7 +134,8 @@ namespace Mix.Tool.ModelEditor
 			if (persistString == typeof(PreviewForm).ToString())
 			{
 				PreviewForm f = new PreviewForm(scene, model, dynamicsWorld, project.Preview);
-				f.MeshSelected += delegate(object sender, PreviewForm.MeshSelectEventArgs e)
+				// The start layout's preview has no model to pick from.
+				if (model != null) f.MeshSelected += delegate(object sender, PreviewForm.MeshSelectEventArgs e)
 				{
 					model.SelectedMeshKey = e.Key;
 					if (outliner != null && !outliner.IsDisposed) outliner.UpdateSelectedNode();
@@ -283,6 +285,8 @@ namespace Mix.Tool.ModelEditor
 		private void SetProjectItemsEnabled(bool enabled)
 		{
 			foreach (ToolStripItem item in projectItems) item.Enabled = enabled;
+			// A map model has no motion layout.
+			motionStyle.Enabled = !(project != null && project.DrawObject is MapModel);
 		}
 
 		/// <summary>
