@@ -2,8 +2,8 @@
 // makes, and a scene importer that reads an FBX file (binary 7.x node records or ASCII) far enough
 // to give the scene's node tree: the models with their names and parent links under "RootNode",
 // each model's kind (mesh, skeleton or other), a mesh's vertex positions and the materials put on
-// it (name, diffuse colour and diffuse texture file). Animation is not read: a node carries no
-// animation curves, so importing a node's curves into a motion adds nothing.
+// it (name, diffuse colour and diffuse texture file), and the animation stacks (name, time span,
+// and the nodes their base layer animates; curve keys are not read).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -16,6 +16,7 @@ namespace fbxsdk_2015_1
 {
     public unsafe struct FbxNode
     {
+        public long Id;
         public int ChildCount;
         public FbxNode** Children;
         public char* Name;
@@ -25,6 +26,16 @@ namespace fbxsdk_2015_1
         public float* Vertices;
         public int MaterialCount;
         public FbxSurfaceMaterial** Materials;
+        // The scene's animation stacks (on the root node only).
+        public int StackCount;
+        public FbxAnimStack** Stacks;
+    }
+    // An animation stack: its name, its time span (FBX ticks) and its base layer.
+    public unsafe struct FbxAnimStack
+    {
+        public char* Name;
+        public long Start, Stop;
+        public FbxAnimLayer* Layer;
     }
     public unsafe struct FbxSurfaceMaterial
     {
@@ -32,7 +43,12 @@ namespace fbxsdk_2015_1
         public float R, G, B, A;
         public char* TextureFileName;
     }
-    public struct FbxAnimLayer { }
+    // The ids of the models the layer's curve nodes animate.
+    public unsafe struct FbxAnimLayer
+    {
+        public int NodeCount;
+        public long* NodeIds;
+    }
     public struct FbxTime
     {
         public enum EMode { }
@@ -298,11 +314,28 @@ internal unsafe partial class Module1
         return index >= 0 && index < node->ChildCount ? node->Children[index] : null;
     }
 
-    // Imports the node's animation curves into the motion.
+    // Imports the node's animation curves into the motion: a node the layer animates gets one
+    // enabled curve (72 bytes: +8 the node's name, +44/+56 its key vectors, left empty, +68
+    // enabled) in the motion's curves (+116).
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cpp(Mix.Tool.Win32.Graphics.FBX* fbx, fbxsdk_2015_1.FbxTime.EMode timeMode, fbxsdk_2015_1.FbxNode* node, fbxsdk_2015_1.FbxAnimLayer* layer, Mix.Tool.Win32.Graphics.Motion* motion)
     {
-        return node != null;
+        if (node == null)
+        {
+            return false;
+        }
+        for (int i = 0; layer != null && i < layer->NodeCount; i++)
+        {
+            if (layer->NodeIds[i] == node->Id)
+            {
+                byte* curve = NewBlock(72u, Mix.Tool.Win32.Object.TYPE.GRAPHICS_MOTION_CURVE);
+                cdu((std.bb*)(curve + 8), node->Name);
+                curve[68] = 1;
+                PushPointer((int*)((byte*)motion + 116), curve);
+                break;
+            }
+        }
+        return true;
     }
 
     // FbxLayerElementArray destructor: the array holds no storage of its own here.
@@ -343,8 +376,9 @@ internal unsafe partial class Module1
                 byId[(long)o.Properties[0]] = o;
             }
         }
-        // Each object's connected children, in file order.
+        // Each object's connected children, in file order, and the model each curve node animates.
         Dictionary<long, List<long>> childrenOf = new Dictionary<long, List<long>>();
+        Dictionary<long, long> animatedModel = new Dictionary<long, long>();
         foreach (fbxsdk_2015_1.FbxRecord c in connections != null ? connections.Children : new List<fbxsdk_2015_1.FbxRecord>())
         {
             if (c.Name == "C" && c.Properties.Count >= 3 && c.Properties[1] is long && c.Properties[2] is long)
@@ -352,9 +386,62 @@ internal unsafe partial class Module1
                 long parent = (long)c.Properties[2];
                 if (!childrenOf.ContainsKey(parent)) childrenOf[parent] = new List<long>();
                 childrenOf[parent].Add((long)c.Properties[1]);
+                fbxsdk_2015_1.FbxRecord child, owner;
+                if (byId.TryGetValue((long)c.Properties[1], out child) && child.Name == "AnimationCurveNode" && byId.TryGetValue(parent, out owner) && owner.Name == "Model")
+                {
+                    animatedModel[(long)c.Properties[1]] = parent;
+                }
             }
         }
-        return FbxMakeNode(0L, "RootNode", "Null", byId, childrenOf);
+        fbxsdk_2015_1.FbxNode* root = FbxMakeNode(0L, "RootNode", "Null", byId, childrenOf);
+        List<fbxsdk_2015_1.FbxRecord> stacks = objects.Children.FindAll(o => o.Name == "AnimationStack");
+        root->StackCount = stacks.Count;
+        root->Stacks = (fbxsdk_2015_1.FbxAnimStack**)FbxAlloc(stacks.Count * 4);
+        for (int i = 0; i < stacks.Count; i++)
+        {
+            root->Stacks[i] = FbxMakeStack(stacks[i], byId, childrenOf, animatedModel);
+        }
+        return root;
+    }
+
+    // A stack's name, its span (LocalStart/LocalStop, else ReferenceStart/ReferenceStop) and the
+    // models its first layer animates.
+    static unsafe fbxsdk_2015_1.FbxAnimStack* FbxMakeStack(fbxsdk_2015_1.FbxRecord record, Dictionary<long, fbxsdk_2015_1.FbxRecord> byId, Dictionary<long, List<long>> childrenOf, Dictionary<long, long> animatedModel)
+    {
+        fbxsdk_2015_1.FbxAnimStack* stack = (fbxsdk_2015_1.FbxAnimStack*)FbxAlloc(sizeof(fbxsdk_2015_1.FbxAnimStack));
+        stack->Name = FbxString(FbxObjectName(record));
+        Dictionary<string, long> times = new Dictionary<string, long>();
+        fbxsdk_2015_1.FbxRecord properties = record.Child("Properties70");
+        foreach (fbxsdk_2015_1.FbxRecord p in properties != null ? properties.Children : new List<fbxsdk_2015_1.FbxRecord>())
+        {
+            if (p.Properties.Count >= 5 && p.Properties[0] is string && (p.Properties[4] is long || p.Properties[4] is double))
+            {
+                times[(string)p.Properties[0]] = Convert.ToInt64(p.Properties[4]);
+            }
+        }
+        long time;
+        stack->Start = times.TryGetValue("LocalStart", out time) || times.TryGetValue("ReferenceStart", out time) ? time : 0L;
+        stack->Stop = times.TryGetValue("LocalStop", out time) || times.TryGetValue("ReferenceStop", out time) ? time : 0L;
+        List<long> links, curveNodes = null;
+        List<long> models = new List<long>();
+        if (childrenOf.TryGetValue((long)record.Properties[0], out links))
+        {
+            long layer = links.Find(l => byId.ContainsKey(l) && byId[l].Name == "AnimationLayer");
+            childrenOf.TryGetValue(layer, out curveNodes);
+        }
+        foreach (long curveNode in curveNodes ?? new List<long>())
+        {
+            long model;
+            if (animatedModel.TryGetValue(curveNode, out model) && !models.Contains(model)) models.Add(model);
+        }
+        stack->Layer = (fbxsdk_2015_1.FbxAnimLayer*)FbxAlloc(sizeof(fbxsdk_2015_1.FbxAnimLayer));
+        stack->Layer->NodeCount = models.Count;
+        stack->Layer->NodeIds = (long*)FbxAlloc(models.Count * 8);
+        for (int i = 0; i < models.Count; i++)
+        {
+            stack->Layer->NodeIds[i] = models[i];
+        }
+        return stack;
     }
 
     static unsafe fbxsdk_2015_1.FbxNode* FbxMakeNode(long id, string name, string kind, Dictionary<long, fbxsdk_2015_1.FbxRecord> byId, Dictionary<long, List<long>> childrenOf)
@@ -375,6 +462,7 @@ internal unsafe partial class Module1
             }
         }
         fbxsdk_2015_1.FbxNode* node = (fbxsdk_2015_1.FbxNode*)FbxAlloc(sizeof(fbxsdk_2015_1.FbxNode));
+        node->Id = id;
         node->Name = FbxString(name);
         node->Attribute = kind == "Mesh" ? 2 : (kind == "LimbNode" || kind == "Limb" || kind == "Root" ? 1 : 0);
         if (node->Attribute == 2 && geometry != null && geometry.Child("Vertices") != null)
@@ -479,6 +567,14 @@ internal unsafe partial class Module1
             delete(node->Materials[i]->TextureFileName);
             delete(node->Materials[i]);
         }
+        for (int i = 0; i < node->StackCount; i++)
+        {
+            delete(node->Stacks[i]->Layer->NodeIds);
+            delete(node->Stacks[i]->Layer);
+            delete(node->Stacks[i]->Name);
+            delete(node->Stacks[i]);
+        }
+        delete(node->Stacks);
         delete(node->Materials);
         delete(node->Children);
         delete(node->Vertices);

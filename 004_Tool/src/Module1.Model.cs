@@ -441,9 +441,29 @@ internal unsafe partial class Module1
         {
             FitShape(m + 464, ManagedString((std.bb*)(m + 148)), vertices);
         }
+        if (*(TYPE*)m == TYPE.OBJECT_MODEL)
+        {
+            ImportMotions(fbx, (ObjectModel*)m, root, framesPerSec);
+        }
         FbxDestroyScene(root);
         delete(fbx);
         return true;
+    }
+
+    // Each animation stack of the file becomes a motion of the controller of unassigned motions:
+    // its name, its length in frames (the loop range spans it) and the curves of the nodes it
+    // animates.
+    static void ImportMotions(FBX* fbx, ObjectModel* model, fbxsdk_2015_1.FbxNode* root, float framesPerSec)
+    {
+        for (int i = 0; i < root->StackCount; i++)
+        {
+            fbxsdk_2015_1.FbxAnimStack* stack = root->Stacks[i];
+            Motion* motion = MotionController_CreateMotion(*(MotionController**)((byte*)model + 400), stack->Name, framesPerSec);
+            float length = (float)((stack->Stop - stack->Start) / 46186158000.0 * framesPerSec);
+            *(float*)((byte*)motion + 100) = length;
+            *(float*)((byte*)motion + 108) = length;
+            cpo(fbx, (fbxsdk_2015_1.FbxTime.EMode)0, root, stack->Layer, motion);
+        }
     }
 
     static Node* ImportNode(Model* model, fbxsdk_2015_1.FbxNode* source, Node* parent, float scaling, D3DXQUATERNION* turn, float* translation, List<float> all)
@@ -736,8 +756,8 @@ internal unsafe partial class Module1
     }
 
     // ObjectModel::UpdateRootTransform: rebuilds the motions' root motion curves from the root
-    // node's curve under the root transform settings. The FBX importer brings no animation, so
-    // no motion has curves to rebuild from.
+    // node's curve under the root transform settings. The FBX importer reads no curve keys, so
+    // no curve has keys to rebuild from.
     internal static void elk(ObjectModel* model)
     {
     }
@@ -930,6 +950,11 @@ internal unsafe partial class Module1
     static void Motion_Destroy(Motion* motion)
     {
         byte* m = (byte*)motion;
+        foreach (IntPtr curve in Items(m + 116))
+        {
+            cds((std.bb*)((byte*)curve + 8));
+            delete((void*)curve);
+        }
         cds((std.bb*)(m + 12));
         cds((std.bb*)(m + 36));
         cds((std.bb*)(m + 60));

@@ -274,7 +274,7 @@ namespace Mix.Tool.ModelEditor
 					// ドロップ内容の適用
 					if (dragNode.Tag is MotionController)
 					{
-						tvMot.Nodes.Remove(dragNode);
+						dragNode.Remove();
 						// The index is read after the dragged node is removed, and the node goes
 						// in just above the target. Dragging A onto C in A, B, C leaves B, C at 0
 						// and 1, inserts at 1 and gives B, A, C.
