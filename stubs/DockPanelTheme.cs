@@ -49,6 +49,8 @@ namespace WeifenLuo.WinFormsUI.Docking
 
       protected override int MeasureHeight() { return Font.Height + 4; }
 
+      protected override void OnRefreshChanges() { Invalidate(); }
+
       protected override void OnPaint(PaintEventArgs e)
       {
         e.Graphics.FillRectangle(DockPane.IsActivated ? SystemBrushes.ActiveCaption : SystemBrushes.InactiveCaption, ClientRectangle);
@@ -62,6 +64,8 @@ namespace WeifenLuo.WinFormsUI.Docking
       public Strip(DockPane pane) : base(pane) { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true); }
 
       protected override int MeasureHeight() { return Font.Height + 6; }
+
+      protected override void OnRefreshChanges() { Invalidate(); }
 
       protected override void EnsureTabVisible(IDockContent content) { }
 

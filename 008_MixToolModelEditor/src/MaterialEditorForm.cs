@@ -1072,6 +1072,7 @@ namespace Mix.Tool.ModelEditor
             this.nudSpecularRoughness.Value = Convert.ToDecimal(material.Specular.CookTorranceRoughness);
 
             this.cbReflectType.SelectedValue = material.Specular.ReflectType;
+            this.nudReflectScale.Value = Convert.ToDecimal(material.Specular.ReflectScale);
             this.nudReflectIntensity.Value = Convert.ToDecimal(material.Specular.ReflectIntensity);
             this.nudReflectBias.Value = Convert.ToDecimal(material.Specular.ReflectBias);
             this.nudReflectExprosure.Value = Convert.ToDecimal(material.Specular.ReflectExprosure);
@@ -1167,6 +1168,7 @@ namespace Mix.Tool.ModelEditor
 
             this.cpEmissiveColor.EditColor = material.Emissive.Color.ToColor();
             this.tbEmissiveTex.Text = material.Emissive.TextureFileName;
+            this.nudEmissiveScale.Value = Convert.ToDecimal(material.Emissive.Scale);
 
             this.lbEmissiveColor.Enabled = true;
             this.cpEmissiveColor.Enabled = true;
