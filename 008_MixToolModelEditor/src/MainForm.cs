@@ -265,6 +265,8 @@ namespace Mix.Tool.ModelEditor
 		{
 			scene.DrawObject = null;
 			project.Dispose();
+			// Dispose empties the project's log without an event, so its view is emptied here.
+			tbLog.Clear();
 			SetProjectItemsEnabled(false);
 		}
 
