@@ -178,7 +178,8 @@ namespace Mix.Tool.ModelEditor
 				};
 				asset.SelectedTerrainChanged += delegate(object sender, AssetForm.TerrainEventArgs e)
 				{
-					if (terrainEditor != null && !terrainEditor.IsDisposed) terrainEditor.Source = e.IsAvailable ? e.Document.DynamicsDesigner : null;
+					// The editor lists the parts it is given, so it gets the terrain once imported.
+					if (terrainEditor != null && !terrainEditor.IsDisposed) terrainEditor.Source = e.IsAvailable && e.Document.DynamicsDesigner.Status == TerrainStatus.Available ? e.Document.DynamicsDesigner : null;
 				};
 				return asset;
 			}

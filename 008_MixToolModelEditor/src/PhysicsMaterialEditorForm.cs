@@ -54,6 +54,8 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		clbAttr.Generator = null;
 
 		lbList.ItemHeight = tbListItemHeight.Value;
+		// Room for the tallest item: Mono's list box scrolls past its last item when lower.
+		lbList.MinimumSize = new Size(0, tbListItemHeight.Maximum + 4);
 
 		// リストのバインド
 		lbList.DataSource = dynamics.PhysicsMaterials.DataSource;

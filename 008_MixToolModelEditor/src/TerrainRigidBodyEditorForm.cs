@@ -64,6 +64,10 @@ namespace Mix.Tool.ModelEditor
 
             lbPhysicsMaterial.DataSource = physicsMaterials.DataSource;
             lbPhysicsMaterial.ItemHeight = tbPhysicsMaterial.Value;
+            // Mono's list boxes scroll past their last item whenever they are lower than one item
+            // (as while a layout docks them), so they keep room for the tallest item.
+            lbPart.MinimumSize = new Size(0, tbPart.Maximum + 4);
+            lbPhysicsMaterial.MinimumSize = new Size(0, tbPhysicsMaterial.Maximum + 4);
 
             //-----
 

@@ -1,0 +1,181 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Mix.Tool.Dynamics;
+using Mix.Tool.Dynamics.Design;
+using Mix.Tool.Graphics;
+using Mix.Tool.Math;
+using Mix.Tool.ModelEditor;
+using Mix.Tool.ModelEditor.Project;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+
+namespace Mix.Tool.Tests
+{
+  using BoxShape = Mix.Tool.Dynamics.Design.BoxShape;
+  using Shape = Mix.Tool.Dynamics.Design.Shape;
+  using Manager = Mix.Tool.ModelEditor.Project.Manager;
+
+  // The physics job in the main window: the actor's design saved and opened again, and the
+  // terrain editor fed by an imported map collision.
+  public class PhysicsTests : IDisposable
+  {
+    const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+    readonly string dir = Path.Combine(Path.GetTempPath(), "ph" + Guid.NewGuid().ToString("N"));
+    readonly Engine engine = new Engine(60);
+    readonly MainForm main = new MainForm();
+    readonly Manager project;
+    readonly DockPanel dock;
+
+    public PhysicsTests()
+    {
+      Directory.CreateDirectory(dir);
+      File.WriteAllText(Path.Combine(dir, "tiny.fbx"), WrapperTests.ModelFile);
+      main.Initialize(engine.GraphicsManager, engine.DynamicsWorld);
+      main.Show();
+      project = (Manager)typeof(MainForm).GetField("project", Private).GetValue(main);
+      dock = main.Controls.OfType<DockPanel>().Single();
+    }
+
+    public void Dispose()
+    {
+      main.Close();
+      main.Dispose();
+      engine.Dispose();
+      Directory.Delete(dir, true);
+    }
+
+    void PollUntil(Func<bool> done)
+    {
+      Stopwatch watch = Stopwatch.StartNew();
+      // As the program's loop: window messages, then the main window's Poll.
+      while (!done() && watch.Elapsed.TotalSeconds < 30)
+      {
+        Application.DoEvents();
+        main.Poll();
+        Thread.Sleep(5);
+      }
+      Assert.True(done());
+    }
+
+    // Loads as the New (no path) and Open menus do; the main window's Poll ends the load.
+    void Load(string path)
+    {
+      int ended = 0;
+      EventHandler onEnd = delegate { ended++; };
+      project.EndLoad += onEnd;
+      if (path == null) project.Load();
+      else project.Load(path);
+      PollUntil(() => ended > 0);
+      project.EndLoad -= onEnd;
+    }
+
+    void NewProject(ModelFormats format)
+    {
+      project.RootDirectoryPath = dir;
+      project.Template.EffectPackageName = "pkg";
+      project.Template.EffectPackageDirectoryPath = dir;
+      project.Config.InputFilePath = Path.Combine(dir, "tiny.fbx");
+      project.Config.Format = format;
+      project.Name = "p";
+      project.DirectoryPath = dir;
+      project.Template.FilePath = Path.Combine(dir, "t.ptm");
+      project.Template.Save();
+      Load(null);
+    }
+
+    ToolStripItem Menu(int menu, int item) => ((ToolStripMenuItem)main.MainMenuStrip.Items[menu]).DropDownItems[item];
+
+    static void Near(float x, float y, float z, Vector v)
+    {
+      Assert.Equal(x, v.X, 3);
+      Assert.Equal(y, v.Y, 3);
+      Assert.Equal(z, v.Z, 3);
+    }
+
+    [Fact]
+    public void ActorRigidBodyShapeCharacterAndJointAreSavedAndOpenedAgain()
+    {
+      NewProject(ModelFormats.Actor);
+      ObjectModel model = Assert.IsType<ObjectModel>(project.DrawObject);
+      project.Dynamics.FilePath = Path.Combine(dir, "d.pdd");
+      PhysicsMaterial ice = project.Dynamics.PhysicsMaterials.Add();
+      ice.Name = "Ice";
+      Actor actor = (Actor)model.DynamicsDesigner;
+      BasicChild collider = actor.Childs.Add(BasicChildType.Collider);
+      collider.Name = "Torso";
+      collider.CenterPosition = new Vector(0.5f, 1.5f, -1f);
+      collider.PhysicsMaterial = ice;
+      collider.Status = BasicChildStatus.Kinematic;
+      collider.Mass = 2.5f;
+      collider.RotationAxisFlags = RotationAxisFlags.X | RotationAxisFlags.Z;
+      collider.AlwaysActive = true;
+      BoxShape box = new BoxShape(model.BoundingBoxes[0]);
+      collider.Shapes.Add(box);
+      box.Rotation = new Vector(10f, 20f, 30f);
+      box.Position = new Vector(0.25f, 1f, 0f);
+      actor.KinematicCharacter = new KinematicCharacter();
+      actor.KinematicCharacter.Height = 2f;
+      actor.KinematicCharacter.Radius = 0.4f;
+      actor.KinematicCharacter.PhysicsMaterial = ice;
+      actor.KinematicCharacterCenterPosition = new Vector(0f, 0.9f, 0f);
+      Part hips = (Part)model.RootNode.Childs[1].DynamicsDesigner;
+      hips.Joint = new HingeJoint(new Vector(0f, 1f, 0f), -30f, 45f, true, 0.5f, 0f);
+      hips.JointPivot = new Vector(0.1f, 0.2f, 0f);
+      Menu(0, 2).PerformClick();
+      string path = project.FilePath;
+      Menu(0, 3).PerformClick();
+      Assert.Null(project.DrawObject);
+
+      Load(path);
+      model = Assert.IsType<ObjectModel>(project.DrawObject);
+      actor = (Actor)model.DynamicsDesigner;
+      collider = actor.Childs[0];
+      Assert.Equal("Torso", collider.Name);
+      Near(0.5f, 1.5f, -1f, collider.CenterPosition);
+      Assert.Same(project.Dynamics.PhysicsMaterials["Ice"], collider.PhysicsMaterial);
+      Assert.Equal(BasicChildStatus.Kinematic, collider.Status);
+      Assert.Equal(2.5f, collider.Mass);
+      Assert.Equal(RotationAxisFlags.X | RotationAxisFlags.Z, collider.RotationAxisFlags);
+      Assert.True(collider.AlwaysActive);
+      Shape shape = collider.Shapes.Cast<Shape>().Single();
+      Near(10f, 20f, 30f, shape.Rotation);
+      Near(0.25f, 1f, 0f, shape.Position);
+      Assert.Equal(2f, actor.KinematicCharacter.Height);
+      Assert.Equal(0.4f, actor.KinematicCharacter.Radius);
+      Assert.Same(collider.PhysicsMaterial, actor.KinematicCharacter.PhysicsMaterial);
+      Near(0f, 0.9f, 0f, actor.KinematicCharacterCenterPosition);
+      HingeJoint hinge = Assert.IsType<HingeJoint>(((Part)model.RootNode.Childs[1].DynamicsDesigner).Joint);
+      Near(0f, 1f, 0f, hinge.Axis);
+      Assert.Equal(-30f, hinge.LowerLimit);
+      Assert.Equal(45f, hinge.UpperLimit);
+      Assert.Equal(0.5f, hinge.LimitSpring);
+      Assert.True(hinge.CollisionDisabled);
+      Near(0.1f, 0.2f, 0f, ((Part)model.RootNode.Childs[1].DynamicsDesigner).JointPivot);
+    }
+
+    // At the main window's size the part list is lower than one of its items.
+    [Fact]
+    public void TerrainEditorListsThePartsOfTheCollisionImportedFromTheAssetTree()
+    {
+      NewProject(ModelFormats.Terrain);
+      Menu(1, 2).PerformClick();
+      TerrainRigidBodyEditorForm editor = dock.Contents.OfType<TerrainRigidBodyEditorForm>().Single();
+      ListBox parts = (ListBox)typeof(TerrainRigidBodyEditorForm).GetField("lbPart", Private).GetValue(editor);
+      Assert.False(parts.Enabled);
+
+      // What the asset tree's "add collider" queues once a file is chosen.
+      AssetForm asset = dock.Contents.OfType<AssetForm>().Single();
+      Terrain terrain = ((MapModel)project.DrawObject).DynamicsDesigner;
+      var worker = (Mix.Tool.ModelEditor.Project.BackgroundWorker)typeof(AssetForm).GetField("backgroundWorker", Private).GetValue(asset);
+      var finished = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), asset, typeof(AssetForm).GetMethod("MapCollision_ImportFinished", Private));
+      worker.AddTask(new Manager.ImportMapCollisionTask(terrain, Path.Combine(dir, "tiny.fbx"), 5), finished);
+      PollUntil(() => terrain.Status == TerrainStatus.Available && parts.Enabled);
+      Assert.Equal("Skin", ((TerrainPart)parts.Items.Cast<object>().Single()).Name);
+    }
+  }
+}
