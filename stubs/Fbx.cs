@@ -2,8 +2,9 @@
 // makes, and a scene importer that reads an FBX file (binary 7.x node records or ASCII) far enough
 // to give the scene's node tree: the models with their names and parent links under "RootNode",
 // each model's kind (mesh, skeleton or other), a mesh's vertex positions and the materials put on
-// it (name, diffuse colour and diffuse texture file), and the animation stacks (name, time span,
-// and the nodes their base layer animates; curve keys are not read).
+// it (name, diffuse colour and diffuse texture file), a skeleton's skin (the positions of the mesh
+// vertices its clusters weight), and the animation stacks (name, time span, and the nodes their
+// base layer animates; curve keys are not read).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -22,6 +23,7 @@ namespace fbxsdk_2015_1
         public char* Name;
         // 0 other, 1 skeleton, 2 mesh (the engine's Node.ATTRIBUTE values).
         public int Attribute;
+        // A mesh's vertices; a skeleton's: the mesh vertices its skin clusters weight.
         public int VertexCount;
         public float* Vertices;
         public int MaterialCount;
@@ -465,9 +467,13 @@ internal unsafe partial class Module1
         node->Id = id;
         node->Name = FbxString(name);
         node->Attribute = kind == "Mesh" ? 2 : (kind == "LimbNode" || kind == "Limb" || kind == "Root" ? 1 : 0);
+        double[] xyz = node->Attribute == 1 ? FbxWeightedPoints(id, byId, childrenOf) : null;
         if (node->Attribute == 2 && geometry != null && geometry.Child("Vertices") != null)
         {
-            double[] xyz = geometry.Child("Vertices").Numbers();
+            xyz = geometry.Child("Vertices").Numbers();
+        }
+        if (xyz != null)
+        {
             node->VertexCount = xyz.Length / 3;
             node->Vertices = (float*)FbxAlloc(xyz.Length * 4);
             for (int i = 0; i < node->VertexCount * 3; i++)
@@ -489,6 +495,43 @@ internal unsafe partial class Module1
             node->Children[i] = FbxMakeNode((long)m.Properties[0], FbxObjectName(m), m.Properties.Count > 2 ? m.Properties[2] as string : "", byId, childrenOf);
         }
         return node;
+    }
+
+    // The positions of the vertices that the bone's skin clusters weight: each "Cluster" deformer
+    // linked to the bone, under a "Skin" deformer of a geometry, lists them (Indexes) with their
+    // weights (Weights).
+    static double[] FbxWeightedPoints(long bone, Dictionary<long, fbxsdk_2015_1.FbxRecord> byId, Dictionary<long, List<long>> childrenOf)
+    {
+        List<double> points = new List<double>();
+        foreach (long cluster in FbxOwners(bone, childrenOf))
+        {
+            fbxsdk_2015_1.FbxRecord c, g;
+            if (!byId.TryGetValue(cluster, out c) || c.Name != "Deformer" || c.Child("Indexes") == null) continue;
+            double[] indexes = c.Child("Indexes").Numbers();
+            double[] weights = c.Child("Weights").Numbers();
+            foreach (long skin in FbxOwners(cluster, childrenOf))
+            {
+                foreach (long geometry in FbxOwners(skin, childrenOf))
+                {
+                    if (!byId.TryGetValue(geometry, out g) || g.Name != "Geometry" || g.Child("Vertices") == null) continue;
+                    double[] xyz = g.Child("Vertices").Numbers();
+                    for (int i = 0; i < indexes.Length; i++)
+                    {
+                        int v = (int)indexes[i] * 3;
+                        if (weights[i] > 0) points.AddRange(new[] { xyz[v], xyz[v + 1], xyz[v + 2] });
+                    }
+                }
+            }
+        }
+        return points.ToArray();
+    }
+
+    static IEnumerable<long> FbxOwners(long child, Dictionary<long, List<long>> childrenOf)
+    {
+        foreach (KeyValuePair<long, List<long>> links in childrenOf)
+        {
+            if (links.Value.Contains(child)) yield return links.Key;
+        }
     }
 
     static unsafe fbxsdk_2015_1.FbxSurfaceMaterial* FbxMakeMaterial(fbxsdk_2015_1.FbxRecord record, Dictionary<long, fbxsdk_2015_1.FbxRecord> byId, Dictionary<long, List<long>> childrenOf)

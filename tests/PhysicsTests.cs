@@ -158,6 +158,47 @@ namespace Mix.Tool.Tests
       Near(0.1f, 0.2f, 0f, ((Part)model.RootNode.Childs[1].DynamicsDesigner).JointPivot);
     }
 
+    // A bone's box fits the vertices its skin weights, so the asset tree adds a shape of it on
+    // the bone's rigid body; a bone that weights none has no box and no dynamics.
+    [Fact]
+    public void AssetTreeAddsAShapeOnASkinnedBonesRigidBody()
+    {
+      NewProject(ModelFormats.Actor);
+      Menu(1, 2).PerformClick();
+      Node hips = ((ObjectModel)project.DrawObject).RootNode.Childs[1];
+      Assert.Null(hips.Childs[0].DynamicsDesigner);
+      AssetForm asset = dock.Contents.OfType<AssetForm>().Single();
+      asset.Source = hips;
+      TreeView tree = (TreeView)typeof(AssetForm).GetField("tvAsset", Private).GetValue(asset);
+      ToolStripItem Item(string name) => (ToolStripItem)typeof(AssetForm).GetField(name, Private).GetValue(asset);
+      tree.SelectedNode = tree.Nodes[0];
+      Item("cmAddRigidBody_Collider").PerformClick();
+      // A label edit of the new rigid body ended with no new text (the label is null) keeps its name.
+      tree.SelectedNode.BeginEdit();
+      tree.SelectedNode.EndEdit(false);
+      Assert.Equal("Collider", ((Part)hips.DynamicsDesigner).Childs[0].Name);
+      Item("cmAddShape_Box").PerformClick();
+      BoxShape box = Assert.IsType<BoxShape>(((Part)hips.DynamicsDesigner).Childs[0].Shapes.Cast<Shape>().Single());
+      Assert.Equal("Hips", hips.BoundingBoxes[0].Name);
+      Near(0f, -2f, 0f, hips.BoundingBoxes[0].Position);
+      Near(1f, 0f, 3f, box.HalfExtents);
+    }
+
+    // The actor's physics layout leaves each table of the physics manager room for its header
+    // and a row.
+    [Fact]
+    public void ActorPhysicsLayoutGivesThePhysicsManagersTablesRoom()
+    {
+      NewProject(ModelFormats.Actor);
+      Menu(1, 2).PerformClick();
+      PhysicsManagerForm manager = dock.Contents.OfType<PhysicsManagerForm>().Single();
+      foreach (string name in new[] { "dgvIdents", "dgvAttrs" })
+      {
+        DataGridView grid = (DataGridView)typeof(PhysicsManagerForm).GetField(name, Private).GetValue(manager);
+        Assert.InRange(grid.Height, grid.ColumnHeadersHeight + grid.RowTemplate.Height, int.MaxValue);
+      }
+    }
+
     // At the main window's size the part list is lower than one of its items.
     [Fact]
     public void TerrainEditorListsThePartsOfTheCollisionImportedFromTheAssetTree()

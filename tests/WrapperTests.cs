@@ -19,7 +19,8 @@ namespace Mix.Tool.Tests
   // The engine wrappers (004) as the Model Editor uses them, over the engine code and its stand-ins.
   public class WrapperTests : IDisposable
   {
-    // A body mesh (an 2 x 4 x 6 box of vertices) with one material, and a two-bone skeleton.
+    // A body mesh (an 2 x 4 x 6 box of vertices) with one material, and a two-bone skeleton whose
+    // hips weight the body's lower four vertices.
     internal const string ModelFile = @"; FBX 7.4.0 project file
 FBXHeaderExtension:  {
 	FBXVersion: 7400
@@ -37,6 +38,16 @@ Objects:  {
 	}
 	Model: 2003, ""Model::Spine"", ""LimbNode"" {
 	}
+	Deformer: 4001, ""Deformer::Body"", ""Skin"" {
+	}
+	Deformer: 4002, ""SubDeformer::Hips"", ""Cluster"" {
+		Indexes: *5 {
+			a: 0,1,4,5,6
+		}
+		Weights: *5 {
+			a: 1,0.5,1,0.5,0
+		}
+	}
 	Material: 3001, ""Material::Skin"", """" {
 		Properties70:  {
 			P: ""DiffuseColor"", ""Color"", """", ""A"",0.8,0.5,0.25
@@ -49,6 +60,9 @@ Connections:  {
 	C: ""OO"",2003,2002
 	C: ""OO"",1001,2001
 	C: ""OO"",3001,2001
+	C: ""OO"",4001,1001
+	C: ""OO"",4002,4001
+	C: ""OO"",2002,4002
 }
 ";
 
@@ -158,7 +172,7 @@ Connections:  {
         Near(1, 2, 3, body.BoundingBoxes[0].HalfExtents);
         Near(1, 2, 3, model.BoundingBoxes[0].HalfExtents);
         Near(0, 0, 0, model.BoundingBoxes[0].Position);
-        Assert.Equal(0, hips.BoundingBoxes.Count);
+        Assert.Equal(0, hips.Childs[0].BoundingBoxes.Count);
       }
     }
 

@@ -532,7 +532,6 @@ internal unsafe partial class Module1
         *(Node**)(n + 36) = parent;
         *(Node.ATTRIBUTE*)(n + 52) = (Node.ATTRIBUTE)source->Attribute;
         *(int*)(n + 56) = -1;
-        NodeSetPartDesigner(node, Design.Part.Create());
         foreach (int pose in new[] { 92, 196, 300 })
         {
             SetVector((float*)(n + pose), 1f, 1f, 1f, 0f);
@@ -554,21 +553,24 @@ internal unsafe partial class Module1
             {
                 PushPointer((int*)(mesh + 28), (void*)ImportMaterialSlot(model, source->Materials[i]));
             }
-            List<float> vertices = new List<float>();
-            for (int i = 0; i < source->VertexCount; i++)
-            {
-                float* v = source->Vertices + i * 3;
-                D3DXVECTOR3 turned;
-                RotateVector(&turned, turn, v[0] * scaling, v[1] * scaling, v[2] * scaling);
-                vertices.Add(turned.x + translation[0]);
-                vertices.Add(turned.y + translation[1]);
-                vertices.Add(turned.z + translation[2]);
-            }
-            if (vertices.Count != 0)
-            {
-                FitShape(n + 80, new string(source->Name), vertices);
-                all.AddRange(vertices);
-            }
+        }
+        // A mesh's box fits its vertices, a bone's the vertices its skin weights; a node with a
+        // box has a design part (dynamics).
+        List<float> vertices = new List<float>();
+        for (int i = 0; i < source->VertexCount; i++)
+        {
+            float* v = source->Vertices + i * 3;
+            D3DXVECTOR3 turned;
+            RotateVector(&turned, turn, v[0] * scaling, v[1] * scaling, v[2] * scaling);
+            vertices.Add(turned.x + translation[0]);
+            vertices.Add(turned.y + translation[1]);
+            vertices.Add(turned.z + translation[2]);
+        }
+        if (vertices.Count != 0)
+        {
+            FitShape(n + 80, new string(source->Name), vertices);
+            NodeSetPartDesigner(node, Design.Part.Create());
+            if (source->Attribute == (int)Node.ATTRIBUTE.MESH) all.AddRange(vertices);
         }
         for (int i = 0; i < source->ChildCount; i++)
         {
@@ -615,7 +617,7 @@ internal unsafe partial class Module1
             delete(*(int*)(mesh + 28));
             delete(mesh);
         }
-        Design.Basic_Destroy((Design.Basic*)NodeGetPartDesigner(node));
+        if (NodeGetPartDesigner(node) != null) Design.Basic_Destroy((Design.Basic*)NodeGetPartDesigner(node));
         DestroyShapes(n + 80);
         delete(*(int*)(n + 40));
         cds((std.bb*)(n + 12));
@@ -1315,21 +1317,24 @@ internal unsafe partial class Module1
         }
         WriteShapes(w, (byte*)node + 80);
         Design.Part* part = NodeGetPartDesigner(node);
-        w.WriteStartElement("part");
-        if (part->joint != null)
+        if (part != null)
         {
-            Mix.Tool.Win32.Dynamics.Joint* joint = part->joint;
-            w.WriteStartElement("joint");
-            w.WriteAttributeString("collisionDisabled", joint->collisionDisabled != 0 ? "true" : "false");
-            w.WriteAttributeString("axis", Text((float*)&joint->axis, 3));
-            w.WriteAttributeString("twistAxis", Text((float*)&joint->twistAxis, 3));
-            w.WriteAttributeString("limits", Text(&joint->lowerLimit, 3));
-            w.WriteAttributeString("springs", Text(&joint->spring, 4));
-            w.WriteAttributeString("pivot", Text((float*)&part->pivot, 3));
+            w.WriteStartElement("part");
+            if (part->joint != null)
+            {
+                Mix.Tool.Win32.Dynamics.Joint* joint = part->joint;
+                w.WriteStartElement("joint");
+                w.WriteAttributeString("collisionDisabled", joint->collisionDisabled != 0 ? "true" : "false");
+                w.WriteAttributeString("axis", Text((float*)&joint->axis, 3));
+                w.WriteAttributeString("twistAxis", Text((float*)&joint->twistAxis, 3));
+                w.WriteAttributeString("limits", Text(&joint->lowerLimit, 3));
+                w.WriteAttributeString("springs", Text(&joint->spring, 4));
+                w.WriteAttributeString("pivot", Text((float*)&part->pivot, 3));
+                w.WriteEndElement();
+            }
+            WriteBasic(w, &part->basic);
             w.WriteEndElement();
         }
-        WriteBasic(w, &part->basic);
-        w.WriteEndElement();
         for (int i = 0; i < NodeGetChildCount(node); i++)
         {
             WriteNode(w, eec(node, i));

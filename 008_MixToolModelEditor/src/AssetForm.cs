@@ -566,7 +566,7 @@ public class AssetForm : DockContent
 				e.CancelEdit = true;	// 編集取消し
 			}
 		}
-		else if(e.Node.Tag is BasicChild)
+		else if(e.Node.Tag is BasicChild && e.Label != null)	// null: the edit was cancelled
 		{
 			BasicChild bc = e.Node.Tag as BasicChild;
 			// Unlike slots and materials, the name is not read back, so the node always shows the
