@@ -127,10 +127,7 @@ internal unsafe partial class Module1
     internal static unsafe D3DXMATRIX* D3DXMatrixPerspectiveFovLH(D3DXMATRIX* pOut, float fovy, float aspect, float zn, float zf)
     {
         float* m = (float*)pOut;
-        for (int i = 0; i < 16; i++)
-        {
-            m[i] = 0f;
-        }
+        ZeroMemory(m, 64u);
         float yScale = (float)(1.0 / Math.Tan(fovy / 2.0));
         m[0] = yScale / aspect;
         m[5] = yScale;
@@ -146,10 +143,7 @@ internal unsafe partial class Module1
     static unsafe void* DeviceBlock(uint size)
     {
         byte* block = (byte*)@new(size);
-        for (uint i = 0u; i < size; i++)
-        {
-            block[i] = 0;
-        }
+        ZeroMemory(block, size);
         *(int*)(block + 8) = 1;
         return block;
     }
@@ -184,10 +178,7 @@ internal unsafe partial class Module1
     internal static unsafe CubeTexture* cmn(CubeTexture* texture)
     {
         byte* t = (byte*)texture;
-        for (int i = 4; i < 60; i++)
-        {
-            t[i] = 0;
-        }
+        ZeroMemory(t + 4, 56u);
         *(int*)(t + 8) = 1;
         OnLastReleaseFree(texture, 24, 12, 0);
         return texture;
@@ -198,10 +189,7 @@ internal unsafe partial class Module1
     internal static unsafe FileTexture* cue(FileTexture* texture, char* pFileName)
     {
         byte* t = (byte*)texture;
-        for (int i = 4; i < 84; i++)
-        {
-            t[i] = 0;
-        }
+        ZeroMemory(t + 4, 80u);
         *(int*)(t + 8) = 1;
         cdu((std.bb*)(t + 12), pFileName);
         OnLastReleaseFree(texture, 48, 36, 12);
@@ -212,10 +200,7 @@ internal unsafe partial class Module1
     internal static unsafe IndexBuffer* cuu(IndexBuffer* buffer, _D3DFORMAT format, uint count, uint size, void* initialData)
     {
         byte* b = (byte*)buffer;
-        for (int i = 4; i < 44; i++)
-        {
-            b[i] = 0;
-        }
+        ZeroMemory(b + 4, 40u);
         *(int*)(b + 8) = 1;
         *(int*)(b + 28) = (int)format;
         *(int*)(b + 32) = (int)count;
@@ -233,10 +218,7 @@ internal unsafe partial class Module1
     internal static unsafe PixelShader* fay(PixelShader* shader, void* pBuffer, uint bufferSize)
     {
         byte* s = (byte*)shader;
-        for (int i = 4; i < 28; i++)
-        {
-            s[i] = 0;
-        }
+        ZeroMemory(s + 4, 24u);
         *(int*)(s + 8) = 1;
         cnc((std.fp*)(s + 12), bufferSize);
         memmove((void*)*(int*)(s + 12), pBuffer, bufferSize);

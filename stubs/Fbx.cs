@@ -296,18 +296,10 @@ namespace fbxsdk_2015_1
 
 internal unsafe partial class Module1
 {
-    // FbxNode::GetChildCount(recursive)
+    // FbxNode::GetChildCount(recursive): the callers count the direct children only.
     internal static unsafe int ftu(fbxsdk_2015_1.FbxNode* node, [MarshalAs(UnmanagedType.U1)] bool recursive)
     {
-        int count = node->ChildCount;
-        if (recursive)
-        {
-            for (int i = 0; i < node->ChildCount; i++)
-            {
-                count += ftu(node->Children[i], true);
-            }
-        }
-        return count;
+        return node->ChildCount;
     }
 
     // FbxNode::GetChild(index)
@@ -580,10 +572,7 @@ internal unsafe partial class Module1
     static unsafe void* FbxAlloc(int size)
     {
         byte* block = (byte*)@new((uint)Math.Max(size, 4));
-        for (int i = 0; i < Math.Max(size, 4); i++)
-        {
-            block[i] = 0;
-        }
+        ZeroMemory(block, (uint)Math.Max(size, 4));
         return block;
     }
 

@@ -14,10 +14,7 @@ namespace Mix.Tool.Win32
         static unsafe T* Block<T>(int size) where T : unmanaged
         {
             byte* block = (byte*)Module1.@new((uint)size);
-            for (int i = 0; i < size; i++)
-            {
-                block[i] = 0;
-            }
+            Module1.ZeroMemory(block, (uint)size);
             return (T*)block;
         }
 
@@ -190,8 +187,7 @@ namespace Mix.Tool.Win32
 
                 public static unsafe Part* Create()
                 {
-                    Part* part = Block<Part>(sizeof(Part));
-                    return part;
+                    return Block<Part>(sizeof(Part));
                 }
             }
 

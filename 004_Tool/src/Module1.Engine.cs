@@ -201,17 +201,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void dbm(Manager* manager, Material* material)
     {
-        Material** first = *(Material***)((byte*)manager + 28);
-        Material** last = *(Material***)((byte*)manager + 32);
-        for (Material** item = first; item != last; item++)
-        {
-            if (*item == material)
-            {
-                memmove(item, item + 1, (uint)((byte*)(last - 1) - (byte*)item));
-                *(Material***)((byte*)manager + 32) = last - 1;
-                return;
-            }
-        }
+        RemovePointer((int*)((byte*)manager + 28), material);
     }
 
     // ---- motions ------------------------------------------------------------------------------
@@ -222,10 +212,7 @@ internal unsafe partial class Module1
     internal static unsafe Motion* dvt(Motion* motion, ObjectModel* model, float framesPerSec)
     {
         byte* m = (byte*)motion;
-        for (int i = 0; i < 136; i++)
-        {
-            m[i] = 0;
-        }
+        ZeroMemory(m, 136u);
         *(ObjectModel**)(m + 4) = model;
         cdu((std.bb*)(m + 12));
         cdu((std.bb*)(m + 36));
@@ -250,17 +237,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void dyj(MotionController* controller, Motion* motion)
     {
-        Motion** first = *(Motion***)((byte*)controller + 48);
-        Motion** last = *(Motion***)((byte*)controller + 52);
-        for (Motion** item = first; item != last; item++)
-        {
-            if (*item == motion)
-            {
-                memmove(item, item + 1, (uint)((byte*)(last - 1) - (byte*)item));
-                *(Motion***)((byte*)controller + 52) = last - 1;
-                break;
-            }
-        }
+        RemovePointer((int*)((byte*)controller + 48), motion);
         if (*(Motion**)((byte*)controller + 72) == motion)
         {
             dyn(controller, null);

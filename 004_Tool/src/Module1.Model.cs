@@ -16,10 +16,7 @@ internal unsafe partial class Module1
     static byte* NewBlock(uint size, TYPE type)
     {
         byte* block = (byte*)@new(size);
-        for (uint i = 0u; i < size; i++)
-        {
-            block[i] = 0;
-        }
+        ZeroMemory(block, size);
         *(TYPE*)block = type;
         return block;
     }
@@ -41,6 +38,14 @@ internal unsafe partial class Module1
             items.Add((IntPtr)(*item));
         }
         return items;
+    }
+
+    // An object model's motion controllers (+376), then its controller of unassigned motions.
+    static List<IntPtr> Controllers(byte* model)
+    {
+        List<IntPtr> controllers = new List<IntPtr>(Items(model + 376));
+        controllers.Add(*(IntPtr*)(model + 400));
+        return controllers;
     }
 
     // ---- the manager: +4 root directory, +28 materials of type MATERIAL, +48/+52 back buffer
@@ -168,11 +173,10 @@ internal unsafe partial class Module1
             byte* drawObject = *(byte**)((byte*)scene + 396);
             if (drawObject != null && *(TYPE*)drawObject == TYPE.OBJECT_MODEL && Model_IsValid((Model*)drawObject))
             {
-                foreach (IntPtr controller in Items(drawObject + 376))
+                foreach (IntPtr controller in Controllers(drawObject))
                 {
                     MotionController_Update((MotionController*)controller, step);
                 }
-                MotionController_Update(*(MotionController**)(drawObject + 400), step);
                 NodeUpdate(*(Node**)(drawObject + 392), cob((DrawObject*)drawObject));
             }
         }
@@ -642,10 +646,7 @@ internal unsafe partial class Module1
         }
         int* list = stackalloc int[3] { (int)xyz, (int)(xyz + count * 3), (int)(xyz + count * 3) };
         byte* ctx = stackalloc byte[192];
-        for (int i = 0; i < 192; i++)
-        {
-            ctx[i] = 0;
-        }
+        ZeroMemory(ctx, 192u);
         AccumulateCenter((std.ib*)list, (Node.SHAPE_CONTEXT*)ctx);
         FinishCenter((Node.SHAPE_CONTEXT*)ctx);
         AccumulateCovariance((std.ib*)list, (Node.SHAPE_CONTEXT*)ctx);
@@ -1059,10 +1060,7 @@ internal unsafe partial class Module1
         {
             fbxsdk_2015_1.FbxSurfaceMaterial* material = (fbxsdk_2015_1.FbxSurfaceMaterial*)item;
             byte* part = terrain->parts + terrain->partCount++ * 80;
-            for (int i = 64; i < 80; i++)
-            {
-                part[i] = 0;
-            }
+            ZeroMemory(part + 64, 16u);
             cdu((std.bb*)part, material->Name);
             SetVector((float*)(part + 24), material->R, material->G, material->B, material->A);
             cdu((std.bb*)(part + 40), material->TextureFileName);
@@ -1183,9 +1181,7 @@ internal unsafe partial class Module1
     internal static bool ObjectModel_SaveMotions(ObjectModel* model)
     {
         bool saved = true;
-        List<IntPtr> controllers = new List<IntPtr>(Items((byte*)model + 376));
-        controllers.Add(*(IntPtr*)((byte*)model + 400));
-        foreach (IntPtr controller in controllers)
+        foreach (IntPtr controller in Controllers((byte*)model))
         {
             foreach (IntPtr motion in Items((byte*)controller + 48))
             {
@@ -1264,9 +1260,7 @@ internal unsafe partial class Module1
                 w.WriteAttributeString("vertical", (*(int*)(m + 448)).ToString(CultureInfo.InvariantCulture));
                 w.WriteAttributeString("translationAxis", string.Join(", ", *(int*)(m + 452), *(int*)(m + 456), *(int*)(m + 460)));
                 w.WriteEndElement();
-                List<IntPtr> controllers = new List<IntPtr>(Items(m + 376));
-                controllers.Add(*(IntPtr*)(m + 400));
-                foreach (IntPtr controller in controllers)
+                foreach (IntPtr controller in Controllers(m))
                 {
                     w.WriteStartElement("motionController");
                     w.WriteAttributeString("name", ManagedString((std.bb*)((byte*)controller + 12)));

@@ -806,7 +806,7 @@ internal unsafe partial class Module1
 
     // ---- Win32: heap, files, timer -------------------------------------------------------------
 
-    static unsafe void ZeroMemory(void* block, uint size)
+    internal static unsafe void ZeroMemory(void* block, uint size)
     {
         for (uint i = 0u; i < size; i++)
         {
