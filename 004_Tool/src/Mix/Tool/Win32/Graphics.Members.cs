@@ -93,7 +93,7 @@ namespace Mix.Tool.Win32.Graphics
         public uint GetMotionControllerSize() { return Module1.GetMotionControllerCount(Self); }
         public MotionController* GetMotionController(uint index) { return (*(MotionController***)((byte*)Self + 376))[index]; }
         public MotionController* AddMotionController() { return Module1.ObjectModel_AddMotionController(Self); }
-        public void RemoveMotionController(MotionController* controller) { Module1.RemovePointer((int*)((byte*)Self + 376), controller); }
+        public void RemoveMotionController(MotionController* controller) { Module1.ObjectModel_RemoveMotionController(Self, controller); }
     }
 
     // What the managed wrappers give back when they let go of a motion or a controller.
