@@ -31,14 +31,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fcx(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fcx(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fcx(this.impl)); }
         }
 
         public unsafe Vector TextColor
@@ -48,14 +41,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdf(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fdf(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fdf(this.impl)); }
         }
 
         public unsafe Vector BoneColor
@@ -65,14 +51,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdj(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fdj(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fdj(this.impl)); }
         }
 
         public unsafe Vector ViewVolumeColor
@@ -82,14 +61,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdh(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fdh(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fdh(this.impl)); }
         }
 
         public unsafe Vector KinematicCharacterColor
@@ -108,14 +80,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdn(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fdn(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fdn(this.impl)); }
         }
 
         public unsafe Vector CollisionColor
@@ -125,14 +90,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdp(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fdp(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fdp(this.impl)); }
         }
 
         public unsafe Vector JointAxisColor
@@ -142,14 +100,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdr(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fdr(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fdr(this.impl)); }
         }
 
         public unsafe Vector JointBallColor
@@ -159,14 +110,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdt(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fdt(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fdt(this.impl)); }
         }
 
         public unsafe Vector JointLimitColor
@@ -176,14 +120,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdv(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fdv(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fdv(this.impl)); }
         }
 
         /// <summary>
@@ -202,14 +139,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fdz(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fdz(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fdz(this.impl)); }
         }
 
         /// <summary>

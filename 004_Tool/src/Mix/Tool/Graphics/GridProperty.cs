@@ -27,14 +27,7 @@ namespace Mix.Tool.Graphics
                 float* vColor = (float*)Module1.fcz(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set
-            {
-                float* vColor = (float*)Module1.fcz(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
-                vColor[3] = value.W;
-            }
+            set { value.CopyTo((float*)Module1.fcz(this.impl)); }
         }
 
         unsafe public float Pitch

@@ -31,10 +31,7 @@ namespace Mix.Tool.Graphics
             set
             {
                 // Only red, green and blue are written; the fourth float is Shading.
-                float* vColor = (float*)Module1.fef(this.impl);
-                vColor[0] = value.X;
-                vColor[1] = value.Y;
-                vColor[2] = value.Z;
+                value.CopyTo((float*)Module1.fef(this.impl), 3);
             }
         }
 
@@ -56,11 +53,7 @@ namespace Mix.Tool.Graphics
                 Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
                 if (impl != null)
                 {
-                    float* vColor = (float*)Module1.fem(impl);
-                    vColor[0] = value.X;
-                    vColor[1] = value.Y;
-                    vColor[2] = value.Z;
-                    vColor[3] = value.W;
+                    value.CopyTo((float*)Module1.fem(impl));
                 }
             }
         }
@@ -123,10 +116,7 @@ namespace Mix.Tool.Graphics
             {
                 // The pose matrix follows the quaternion, as ResetPose does.
                 D3DXQUATERNION* qPose = Module1.fek(this.impl);
-                qPose->x = value.X;
-                qPose->y = value.Y;
-                qPose->z = value.Z;
-                qPose->w = value.W;
+                value.CopyTo((float*)qPose);
                 Module1.PoseMatrix((float*)Module1.fei(this.impl), qPose);
             }
         }

@@ -198,14 +198,7 @@ namespace Mix.Tool.Graphics
                 D3DXVECTOR4* color = MixLib_GetMaterialAmbientColor(impl);
                 return new Vector(color->x, color->y, color->z, color->w);
             }
-            set
-            {
-                D3DXVECTOR4* color = MixLib_GetMaterialAmbientColor(impl);
-                color->x = value.X;
-                color->y = value.Y;
-                color->z = value.Z;
-                color->w = value.W;
-            }
+            set { value.CopyTo((float*)MixLib_GetMaterialAmbientColor(impl)); }
         }
 
         #endregion
@@ -722,14 +715,7 @@ namespace Mix.Tool.Graphics
                     D3DXVECTOR4* color = MixLib_GetDiffusePropertyColor(impl);
                     return new Vector(color->x, color->y, color->z, color->w);
                 }
-                set
-                {
-                    D3DXVECTOR4* color = MixLib_GetDiffusePropertyColor(impl);
-                    color->x = value.X;
-                    color->y = value.Y;
-                    color->z = value.Z;
-                    color->w = value.W;
-                }
+                set { value.CopyTo((float*)MixLib_GetDiffusePropertyColor(impl)); }
             }
 
             #endregion
@@ -912,14 +898,7 @@ namespace Mix.Tool.Graphics
                     D3DXVECTOR4* color = MixLib_GetSpecularPropertyColor(impl);
                     return new Vector(color->x, color->y, color->z, color->w);
                 }
-                set
-                {
-                    D3DXVECTOR4* color = MixLib_GetSpecularPropertyColor(impl);
-                    color->x = value.X;
-                    color->y = value.Y;
-                    color->z = value.Z;
-                    color->w = value.W;
-                }
+                set { value.CopyTo((float*)MixLib_GetSpecularPropertyColor(impl)); }
             }
 
             #endregion
@@ -1141,14 +1120,7 @@ namespace Mix.Tool.Graphics
                     D3DXVECTOR4* color = MixLib_GetEmissivePropertyColor(impl);
                     return new Vector(color->x, color->y, color->z, color->w);
                 }
-                set
-                {
-                    D3DXVECTOR4* color = MixLib_GetEmissivePropertyColor(impl);
-                    color->x = value.X;
-                    color->y = value.Y;
-                    color->z = value.Z;
-                    color->w = value.W;
-                }
+                set { value.CopyTo((float*)MixLib_GetEmissivePropertyColor(impl)); }
             }
 
             #endregion

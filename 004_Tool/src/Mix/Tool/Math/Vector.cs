@@ -58,6 +58,17 @@ namespace Mix.Tool.Math
         public float W { get { return m_W; } set { m_W = value; } }
 
         /// <summary>
+        /// Writes X, Y, Z and, when count is 4, W to the floats at v.
+        /// </summary>
+        internal unsafe void CopyTo(float* v, int count = 4)
+        {
+            v[0] = m_X;
+            v[1] = m_Y;
+            v[2] = m_Z;
+            if (count == 4) v[3] = m_W;
+        }
+
+        /// <summary>
         /// The colour of X, Y, Z and W as red, green, blue and alpha, each clamped to 0 to 1.
         /// </summary>
         public Color ToColor()

@@ -120,10 +120,7 @@ namespace Mix.Tool.Dynamics.Design
                 {
                     throw new InvalidOperationException();
                 }
-                float* pfVector = (float*) Module1.fnw(this.implActor);
-                pfVector[0] = value.X;
-                pfVector[1] = value.Y;
-                pfVector[2] = value.Z;
+                value.CopyTo((float*) Module1.fnw(this.implActor), 3);
             }
         }
 

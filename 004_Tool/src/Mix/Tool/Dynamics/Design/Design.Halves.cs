@@ -105,10 +105,7 @@ namespace Mix.Tool.Dynamics.Design
             {
                 throw new ArgumentNullException("value");
             }
-            float* v = center(implBasic, hObject);
-            v[0] = value.X;
-            v[1] = value.Y;
-            v[2] = value.Z;
+            value.CopyTo(center(implBasic, hObject), 3);
         }
     }
 
@@ -259,7 +256,7 @@ namespace Mix.Tool.Dynamics.Design
         internal unsafe Vector ShapeHalfExtents { get { return new Vector(Native.halfExtents.x, Native.halfExtents.y, Native.halfExtents.z); } }
         internal unsafe float ShapeRadius { get { return Native.radius; } }
         internal unsafe float ShapeLength { get { return Native.length; } }
-        internal unsafe Axis ShapeAxis { get { return (Axis)Native.axis; } }
+        internal unsafe W32.AXIS ShapeAxis { get { return Native.axis; } }
 
         private unsafe ref W32.Shape Native
         {
@@ -277,7 +274,7 @@ namespace Mix.Tool.Dynamics.Design
     public partial class CapsuleShape
     {
         /// <summary>軸を取得します。</summary>
-        public Axis Axis { get { return ShapeAxis; } }
+        public Axis Axis { get { return ToCLRAxis(ShapeAxis); } }
 
         /// <summary>長さを取得します。</summary>
         public float Length { get { return ShapeLength; } }
