@@ -1,6 +1,5 @@
 using System.Drawing.Design;
 using System.ComponentModel;
-using Mix.Tool.Core;
 using Mix.Tool.Utility;
 
 namespace Mix.Tool.Dynamics

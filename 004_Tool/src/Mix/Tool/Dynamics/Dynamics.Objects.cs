@@ -96,7 +96,7 @@ namespace Mix.Tool.Dynamics
             if ( m_Childs != null )
                 m_Childs.Dispose();
 
-            if ( m_bInternalImpl && impl != null )
+            if ( m_bInternalImpl )
                 Module1.delete( impl );
 
             impl = null;
@@ -118,7 +118,7 @@ namespace Mix.Tool.Dynamics
     {
         private unsafe void Cleanup()
         {
-            if ( m_bInternalImpl && impl != null )
+            if ( m_bInternalImpl )
                 Module1.delete( impl );
 
             impl = null;
@@ -130,7 +130,7 @@ namespace Mix.Tool.Dynamics
     {
         private unsafe void Cleanup()
         {
-            if ( m_bInternalImpl && impl != null )
+            if ( m_bInternalImpl )
                 Module1.delete( impl );
 
             impl = null;
@@ -141,7 +141,7 @@ namespace Mix.Tool.Dynamics
     {
         private unsafe void DisposeBoxShape()
         {
-            if ( m_bInternalImpl && impl != null )
+            if ( m_bInternalImpl )
                 Module1.delete( impl );
 
             impl = null;
@@ -152,7 +152,7 @@ namespace Mix.Tool.Dynamics
     {
         private unsafe void DisposeCapsuleShape()
         {
-            if ( m_bInternalImpl && impl != null )
+            if ( m_bInternalImpl )
                 Module1.delete( impl );
 
             impl = null;
@@ -172,7 +172,7 @@ namespace Mix.Tool.Dynamics
 
         private unsafe void DisposeKinematicCharacter()
         {
-            if ( m_bInternalImpl && impl != null )
+            if ( m_bInternalImpl )
                 Module1.delete( impl );
 
             impl = null;

@@ -1,5 +1,4 @@
 using System.Drawing.Design;
-using Mix.Tool.Core;
 
 namespace Mix.Tool.Dynamics
 {
