@@ -614,7 +614,7 @@ namespace Mix.Tool.ModelEditor
         void SetFillMode(Camera.FillModes mode)
         {
             // These buttons are not CheckOnClick, so only this switch keeps them exclusive. A mode
-            // other than Solid or Wire leaves the buttons unchanged but is still given to the
+            // other than Solid or Wireframe leaves the buttons unchanged but is still given to the
             // camera.
             switch(mode)
             {

@@ -12,7 +12,7 @@ namespace Mix.Tool.ModelEditor.Project
         // 미리보기
         private void LoadPreview(XmlElement elm, out RootTransformFlags rtFlags)
         {
-            // Starts as IDENTITY because the root transform element is only written when the drawn
+            // Starts as Init because the root transform element is only written when the drawn
             // object is an ObjectModel. A file saved without one leaves the flags here.
             rtFlags = RootTransformFlags.Init;
 
@@ -396,7 +396,7 @@ namespace Mix.Tool.ModelEditor.Project
             xelmChild.Attributes.Append(xatt);
             xelm.AppendChild(xelmChild);
             // The root transform element is written only for an ObjectModel. For any other drawn
-            // object, LoadPreview falls back to IDENTITY.
+            // object, LoadPreview falls back to Init.
             if(drawObject is ObjectModel)
             {
                 ObjectModel om = drawObject as ObjectModel;
