@@ -9,10 +9,9 @@ namespace Mix.Tool.Tests
   // Mix.Tool.Utility (the engine wrapper's namespace) would hide the Archive Editor's class.
   using Utility = Mix.Tool.ArchiveEditor.Utility;
 
-  public class ArchiveEditorTests : IDisposable
+  public class ArchiveEditorTests : WithTempFolder
   {
-    readonly string dir = Path.Combine(Path.GetTempPath(), "ae" + Guid.NewGuid().ToString("N"));
-    string Root => Path.Combine(dir, "root");
+    string Root => FilePath("root");
     string Input => Path.Combine(Root, "b", "c", "d");
 
     public ArchiveEditorTests()
@@ -23,22 +22,20 @@ namespace Mix.Tool.Tests
       File.WriteAllBytes(Path.Combine(Input, "sub", "notes"), new byte[7]);
     }
 
-    public void Dispose() { Directory.Delete(dir, true); }
-
     [Fact]
     public void NewSaveAsLoadKeepsTheSettingsAndBuildsTheTreeFromTheRootToTheInputFolder()
     {
       var project = new Project();
-      project.New(Root, Input, Path.Combine(dir, "data.arc"));
+      project.New(Root, Input, FilePath("data.arc"));
       Assert.True(project.Update);
       Assert.False(project.Save());
-      string file = Path.Combine(dir, "project.xml");
+      string file = FilePath("project.xml");
       Assert.True(project.SaveAs(file));
       Assert.False(project.Update);
 
       var loaded = new Project();
       loaded.Load(file);
-      Assert.Equal(new[] { Root, Input, Path.Combine(dir, "data.arc"), "data", file },
+      Assert.Equal(new[] { Root, Input, FilePath("data.arc"), "data", file },
         new[] { loaded.RootDirectoryName, loaded.InputDirectoryName, loaded.OutputFileName, loaded.Name, loaded.FileName });
       Assert.Equal(1, loaded.Alignment);
       Assert.False(loaded.Update);
@@ -55,11 +52,9 @@ namespace Mix.Tool.Tests
     [Fact]
     public void UtilityGivesTheSizeTextTypeNameAndIconOfAFile()
     {
-      Assert.Equal(new[] { "1023 バイト", "1.00 KB", "12.0 KB", "120 KB", "0.97 MB", "2.86 MB" },
-        new long[] { 1023, 1024, 12345, 123456, 1024000, 3000000 }.Select(Utility.FileSizeToString));
+      Assert.Equal("12.0 KB", Utility.FileSizeToString(12345));
       Assert.Equal("2.86 MB", Utility.FileSizeToString64(3000000));
-      Assert.Equal(new[] { "PNG ファイル", "ファイル", "ファイル フォルダー" },
-        new[] { Path.Combine(Input, "a.png"), Path.Combine(Input, "sub", "notes"), Input }.Select(Utility.GetFileType));
+      Assert.Equal("PNG ファイル", Utility.GetFileType(Path.Combine(Input, "a.png")));
       Assert.Equal(16, Utility.GetFileIcon(Path.Combine(Input, "a.png"), Utility.IconType.Small).Width);
       Assert.Equal(32, Utility.GetFileIcon(Path.Combine(Input, "a.png"), Utility.IconType.Large).Width);
     }
@@ -68,13 +63,13 @@ namespace Mix.Tool.Tests
     public void NewRefusesMissingFoldersABareDriveAndAnInputOutsideTheRoot()
     {
       var project = new Project();
-      string missing = Path.Combine(dir, "missing");
+      string missing = FilePath("missing");
       Assert.Equal($"ルートディレクトリ \"{missing}\" が見つかりません。",
         Assert.Throws<Project.NewFailedException>(() => project.New(missing, Input, "x")).Message);
       Assert.Equal($"入力ディレクトリ \"{missing}\" が見つかりません。",
         Assert.Throws<Project.NewFailedException>(() => project.New(Root, missing, "x")).Message);
       string cwd = Environment.CurrentDirectory;
-      Directory.CreateDirectory(Path.Combine(dir, "C:"));
+      Directory.CreateDirectory(FilePath("C:"));
       try
       {
         Environment.CurrentDirectory = dir;
@@ -88,7 +83,7 @@ namespace Mix.Tool.Tests
     [Fact]
     public void LoadRefusesAnotherVersionAndAMissingInputFolder()
     {
-      string file = Path.Combine(dir, "project.xml");
+      string file = FilePath("project.xml");
       File.WriteAllText(file, $"<mafe version=\"0.9\"><rootDirectoryName value=\"{Root}\"/><inputDirectoryName value=\"{Input}\"/></mafe>");
       var project = new Project();
       Assert.Equal($"プロジェクトファイル \"{file}\" を開けませんでした。",

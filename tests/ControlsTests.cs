@@ -1,32 +1,20 @@
-using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Mix.Tool.Tests.Dialogs;
 
 namespace Mix.Tool.Tests
 {
-  public class ControlsTests
+  public class ControlsTests : WithTempFolder
   {
-    /// <summary>Runs act on the first modal window that opens while show runs.</summary>
-    internal static T WithModal<T>(Func<T> show, Action<Form> act)
-    {
-      var timer = new Timer { Interval = 50 };
-      timer.Tick += (s, e) =>
-      {
-        Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
-        if (f != null) { timer.Stop(); act(f); }
-      };
-      timer.Start();
-      try { return show(); } finally { timer.Dispose(); }
-    }
-
     [Fact]
     public void MessageDialogYesNoCancelShowsItsButtonsAndReturnsTheDefault()
     {
       string[] labels = null;
-      DialogResult r = WithModal(() => MessageDialog.ShowYNC("保存しますか？", "確認", MessageDialogIcon.Warning), f =>
+      DialogResult r = DialogResult.None;
+      WithModals(() => r = MessageDialog.ShowYNC("保存しますか？", "確認", MessageDialogIcon.Warning), f =>
       {
         labels = f.Controls.OfType<Button>().OrderBy(b => b.Left).Select(b => b.Text).Distinct().ToArray();
         ((Button)f.ActiveControl).PerformClick();
@@ -53,22 +41,18 @@ namespace Mix.Tool.Tests
     [Fact]
     public void DirectoryBrowseDialogStartsAtTheNearestExistingFolderAndGivesItRelativeToTheRoot()
     {
-      string root = Path.Combine(Path.GetTempPath(), "dbd" + Guid.NewGuid().ToString("N"));
-      Directory.CreateDirectory(Path.Combine(root, "sub"));
-      try
+      Directory.CreateDirectory(FilePath("sub"));
+      using (var dlg = new DirectoryBrowseDialog())
       {
-        using (var dlg = new DirectoryBrowseDialog())
-        {
-          dlg.Root = DirectoryBrowseDialog.RootType.ProjectDirectory;
-          dlg.RootDirectoryName = root;
-          dlg.DirectoryName = Path.Combine(root, "sub", "missing");
-          DialogResult r = WithModal(() => dlg.ShowDialog(), f => f.AcceptButton.PerformClick());
-          Assert.Equal(DialogResult.OK, r);
-          Assert.Equal(Path.Combine(root, "sub"), dlg.DirectoryName);
-          Assert.Equal("sub", dlg.ShortDirectoryName);
-        }
+        dlg.Root = DirectoryBrowseDialog.RootType.ProjectDirectory;
+        dlg.RootDirectoryName = dir;
+        dlg.DirectoryName = Path.Combine(dir, "sub", "missing");
+        DialogResult r = DialogResult.None;
+        WithModals(() => r = dlg.ShowDialog(), f => f.AcceptButton.PerformClick());
+        Assert.Equal(DialogResult.OK, r);
+        Assert.Equal(FilePath("sub"), dlg.DirectoryName);
+        Assert.Equal("sub", dlg.ShortDirectoryName);
       }
-      finally { Directory.Delete(root, true); }
     }
   }
 }

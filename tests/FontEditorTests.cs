@@ -9,54 +9,30 @@ using System.Windows.Forms;
 using System.Xml;
 using Mix.Tool.FontEditor;
 using Xunit;
+using static Mix.Tool.Tests.Dialogs;
 
 namespace Mix.Tool.Tests
 {
-  public class FontEditorTests : IDisposable
+  public class FontEditorTests : WithTempFolder
   {
-    private readonly string dir = Path.Combine(Path.GetTempPath(), "fe" + Guid.NewGuid().ToString("N"));
     private readonly MainForm form;
 
     public FontEditorTests()
     {
-      Directory.CreateDirectory(dir);
       form = new MainForm();
       form.Show();
       Application.DoEvents();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
       form.Dispose();
-      Directory.Delete(dir, true);
+      base.Dispose();
     }
 
     private T Get<T>(string name) => (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
     private void Click(string item) => Get<ToolStripItem>(item).PerformClick();
     private bool Dirty => form.Text.EndsWith(" *");
-
-    private string Txt(string name, string text)
-    {
-      string path = Path.Combine(dir, name);
-      File.WriteAllText(path, text, Encoding.UTF8);
-      return path;
-    }
-
-    /// <summary>Runs the acts in turn on each new modal window that opens while show runs.</summary>
-    private static void WithModals(Action show, params Action<Form>[] acts)
-    {
-      int next = 0;
-      Form last = null;
-      var timer = new Timer { Interval = 50 };
-      timer.Tick += (s, e) =>
-      {
-        Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
-        if (f != null && f != last && next < acts.Length) { last = f; acts[next++](f); }
-      };
-      timer.Start();
-      try { show(); } finally { timer.Dispose(); }
-      Assert.Equal(acts.Length, next);
-    }
 
     /// <summary>Types the file names into a file dialog and accepts it.</summary>
     private static Action<Form> Pick(params string[] paths) => f =>
@@ -76,13 +52,13 @@ namespace Mix.Tool.Tests
       Get<CheckBox>("cbBordering").Checked = true;
       Get<NumericUpDown>("nudBordering").Value = 3;
       WithModals(() => Click("textListMenuItem_Add"), Pick(a, b));
-      Get<TextBox>("tbFontFilePath").Text = Path.Combine(dir, "out.fnt");
+      Get<TextBox>("tbFontFilePath").Text = FilePath("out.fnt");
     }
 
     [Fact]
     public void ProjectIsSavedNewedAndReopenedClean()
     {
-      string a = Txt("a.txt", "AB"), b = Txt("b.txt", "C"), project = Path.Combine(dir, "p.xml");
+      string a = WriteFile("a.txt", "AB"), b = WriteFile("b.txt", "C"), project = FilePath("p.xml");
       SetUpProject(a, b);
       Assert.True(Dirty);
       WithModals(() => Click("mainMenuItem_Save"), Pick(project));
@@ -106,17 +82,17 @@ namespace Mix.Tool.Tests
       Assert.True(Get<CheckBox>("cbBordering").Checked);
       Assert.Equal(3, Get<NumericUpDown>("nudBordering").Value);
       Assert.Equal(new[] { a, b }, Get<ListBox>("lbFontText").Items.Cast<string>());
-      Assert.Equal(Path.Combine(dir, "out.fnt"), Get<TextBox>("tbFontFilePath").Text);
+      Assert.Equal(FilePath("out.fnt"), Get<TextBox>("tbFontFilePath").Text);
       Assert.Equal("Font Editor - p.xml", form.Text);
     }
 
     [Fact]
     public void OpeningABadFileReportsItAndChangesNothing()
     {
-      string project = Path.Combine(dir, "p.xml");
+      string project = FilePath("p.xml");
       Get<NumericUpDown>("nudFontSize").Value = 24;
       WithModals(() => Click("mainMenuItem_SaveAs"), Pick(project));
-      string bad = Txt("bad.xml", "<mfp version=\"1.0.0.0\"><size value=\"30\"/><color value=\"red\"/></mfp>");
+      string bad = WriteFile("bad.xml", "<mfp version=\"1.0.0.0\"><size value=\"30\"/><color value=\"red\"/></mfp>");
       string message = null;
       WithModals(() => Click("mainMenuItem_Open"), Pick(bad), f => { message = f.Controls.OfType<Label>().FirstOrDefault()?.Text ?? f.Text; Press("OK")(f); });
       Assert.NotNull(message);
@@ -173,11 +149,11 @@ namespace Mix.Tool.Tests
     [Fact]
     public void OutputWritesTheCharactersOfTheTextsAsGlyphImages()
     {
-      SetUpProject(Txt("a.txt", "BA\r\nB"), Txt("b.txt", "Cあ"));
+      SetUpProject(WriteFile("a.txt", "BA\r\nB"), WriteFile("b.txt", "Cあ"));
       Output(progress => Assert.Equal(100, progress.Last()));
       Assert.Contains(Get<ListBox>("lbFontLog").Items.Cast<string>(), l => l.StartsWith("出力完了"));
 
-      using (var r = new BinaryReader(File.OpenRead(Path.Combine(dir, "out.fnt"))))
+      using (var r = new BinaryReader(File.OpenRead(FilePath("out.fnt"))))
       {
         Assert.Equal("MFNT", Encoding.ASCII.GetString(r.ReadBytes(4)));
         Assert.Equal(1, r.ReadInt32());
@@ -203,11 +179,11 @@ namespace Mix.Tool.Tests
     [Fact]
     public void OutputWithAMissingTextReportsTheErrorAndUnlocks()
     {
-      Get<ListBox>("lbFontText").Items.Add(Path.Combine(dir, "missing.txt"));
-      Get<TextBox>("tbFontFilePath").Text = Path.Combine(dir, "out.fnt");
+      Get<ListBox>("lbFontText").Items.Add(FilePath("missing.txt"));
+      Get<TextBox>("tbFontFilePath").Text = FilePath("out.fnt");
       Output(progress => Assert.NotEqual(100, progress.LastOrDefault()));
       Assert.StartsWith("出力失敗", Get<ListBox>("lbFontLog").Items.Cast<string>().Last());
-      Assert.False(File.Exists(Path.Combine(dir, "out.fnt")));
+      Assert.False(File.Exists(FilePath("out.fnt")));
     }
   }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -9,31 +8,22 @@ using Xunit;
 namespace Mix.Tool.Tests
 {
   // The material editor of the Model Editor over an imported model's slot, as the asset tree feeds it.
-  public class MaterialTests : IDisposable
+  public class MaterialTests : WithEngine
   {
-    readonly string dir = Path.Combine(Path.GetTempPath(), "mat" + Guid.NewGuid().ToString("N"));
-    readonly Engine engine = new Engine(60);
-    readonly ObjectModel model = new ObjectModel();
+    readonly ObjectModel model;
     readonly MaterialEditorForm editor;
 
     public MaterialTests()
     {
-      Directory.CreateDirectory(dir);
-      File.WriteAllText(Path.Combine(dir, "tiny.fbx"), WrapperTests.ModelFile);
-      File.WriteAllBytes(Path.Combine(dir, "skin.png"), new byte[] { 0x89, 0x50, 0x4E, 0x47 });
-      ObjectModel.ImportConfig config = new ObjectModel.ImportConfig();
-      config.FilePath = Path.Combine(dir, "tiny.fbx");
-      model.Import(config);
-      Assert.True(model.ImportFinalize());
+      model = Import();
       editor = new MaterialEditorForm(engine.GraphicsManager);
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
       editor.Dispose();
       model.Dispose();
-      engine.Dispose();
-      Directory.Delete(dir, true);
+      base.Dispose();
     }
 
     T Get<T>(string name) where T : Control
@@ -54,19 +44,20 @@ namespace Mix.Tool.Tests
       Get<CheckBox>("cbShadowCast").Checked = false;
       Get<ComboBox>("cbSpecularType").SelectedValue = SpecularTypes.BlinnPhong;
       Get<NumericUpDown>("nudEmissiveScale").Value = 2.5m;
+      File.WriteAllBytes(FilePath("skin.png"), new byte[] { 0x89, 0x50, 0x4E, 0x47 });
       // The texture and save-as dialogs write their file names into these boxes.
-      Get<TextBox>("tbDiffuseTex").Text = Path.Combine(dir, "skin.png");
-      Get<TextBox>("tbOutput").Text = Path.Combine(dir, "wet.mtl");
+      Get<TextBox>("tbDiffuseTex").Text = FilePath("skin.png");
+      Get<TextBox>("tbOutput").Text = FilePath("wet.mtl");
 
       Assert.True(model.SaveMaterials());
-      XElement saved = XDocument.Load(Path.Combine(dir, "wet.mtl")).Root;
+      XElement saved = XDocument.Load(FilePath("wet.mtl")).Root;
       Assert.Equal(wet.Name, saved.Element("name").Value);
       Assert.Equal("5", saved.Element("blendMode").Value);
       Assert.Equal("true", saved.Element("transparency").Value);
       Assert.Equal("false", saved.Element("zWrite").Value);
       Assert.Equal("false", saved.Element("shadowCast").Value);
       Assert.Equal("2.5", saved.Element("emissiveScale").Value);
-      Assert.Equal(Path.Combine(dir, "skin.png"), saved.Element("diffuseTexture").Value);
+      Assert.Equal(FilePath("skin.png"), saved.Element("diffuseTexture").Value);
       Assert.Equal(TextureAddressTypes.Clamp, wet.TextureMapping.AddressType);
       Assert.Equal(SpecularTypes.BlinnPhong, wet.Specular.Type);
     }

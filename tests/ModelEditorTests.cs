@@ -1,50 +1,30 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
 using System.Xml;
 using Mix.Tool.Dynamics;
-using Mix.Tool.Dynamics.Design;
 using Mix.Tool.Graphics;
 using Mix.Tool.Math;
 using Mix.Tool.ModelEditor.Project;
 using Mix.Tool.Utility;
-using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 namespace Mix.Tool.Tests
 {
   using Dynamics = Mix.Tool.ModelEditor.Project.Dynamics;
-  using BoxShape = Mix.Tool.Dynamics.Design.BoxShape;
   using Manager = Mix.Tool.ModelEditor.Project.Manager;
 
   // The Model Editor's files that need no main window: template (.ptm), physics data (.pdd), and a
   // project saved and opened again through Project.Manager over a plain form and docking panel.
-  public class ModelEditorTests : IDisposable
+  public class ModelEditorTests : WithEngine
   {
-    readonly string dir = Path.Combine(Path.GetTempPath(), "me" + Guid.NewGuid().ToString("N"));
-    Engine engine;
-    BackgroundWorker worker;
-    Scene scene;
-    Form form;
-    int endLoads;
+    ProjectOverDockPanel docked;
 
-    public ModelEditorTests()
+    public override void Dispose()
     {
-      Directory.CreateDirectory(dir);
+      docked?.Dispose();
+      base.Dispose();
     }
-
-    public void Dispose()
-    {
-      if (worker != null) worker.Dispose();
-      if (form != null) form.Dispose();
-      if (engine != null) engine.Dispose();
-      Directory.Delete(dir, true);
-    }
-
-    string FilePath(string name) => Path.Combine(dir, name);
 
     Template SavedTemplate()
     {
@@ -61,29 +41,20 @@ namespace Mix.Tool.Tests
       return t;
     }
 
-    // A project manager as MainForm makes it; the layouts' forms are left to DockPanel Suite.
-    Manager NewProject()
+    // The file's text with its root element renamed, and with its version (the root's first
+    // attribute) set to another.
+    static string[] OtherRootAndVersion(string path)
     {
-      engine = new Engine(60);
-      form = new Form();
-      DockPanel dock = new DockPanel();
-      form.Controls.Add(dock);
-      worker = new BackgroundWorker(4);
-      scene = new Scene();
-      Manager project = new Manager(worker, engine.GraphicsManager, scene, form, dock, persistString => null);
-      project.EndLoad += delegate { endLoads++; };
-      return project;
-    }
-
-    void WaitEndLoad(int before)
-    {
-      Stopwatch watch = Stopwatch.StartNew();
-      while (endLoads == before && watch.Elapsed.TotalSeconds < 30)
+      string text = File.ReadAllText(path);
+      XmlDocument doc = new XmlDocument();
+      doc.Load(path);
+      string root = doc.DocumentElement.Name;
+      XmlAttribute version = doc.DocumentElement.Attributes[0];
+      return new[]
       {
-        worker.Poll();
-        Thread.Sleep(5);
-      }
-      Assert.Equal(before + 1, endLoads);
+        text.Replace("<" + root, "<Other").Replace("</" + root, "</Other"),
+        text.Replace(version.Name + "=\"" + version.Value + "\"", version.Name + "=\"0.0.1\""),
+      };
     }
 
     [Fact]
@@ -107,17 +78,7 @@ namespace Mix.Tool.Tests
     {
       string path = SavedTemplate().FilePath;
       string text = File.ReadAllText(path);
-      XmlDocument doc = new XmlDocument();
-      doc.Load(path);
-      string root = doc.DocumentElement.Name;
-      XmlAttribute version = doc.DocumentElement.Attributes[0];
-      string[] others =
-      {
-        text.Replace("<" + root, "<Other").Replace("</" + root, "</Other"),
-        text.Replace(version.Name + "=\"" + version.Value + "\"", version.Name + "=\"0.0.1\""),
-        "<?xml version=\"1.0\"?>" + text,
-        text.Replace("\"True\"", "\"yes\""),
-      };
+      string[] others = OtherRootAndVersion(path).Concat(new[] { "<?xml version=\"1.0\"?>" + text, text.Replace("\"True\"", "\"yes\"") }).ToArray();
       foreach (string other in others)
       {
         File.WriteAllText(path, other);
@@ -176,30 +137,20 @@ namespace Mix.Tool.Tests
       loaded.Load();
       Assert.Equal("Ground", loaded.Identities.Single().Name);
 
-      XmlDocument doc = new XmlDocument();
-      doc.Load(path);
-      string root = doc.DocumentElement.Name;
-      File.WriteAllText(path, File.ReadAllText(path).Replace("<" + root, "<Other").Replace("</" + root, "</Other"));
+      File.WriteAllText(path, OtherRootAndVersion(path)[0]);
       Assert.ThrowsAny<Exception>(() => loaded.Load());
       Assert.Empty(loaded.Identities);
     }
 
-    // A new project over the small FBX of the wrapper tests, imported.
-    Manager StartedProject(ModelFormats format = ModelFormats.Actor)
+    // A new project over the small model file, imported with its own scaling and smoothing.
+    Manager StartedProject()
     {
-      Manager project = NewProject();
-      File.WriteAllText(FilePath("tiny.fbx"), WrapperTests.ModelFile);
-      project.RootDirectoryPath = dir;
-      project.Template.FilePath = SavedTemplate().FilePath;
-      project.Config.InputFilePath = FilePath("tiny.fbx");
-      project.Config.OutputFilePath = FilePath("tiny.mam");
-      project.Config.Format = format;
+      docked = new ProjectOverDockPanel(engine);
+      Manager project = docked.Project;
+      FillNewProject(project);
       project.Config.Transform.Scaling = 2f;
       project.Config.Smooting.Angle = 30f;
-      project.Name = "p";
-      project.DirectoryPath = dir;
-      project.Load();
-      WaitEndLoad(0);
+      docked.Load();
       return project;
     }
 
@@ -208,18 +159,8 @@ namespace Mix.Tool.Tests
     {
       Manager project = StartedProject();
       ObjectModel model = Assert.IsType<ObjectModel>(project.DrawObject);
-      MeshNode body = (MeshNode)model.RootNode.Childs[0];
-      body.Visible = false;
-      BasicChild collider = body.DynamicsDesigner.Childs.Add(BasicChildType.Collider);
-      collider.Shapes.Add(new BoxShape(body.BoundingBoxes[0]));
-      project.Dynamics.FilePath = FilePath("d.pdd");
-      PhysicsMaterial rock = project.Dynamics.PhysicsMaterials.Add();
-      rock.Name = "Rock";
-      collider.Status = BasicChildStatus.Static;
-      collider.PhysicsMaterial = rock;
-      model.MotionControllers.Add().Name = "Walk";
-      scene.Grid.Pitch = 25f;
-      model.DynamicsDesigner.Childs.Add(BasicChildType.Sensor);
+      ((MeshNode)model.RootNode.Childs[0]).Visible = false;
+      docked.Scene.Grid.Pitch = 25f;
       MaterialSlot slot = model.MaterialSlots[0];
       slot.Name = "Coat";
       Material wet = slot.Materials.Add();
@@ -228,32 +169,19 @@ namespace Mix.Tool.Tests
       wet.Diffuse.Color = new Vector(0.25f, 0.5f, 0.75f, 1f);
       wet.Bump.WaveDir = WaveDirs.PositiveU;
       slot.Materials.ActiveMaterial = wet;
-      project.Preview.FillMode = Camera.FillModes.Wireframe;
-      project.Preview.Display = Camera.DrawTypes.Grid | Camera.DrawTypes.Bone;
       project.Save();
       string path = project.FilePath;
       project.Dispose();
       Assert.Null(project.DrawObject);
 
       project.Config.Transform.Scaling = 1f;
-      project.Preview.FillMode = Camera.FillModes.Solid;
-      scene.Grid.Pitch = 10f;
-      project.Load(path);
-      WaitEndLoad(1);
+      docked.Scene.Grid.Pitch = 10f;
+      docked.Load(path);
       Assert.Equal(2f, project.Config.Transform.Scaling);
       Assert.Equal(30f, project.Config.Smooting.Angle);
-      Assert.Equal(Camera.FillModes.Wireframe, project.Preview.FillMode);
-      Assert.Equal(Camera.DrawTypes.Grid | Camera.DrawTypes.Bone, project.Preview.Display);
-
+      Assert.Equal(25f, docked.Scene.Grid.Pitch);
       model = Assert.IsType<ObjectModel>(project.DrawObject);
-      body = (MeshNode)model.RootNode.Childs[0];
-      Assert.False(body.Visible);
-      Assert.Equal(1, body.DynamicsDesigner.Childs[0].Shapes.Count);
-      Assert.Equal(BasicChildStatus.Static, body.DynamicsDesigner.Childs[0].Status);
-      Assert.Equal("Rock", body.DynamicsDesigner.Childs[0].PhysicsMaterial.Name);
-      Assert.Equal("Walk", model.MotionControllers[0].Name);
-      Assert.Equal(25f, scene.Grid.Pitch);
-      Assert.Equal(BasicChildType.Sensor, model.DynamicsDesigner.Childs[0].Type);
+      Assert.False(((MeshNode)model.RootNode.Childs[0]).Visible);
       slot = model.MaterialSlots[0];
       Assert.Equal("Coat", slot.Name);
       Assert.Equal(2, slot.Materials.Count);
@@ -265,60 +193,21 @@ namespace Mix.Tool.Tests
     }
 
     [Fact]
-    public void TerrainCollisionIsSavedAndOpenedAgain()
-    {
-      Manager project = StartedProject(ModelFormats.Terrain);
-      Terrain terrain = Assert.IsType<MapModel>(project.DrawObject).DynamicsDesigner;
-      int finished = 0;
-      worker.AddTask(new Manager.ImportMapCollisionTask(terrain, FilePath("tiny.fbx"), 5), delegate { finished++; });
-      Stopwatch watch = Stopwatch.StartNew();
-      while (finished == 0 && watch.Elapsed.TotalSeconds < 30)
-      {
-        worker.Poll();
-        Thread.Sleep(5);
-      }
-      Assert.Equal(TerrainStatus.Available, terrain.Status);
-      PhysicsMaterial rock = project.Dynamics.PhysicsMaterials.Add();
-      rock.Name = "Rock";
-      terrain.Parts[0].PhysicsMaterial = rock;
-      project.Save();
-      string path = project.FilePath;
-      project.Dispose();
-
-      project.Load(path);
-      WaitEndLoad(1);
-      terrain = Assert.IsType<MapModel>(project.DrawObject).DynamicsDesigner;
-      Assert.Equal(TerrainStatus.Available, terrain.Status);
-      Assert.Equal("Skin", terrain.Parts[0].Name);
-      Assert.Same(rock, terrain.Parts[0].PhysicsMaterial);
-    }
-
-    [Fact]
     public void OpeningAnUnreadableOrOtherFileOrVersionOrWithoutItsTemplateFailsAndEndsTheLoad()
     {
       Manager project = StartedProject();
       string path = project.FilePath;
       string text = File.ReadAllText(path);
       project.Dispose();
-      XmlDocument doc = new XmlDocument();
-      doc.Load(path);
-      string root = doc.DocumentElement.Name;
-      XmlAttribute version = doc.DocumentElement.Attributes[0];
-      string[] others =
-      {
-        text.Replace("<" + root, "<Other").Replace("</" + root, "</Other"),
-        text.Replace(version.Name + "=\"" + version.Value + "\"", version.Name + "=\"0.0.1\""),
-        "not a project",
-        null,
-      };
+      // null: the project as saved, but its template file is gone.
+      string[] others = OtherRootAndVersion(path).Concat(new[] { "not a project", null }).ToArray();
       foreach (string other in others)
       {
-        // null: the project as saved, but its template file is gone.
         File.WriteAllText(path, other ?? text);
         if (other == null) File.Delete(project.Template.FilePath);
-        int before = endLoads;
+        int before = docked.EndLoads;
         Assert.ThrowsAny<Exception>(() => project.Load(path));
-        Assert.True(endLoads > before);
+        Assert.True(docked.EndLoads > before);
         Assert.Null(project.DrawObject);
       }
     }

@@ -1,16 +1,11 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Mix.Tool.Graphics;
 using Mix.Tool.ModelEditor;
-using Mix.Tool.ModelEditor.Project;
-using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 namespace Mix.Tool.Tests
@@ -19,7 +14,7 @@ namespace Mix.Tool.Tests
 
   // The Model Editor's motion job: the motions an imported file brings, the motion outliner's
   // controllers and drags, and the motions of a project saved and opened again.
-  public class MotionTests : IDisposable
+  public class MotionTests : WithEngine
   {
     // A body and a two-bone skeleton with two animation stacks: "Walk" (one second, moving Hips
     // and Spine) and "Run" (half a second, moving Spine).
@@ -68,35 +63,15 @@ Connections:  {
 }
 ";
 
-    readonly string dir = Path.Combine(Path.GetTempPath(), "mot" + Guid.NewGuid().ToString("N"));
-    readonly Engine engine = new Engine(60);
-
     public MotionTests()
     {
-      Directory.CreateDirectory(dir);
-      File.WriteAllText(Path.Combine(dir, "walker.fbx"), AnimatedFile);
-    }
-
-    public void Dispose()
-    {
-      engine.Dispose();
-      Directory.Delete(dir, true);
-    }
-
-    ObjectModel Import()
-    {
-      ObjectModel model = new ObjectModel();
-      ObjectModel.ImportConfig config = new ObjectModel.ImportConfig();
-      config.FilePath = Path.Combine(dir, "walker.fbx");
-      model.Import(config);
-      Assert.True(model.ImportFinalize());
-      return model;
+      WriteFile("walker.fbx", AnimatedFile);
     }
 
     [Fact]
     public void AnimationStacksOfTheFileBecomeMotionsSavedToTheirFiles()
     {
-      using (ObjectModel model = Import())
+      using (ObjectModel model = Import("walker.fbx"))
       {
         MotionController.MotionCollection motions = model.UnassignedMotionController.Motions;
         Assert.Equal(2, motions.Count);
@@ -109,7 +84,7 @@ Connections:  {
 
         walk.Curves["Spine"].Enabled = false;
         walk.LoopStartTime = 10;
-        walk.SaveFilePath = Path.Combine(dir, "walk.mot");
+        walk.SaveFilePath = FilePath("walk.mot");
         Assert.True(model.SaveMotions());
         XElement saved = XElement.Load(walk.SaveFilePath);
         Assert.Equal("Walk", (string)saved.Element("name"));
@@ -133,7 +108,7 @@ Connections:  {
     [Fact]
     public void OutlinerAddsAndOrdersControllersAndMovesMotions()
     {
-      using (ObjectModel model = Import())
+      using (ObjectModel model = Import("walker.fbx"))
       using (MotionOutlinerForm form = new MotionOutlinerForm())
       {
         form.Model = model;
@@ -161,30 +136,14 @@ Connections:  {
       }
     }
 
-    int endLoads;
-
     [Fact]
     public void MotionsOfAProjectAreSavedAndOpenedAgain()
     {
-      using (Form form = new Form())
-      using (BackgroundWorker worker = new BackgroundWorker(4))
+      using (ProjectOverDockPanel docked = new ProjectOverDockPanel(engine))
       {
-        DockPanel dock = new DockPanel();
-        form.Controls.Add(dock);
-        Manager project = new Manager(worker, engine.GraphicsManager, new Scene(), form, dock, persistString => null);
-        project.EndLoad += delegate { endLoads++; };
-        Template template = new Template();
-        template.FilePath = Path.Combine(dir, "t.ptm");
-        template.Desc = "標準";
-        template.Save();
-        project.RootDirectoryPath = dir;
-        project.Template.FilePath = template.FilePath;
-        project.Config.InputFilePath = Path.Combine(dir, "walker.fbx");
-        project.Config.OutputFilePath = Path.Combine(dir, "walker.mam");
-        project.Name = "p";
-        project.DirectoryPath = dir;
-        project.Load();
-        WaitEndLoad(worker, 0);
+        Manager project = docked.Project;
+        FillNewProject(project, "walker.fbx");
+        docked.Load();
 
         ObjectModel model = (ObjectModel)project.DrawObject;
         MotionController upper = model.MotionControllers.Add();
@@ -206,8 +165,7 @@ Connections:  {
         string path = project.FilePath;
         project.Dispose();
 
-        project.Load(path);
-        WaitEndLoad(worker, 1);
+        docked.Load(path);
         model = (ObjectModel)project.DrawObject;
         upper = model.MotionControllers[0];
         Assert.Equal("Upper", upper.Name);
@@ -223,17 +181,6 @@ Connections:  {
         Assert.Equal(RootTransformHorizonal.XY, model.RootTransform.TranslationHorizonal);
         project.Dispose();
       }
-    }
-
-    void WaitEndLoad(BackgroundWorker worker, int before)
-    {
-      Stopwatch watch = Stopwatch.StartNew();
-      while (endLoads == before && watch.Elapsed.TotalSeconds < 30)
-      {
-        worker.Poll();
-        Thread.Sleep(5);
-      }
-      Assert.Equal(before + 1, endLoads);
     }
   }
 }

@@ -1,9 +1,5 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Mix.Tool.Dynamics;
 using Mix.Tool.Dynamics.Design;
@@ -11,7 +7,6 @@ using Mix.Tool.Graphics;
 using Mix.Tool.Math;
 using Mix.Tool.ModelEditor;
 using Mix.Tool.ModelEditor.Project;
-using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 namespace Mix.Tool.Tests
@@ -21,88 +16,15 @@ namespace Mix.Tool.Tests
   using Manager = Mix.Tool.ModelEditor.Project.Manager;
 
   // The physics job in the main window: the actor's design saved and opened again, and the
-  // terrain editor fed by an imported map collision.
-  public class PhysicsTests : IDisposable
+  // terrain editor fed by an imported map collision whose parts are saved and opened again.
+  public class PhysicsTests : WithMainForm
   {
-    const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-    readonly string dir = Path.Combine(Path.GetTempPath(), "ph" + Guid.NewGuid().ToString("N"));
-    readonly Engine engine = new Engine(60);
-    readonly MainForm main = new MainForm();
-    readonly Manager project;
-    readonly DockPanel dock;
-
-    public PhysicsTests()
-    {
-      Directory.CreateDirectory(dir);
-      File.WriteAllText(Path.Combine(dir, "tiny.fbx"), WrapperTests.ModelFile);
-      main.Initialize(engine.GraphicsManager, engine.DynamicsWorld);
-      main.Show();
-      project = (Manager)typeof(MainForm).GetField("project", Private).GetValue(main);
-      dock = main.Controls.OfType<DockPanel>().Single();
-    }
-
-    public void Dispose()
-    {
-      main.Close();
-      main.Dispose();
-      engine.Dispose();
-      Directory.Delete(dir, true);
-    }
-
-    void PollUntil(Func<bool> done)
-    {
-      Stopwatch watch = Stopwatch.StartNew();
-      // As the program's loop: window messages, then the main window's Poll.
-      while (!done() && watch.Elapsed.TotalSeconds < 30)
-      {
-        Application.DoEvents();
-        main.Poll();
-        Thread.Sleep(5);
-      }
-      Assert.True(done());
-    }
-
-    // Loads as the New (no path) and Open menus do; the main window's Poll ends the load.
-    void Load(string path)
-    {
-      int ended = 0;
-      EventHandler onEnd = delegate { ended++; };
-      project.EndLoad += onEnd;
-      if (path == null) project.Load();
-      else project.Load(path);
-      PollUntil(() => ended > 0);
-      project.EndLoad -= onEnd;
-    }
-
-    void NewProject(ModelFormats format)
-    {
-      project.RootDirectoryPath = dir;
-      project.Template.EffectPackageName = "pkg";
-      project.Template.EffectPackageDirectoryPath = dir;
-      project.Config.InputFilePath = Path.Combine(dir, "tiny.fbx");
-      project.Config.Format = format;
-      project.Name = "p";
-      project.DirectoryPath = dir;
-      project.Template.FilePath = Path.Combine(dir, "t.ptm");
-      project.Template.Save();
-      Load(null);
-    }
-
-    ToolStripItem Menu(int menu, int item) => ((ToolStripMenuItem)main.MainMenuStrip.Items[menu]).DropDownItems[item];
-
-    static void Near(float x, float y, float z, Vector v)
-    {
-      Assert.Equal(x, v.X, 3);
-      Assert.Equal(y, v.Y, 3);
-      Assert.Equal(z, v.Z, 3);
-    }
-
     [Fact]
     public void ActorRigidBodyShapeCharacterAndJointAreSavedAndOpenedAgain()
     {
       NewProject(ModelFormats.Actor);
       ObjectModel model = Assert.IsType<ObjectModel>(project.DrawObject);
-      project.Dynamics.FilePath = Path.Combine(dir, "d.pdd");
+      project.Dynamics.FilePath = FilePath("d.pdd");
       PhysicsMaterial ice = project.Dynamics.PhysicsMaterials.Add();
       ice.Name = "Ice";
       Actor actor = (Actor)model.DynamicsDesigner;
@@ -167,7 +89,7 @@ namespace Mix.Tool.Tests
       Menu(1, 2).PerformClick();
       Node hips = ((ObjectModel)project.DrawObject).RootNode.Childs[1];
       Assert.Null(hips.Childs[0].DynamicsDesigner);
-      AssetForm asset = dock.Contents.OfType<AssetForm>().Single();
+      AssetForm asset = Content<AssetForm>();
       asset.Source = hips;
       TreeView tree = (TreeView)typeof(AssetForm).GetField("tvAsset", Private).GetValue(asset);
       ToolStripItem Item(string name) => (ToolStripItem)typeof(AssetForm).GetField(name, Private).GetValue(asset);
@@ -191,7 +113,7 @@ namespace Mix.Tool.Tests
     {
       NewProject(ModelFormats.Actor);
       Menu(1, 2).PerformClick();
-      PhysicsManagerForm manager = dock.Contents.OfType<PhysicsManagerForm>().Single();
+      PhysicsManagerForm manager = Content<PhysicsManagerForm>();
       foreach (string name in new[] { "dgvIdents", "dgvAttrs" })
       {
         DataGridView grid = (DataGridView)typeof(PhysicsManagerForm).GetField(name, Private).GetValue(manager);
@@ -199,24 +121,37 @@ namespace Mix.Tool.Tests
       }
     }
 
-    // At the main window's size the part list is lower than one of its items.
+    // At the main window's size the part list is lower than one of its items; the parts' element
+    // names and the terrain's status are read back as they are saved.
     [Fact]
-    public void TerrainEditorListsThePartsOfTheCollisionImportedFromTheAssetTree()
+    public void TerrainPartsOfTheCollisionImportedFromTheAssetTreeAreListedSavedAndOpenedAgain()
     {
       NewProject(ModelFormats.Terrain);
       Menu(1, 2).PerformClick();
-      TerrainRigidBodyEditorForm editor = dock.Contents.OfType<TerrainRigidBodyEditorForm>().Single();
-      ListBox parts = (ListBox)typeof(TerrainRigidBodyEditorForm).GetField("lbPart", Private).GetValue(editor);
+      ListBox parts = (ListBox)typeof(TerrainRigidBodyEditorForm).GetField("lbPart", Private).GetValue(Content<TerrainRigidBodyEditorForm>());
       Assert.False(parts.Enabled);
 
       // What the asset tree's "add collider" queues once a file is chosen.
-      AssetForm asset = dock.Contents.OfType<AssetForm>().Single();
+      AssetForm asset = Content<AssetForm>();
       Terrain terrain = ((MapModel)project.DrawObject).DynamicsDesigner;
       var worker = (Mix.Tool.ModelEditor.Project.BackgroundWorker)typeof(AssetForm).GetField("backgroundWorker", Private).GetValue(asset);
       var finished = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), asset, typeof(AssetForm).GetMethod("MapCollision_ImportFinished", Private));
-      worker.AddTask(new Manager.ImportMapCollisionTask(terrain, Path.Combine(dir, "tiny.fbx"), 5), finished);
+      worker.AddTask(new Manager.ImportMapCollisionTask(terrain, FilePath("tiny.fbx"), 5), finished);
       PollUntil(() => terrain.Status == TerrainStatus.Available && parts.Enabled);
       Assert.Equal("Skin", ((TerrainPart)parts.Items.Cast<object>().Single()).Name);
+
+      project.Dynamics.FilePath = FilePath("d.pdd");
+      PhysicsMaterial rock = project.Dynamics.PhysicsMaterials.Add();
+      rock.Name = "Rock";
+      terrain.Parts[0].PhysicsMaterial = rock;
+      Menu(0, 2).PerformClick();
+      string path = project.FilePath;
+      Menu(0, 3).PerformClick();
+      Load(path);
+      terrain = Assert.IsType<MapModel>(project.DrawObject).DynamicsDesigner;
+      Assert.Equal(TerrainStatus.Available, terrain.Status);
+      Assert.Equal("Skin", terrain.Parts[0].Name);
+      Assert.Same(project.Dynamics.PhysicsMaterials["Rock"], terrain.Parts[0].PhysicsMaterial);
     }
   }
 }

@@ -1,14 +1,10 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Mix.Tool.Graphics;
 using Mix.Tool.Math;
 using Mix.Tool.ModelEditor;
 using Mix.Tool.ModelEditor.Project;
-using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 namespace Mix.Tool.Tests
@@ -16,7 +12,7 @@ namespace Mix.Tool.Tests
   using Manager = Mix.Tool.ModelEditor.Project.Manager;
 
   // The Model Editor's preview (PreviewForm) over the engine's scene, camera and an imported model.
-  public class PreviewTests : IDisposable
+  public class PreviewTests : WithEngine
   {
     // Two box meshes side by side: Left spans x -4..-2, Right x 2..4 (both y, z -1..1).
     const string TwoMeshes = @"; FBX 7.4.0 project file
@@ -44,19 +40,9 @@ Connections:  {
 }
 ";
 
-    readonly string dir = Path.Combine(Path.GetTempPath(), "pv" + Guid.NewGuid().ToString("N"));
-    readonly Engine engine = new Engine(60);
-
     public PreviewTests()
     {
-      Directory.CreateDirectory(dir);
-      File.WriteAllText(Path.Combine(dir, "two.fbx"), TwoMeshes);
-    }
-
-    public void Dispose()
-    {
-      engine.Dispose();
-      Directory.Delete(dir, true);
+      WriteFile("two.fbx", TwoMeshes);
     }
 
     static T Field<T>(object owner, string name)
@@ -72,9 +58,7 @@ Connections:  {
     [Fact]
     public void RightClickSelectsTheMeshUnderItAndTheMouseTurnsTheCamera()
     {
-      ObjectModel model = new ObjectModel();
-      model.Import(new ObjectModel.ImportConfig { FilePath = Path.Combine(dir, "two.fbx") });
-      Assert.True(model.ImportFinalize());
+      ObjectModel model = Import("two.fbx");
       MeshNode left = (MeshNode)model.RootNode.Childs[0], right = (MeshNode)model.RootNode.Childs[1];
       Preview preview = new Preview();
       using (Scene scene = new Scene { DrawObject = model })
@@ -129,42 +113,14 @@ Connections:  {
     [Fact]
     public void OpenedProjectsPreviewStateReachesItsPreviewCamera()
     {
-      using (Form main = new Form())
-      using (DockPanel dock = new DockPanel())
-      using (Scene scene = new Scene())
-      using (Mix.Tool.ModelEditor.Project.BackgroundWorker worker = new Mix.Tool.ModelEditor.Project.BackgroundWorker(4))
+      ProjectOverDockPanel docked = null;
+      docked = new ProjectOverDockPanel(engine, persist => persist == typeof(PreviewForm).ToString()
+        ? new PreviewForm(docked.Scene, docked.Project.DrawObject, engine.DynamicsWorld, docked.Project.Preview) : null);
+      using (docked)
       {
-        main.Controls.Add(dock);
-        main.Show();
-        Manager project = null;
-        int endLoads = 0;
-        project = new Manager(worker, engine.GraphicsManager, scene, main, dock, persist =>
-          persist == typeof(PreviewForm).ToString() ? new PreviewForm(scene, project.DrawObject, engine.DynamicsWorld, project.Preview) : null);
-        project.EndLoad += delegate { endLoads++; };
-        Action wait = () =>
-        {
-          int before = endLoads;
-          Stopwatch watch = Stopwatch.StartNew();
-          while (endLoads == before && watch.Elapsed.TotalSeconds < 30)
-          {
-            worker.Poll();
-            Thread.Sleep(5);
-          }
-          Assert.Equal(before + 1, endLoads);
-        };
-        project.RootDirectoryPath = dir;
-        project.Template.FilePath = Path.Combine(dir, "t.ptm");
-        project.Template.Desc = "t";
-        project.Template.ShaderModels = ShaderModels.DirectX9_3_0;
-        project.Template.EffectPackageName = "pkg";
-        project.Template.EffectPackageDirectoryPath = dir;
-        project.Template.Save();
-        project.Config.InputFilePath = Path.Combine(dir, "two.fbx");
-        project.Config.OutputFilePath = Path.Combine(dir, "two.mam");
-        project.Name = "p";
-        project.DirectoryPath = dir;
-        project.Load();
-        wait();
+        Manager project = docked.Project;
+        FillNewProject(project, "two.fbx");
+        docked.Load();
         project.Preview.Camera.FillMode = Camera.FillModes.Wireframe;
         project.Preview.Camera.Rotation(360, 0);
         project.Save();
@@ -173,8 +129,7 @@ Connections:  {
 
         project.Preview.FillMode = Camera.FillModes.Solid;
         project.Preview.Pose = new Vector(0f, 0f, 0f, 1f);
-        project.Load(path);
-        wait();
+        docked.Load(path);
         Assert.Equal(Camera.FillModes.Wireframe, project.Preview.Camera.FillMode);
         Assert.Equal(1f, System.Math.Abs(project.Preview.Camera.Pose.Y), 3);
         project.Dispose();

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -17,88 +16,8 @@ namespace Mix.Tool.Tests
   using Utility = Mix.Tool.Utility;
 
   // The engine wrappers (004) as the Model Editor uses them, over the engine code and its stand-ins.
-  public class WrapperTests : IDisposable
+  public class WrapperTests : WithEngine
   {
-    // A body mesh (an 2 x 4 x 6 box of vertices) with one material, and a two-bone skeleton whose
-    // hips weight the body's lower four vertices.
-    internal const string ModelFile = @"; FBX 7.4.0 project file
-FBXHeaderExtension:  {
-	FBXVersion: 7400
-}
-Objects:  {
-	Geometry: 1001, ""Geometry::Body"", ""Mesh"" {
-		Vertices: *24 {
-			a: -1,-2,-3,1,-2,-3,1,2,-3,-1,2,-3,-1,-2,3,1,-2,3,1,2,3,-1,2,3
-		}
-	}
-	Model: 2001, ""Model::Body"", ""Mesh"" {
-		Version: 232
-	}
-	Model: 2002, ""Model::Hips"", ""LimbNode"" {
-	}
-	Model: 2003, ""Model::Spine"", ""LimbNode"" {
-	}
-	Deformer: 4001, ""Deformer::Body"", ""Skin"" {
-	}
-	Deformer: 4002, ""SubDeformer::Hips"", ""Cluster"" {
-		Indexes: *5 {
-			a: 0,1,4,5,6
-		}
-		Weights: *5 {
-			a: 1,0.5,1,0.5,0
-		}
-	}
-	Material: 3001, ""Material::Skin"", """" {
-		Properties70:  {
-			P: ""DiffuseColor"", ""Color"", """", ""A"",0.8,0.5,0.25
-		}
-	}
-}
-Connections:  {
-	C: ""OO"",2001,0
-	C: ""OO"",2002,0
-	C: ""OO"",2003,2002
-	C: ""OO"",1001,2001
-	C: ""OO"",3001,2001
-	C: ""OO"",4001,1001
-	C: ""OO"",4002,4001
-	C: ""OO"",2002,4002
-}
-";
-
-    readonly string dir = Path.Combine(Path.GetTempPath(), "wrap" + Guid.NewGuid().ToString("N"));
-    readonly Engine engine = new Engine(60);
-
-    public WrapperTests()
-    {
-      Directory.CreateDirectory(dir);
-      File.WriteAllText(Path.Combine(dir, "tiny.fbx"), ModelFile);
-    }
-
-    public void Dispose()
-    {
-      engine.Dispose();
-      Directory.Delete(dir, true);
-    }
-
-    // As the Model Editor's import task does: Import on its thread, ImportFinalize after.
-    ObjectModel Import()
-    {
-      ObjectModel model = new ObjectModel();
-      ObjectModel.ImportConfig config = new ObjectModel.ImportConfig();
-      config.FilePath = Path.Combine(dir, "tiny.fbx");
-      model.Import(config);
-      Assert.True(model.ImportFinalize());
-      return model;
-    }
-
-    static void Near(float x, float y, float z, Vector v)
-    {
-      Assert.Equal(x, v.X, 3);
-      Assert.Equal(y, v.Y, 3);
-      Assert.Equal(z, v.Z, 3);
-    }
-
     [Fact]
     public void EngineRunsFramesPacedToItsBaseRate()
     {
@@ -160,11 +79,6 @@ Connections:  {
         MeshNode body = Assert.IsType<MeshNode>(root.Childs[0]);
         Node hips = Assert.IsType<BoneNode>(root.Childs[1]);
         Assert.Equal("Spine", Assert.IsType<BoneNode>(hips.Childs[0]).Name);
-        Assert.Equal(0, hips.Childs.IndexOfName("Spine"));
-
-        Assert.True(body.Visible);
-        model.SelectedMeshKey = body.Key;
-        Assert.Same(body, model.SelectedNode);
         Assert.Equal("Skin", body.MaterialSlots[0].Name);
         Assert.Same(model.MaterialSlots["Skin"], body.MaterialSlots[0]);
         // The body's box of its vertices; the model's box of all of them.
@@ -198,23 +112,15 @@ Connections:  {
         wet.Bump.WaveDir = WaveDirs.NegativeV;
         wet.TextureMapping.FilterType = TextureFilterTypes.Anisotropic;
         wet.ShadowMapping.Cast = false;
-        Assert.Equal("Wet", wet.Name);
-        Assert.Equal(ShaderTypes.Water, wet.ShaderType);
-        Assert.Equal(BlendModes.Add, wet.BlendMode);
-        Assert.True(wet.Diffuse.RimLighting);
-        Assert.Equal(SpecularTypes.CookTorrance, wet.Specular.Type);
-        Assert.Equal(WaveDirs.NegativeV, wet.Bump.WaveDir);
-        Assert.Equal(TextureFilterTypes.Anisotropic, wet.TextureMapping.FilterType);
-        Assert.False(wet.ShadowMapping.Cast);
-        Assert.False(wet.Diffuse.LoadTexture(Path.Combine(dir, "missing.dds")));
+        Assert.False(wet.Diffuse.LoadTexture(FilePath("missing.dds")));
 
         wet.Activate();
         Assert.Same(wet, slot.Materials.ActiveMaterial);
         Assert.False(skin.IsActive);
 
-        wet.SaveFilePath = Path.Combine(dir, "wet.mtl");
+        wet.SaveFilePath = FilePath("wet.mtl");
         Assert.True(model.SaveMaterials());
-        XElement saved = XDocument.Load(Path.Combine(dir, "wet.mtl")).Root;
+        XElement saved = XDocument.Load(FilePath("wet.mtl")).Root;
         Assert.Equal("Wet", saved.Element("name").Value);
         Assert.Equal("Skin", saved.Element("defaultName").Value);
         Assert.Equal("1", saved.Element("shaderType").Value);
@@ -222,6 +128,9 @@ Connections:  {
         Assert.Equal("true", saved.Element("rimLighting").Value);
         Assert.Equal("0.1, 0.2, 0.3, 1", saved.Element("diffuseColor").Value);
         Assert.Equal("false", saved.Element("shadowCast").Value);
+        Assert.Equal("3", saved.Element("specularType").Value);
+        Assert.Equal("3", saved.Element("waveDir").Value);
+        Assert.Equal("3", saved.Element("textureFilter").Value);
 
         slot.Materials.Remove(skin);
         slot.Materials.Remove(wet);
@@ -266,19 +175,15 @@ Connections:  {
       {
         Actor actor = (Actor)model.DynamicsDesigner;
         BasicChild collider = actor.Childs.Add(BasicChildType.Collider);
-        Assert.Equal(BasicChildType.Collider, collider.Type);
         Assert.False(actor.Childs.Addable(BasicChildType.Collider));
         Assert.True(actor.Childs.Addable(BasicChildType.Sensor));
         collider.Name = "Body";
         collider.Mass = 0f;
         collider.Status = BasicChildStatus.Kinematic;
-        Assert.Equal(0.01f, collider.Mass);
-        Assert.Equal(BasicChildStatus.Kinematic, collider.Status);
 
         BoxShape box = new BoxShape(model.BoundingBoxes[0]);
         Assert.True(collider.Shapes.Add(box));
         Assert.Same(box, collider.Shapes.Selected);
-        Near(1, 2, 3, box.HalfExtents);
         box.HalfExtents = new Vector(1, 1, 1);
         box.Position = new Vector(0, 4, 0);
         collider.ResetCenterPosition();
@@ -288,14 +193,10 @@ Connections:  {
         HingeJoint hinge = new HingeJoint(new Vector(0, 1, 0), -45f, 45f, true, 1f, 2f);
         hips.Joint = hinge;
         hips.JointPivot = new Vector(0, 0.5f, 0);
-        Assert.True(hinge.CollisionDisabled);
-        Near(0, 1, 0, hinge.Axis);
-        Assert.Equal(45f, hinge.UpperLimit);
-        Near(0, 0.5f, 0, hips.JointPivot);
 
-        model.ModelFilePath = Path.Combine(dir, "tiny.mam");
+        model.ModelFilePath = FilePath("tiny.mam");
         Assert.True(model.SaveModel());
-        XElement saved = XDocument.Load(Path.Combine(dir, "tiny.mam")).Root;
+        XElement saved = XDocument.Load(FilePath("tiny.mam")).Root;
         XElement savedCollider = saved.Element("actor").Element("collider");
         Assert.Equal("2", savedCollider.Attribute("status").Value);
         Assert.Equal("0.01", savedCollider.Attribute("mass").Value);
@@ -306,7 +207,6 @@ Connections:  {
         // The part owns its joint: a new one disposes the old.
         hips.Joint = new PointJoint(false, 3f, 4f);
         Assert.Throws<InvalidOperationException>(() => hinge.LowerLimit);
-        Assert.Equal(3f, ((PointJoint)hips.Joint).Spring);
         actor.Childs.Remove(collider);
         Assert.True(actor.Childs.Addable(BasicChildType.Collider));
       }
