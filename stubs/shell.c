@@ -4,6 +4,8 @@
    Sizes are written as Windows does (three significant digits, cut, not rounded); the type name
    comes from the extension; the icon is a blank placeholder made through libgdiplus, where Mono's
    Icon.FromHandle looks for it. */
+/* 64-bit file offsets: the 32-bit stat fails for a file of 2 GiB or more. */
+#define _FILE_OFFSET_BITS 64
 #include <dlfcn.h>
 #include <math.h>
 #include <stdint.h>

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,18 +25,31 @@ namespace Mix.Tool.Tests
       Assert.Equal(DialogResult.Cancel, r);
     }
 
+    // A click opens the picker (drawn with its alpha tile); focus moving into its own red box keeps
+    // it open, so a typed channel sets the colour.
     [Fact]
-    public void ColorPickerPaintsWithAlphaTileAndScrollBars()
+    public void ColorPickerOpensOnAClickAndTakesATypedChannel()
     {
       using (var form = new Form())
-      using (var picker = new ColorPicker { EditAlphaEnabled = true, EditAlphaReflection = true, Size = new Size(300, 120) })
+      using (var picker = new ColorPicker { EditAlphaEnabled = true, EditAlphaReflection = true, Size = new Size(300, 20) })
       using (var bmp = new Bitmap(300, 120))
       {
         form.Controls.Add(picker);
         form.Show();
-        picker.DrawToBitmap(bmp, new Rectangle(0, 0, 300, 120));
+        var red = (TextBox)typeof(ColorPicker).GetField("redTextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picker);
+        Assert.False(red.Enabled);
+        void Raise(string name) => typeof(ColorPicker).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { EventArgs.Empty });
+        Raise("OnMouseEnter");
+        Raise("OnClick");
+        picker.Focus();
         Application.DoEvents();
-        Assert.True(picker.IsHandleCreated);
+        picker.DrawToBitmap(bmp, new Rectangle(0, 0, 300, 120));
+        red.Focus();
+        Application.DoEvents();
+        red.Text = "200";
+        Assert.True(red.Enabled);
+        Assert.True(picker.Height > 20);
+        Assert.Equal(200, picker.EditColor.R);
       }
     }
 

@@ -13,6 +13,8 @@ namespace Mix.Tool.Tests
 {
   using BoxShape = Mix.Tool.Dynamics.Design.BoxShape;
   using Shape = Mix.Tool.Dynamics.Design.Shape;
+  using SphereShape = Mix.Tool.Dynamics.Design.SphereShape;
+  using CapsuleShape = Mix.Tool.Dynamics.Design.CapsuleShape;
   using Manager = Mix.Tool.ModelEditor.Project.Manager;
 
   // The physics job in the main window: the actor's design saved and opened again, and the
@@ -25,6 +27,7 @@ namespace Mix.Tool.Tests
       NewProject(ModelFormats.Actor);
       ObjectModel model = Assert.IsType<ObjectModel>(project.DrawObject);
       project.Dynamics.FilePath = FilePath("d.pdd");
+      project.Dynamics.Attributes.Add(new Mix.Tool.Utility.BindingItem<int>("Water", 1));
       PhysicsMaterial ice = project.Dynamics.PhysicsMaterials.Add();
       ice.Name = "Ice";
       Actor actor = (Actor)model.DynamicsDesigner;
@@ -40,6 +43,9 @@ namespace Mix.Tool.Tests
       collider.Shapes.Add(box);
       box.Rotation = new Vector(10f, 20f, 30f);
       box.Position = new Vector(0.25f, 1f, 0f);
+      // From the body's box (half extents 1, 2, 3): a sphere of radius 3, a capsule along Z.
+      collider.Shapes.Add(new SphereShape(model.BoundingBoxes[0]));
+      collider.Shapes.Add(new CapsuleShape(model.BoundingBoxes[0]));
       actor.KinematicCharacter = new KinematicCharacter();
       actor.KinematicCharacter.Height = 2f;
       actor.KinematicCharacter.Radius = 0.4f;
@@ -48,6 +54,8 @@ namespace Mix.Tool.Tests
       Part hips = (Part)model.RootNode.Childs[1].DynamicsDesigner;
       hips.Joint = new HingeJoint(new Vector(0f, 1f, 0f), -30f, 45f, true, 0.5f, 0f);
       hips.JointPivot = new Vector(0.1f, 0.2f, 0f);
+      // The physics layout's editors are closed with the project and are not fed by the next load.
+      Menu(1, 2).PerformClick();
       Menu(0, 2).PerformClick();
       string path = project.FilePath;
       Menu(0, 3).PerformClick();
@@ -64,9 +72,14 @@ namespace Mix.Tool.Tests
       Assert.Equal(2.5f, collider.Mass);
       Assert.Equal(RotationAxisFlags.X | RotationAxisFlags.Z, collider.RotationAxisFlags);
       Assert.True(collider.AlwaysActive);
-      Shape shape = collider.Shapes.Cast<Shape>().Single();
-      Near(10f, 20f, 30f, shape.Rotation);
-      Near(0.25f, 1f, 0f, shape.Position);
+      Shape[] shapes = collider.Shapes.Cast<Shape>().ToArray();
+      Near(10f, 20f, 30f, shapes[0].Rotation);
+      Near(0.25f, 1f, 0f, shapes[0].Position);
+      Assert.Equal(3f, Assert.IsType<SphereShape>(shapes[1]).Radius);
+      CapsuleShape capsule = Assert.IsType<CapsuleShape>(shapes[2]);
+      Assert.Equal(Axis.Z, capsule.Axis);
+      Assert.Equal(2f, capsule.Radius);
+      Assert.Equal(2f, capsule.Length);
       Assert.Equal(2f, actor.KinematicCharacter.Height);
       Assert.Equal(0.4f, actor.KinematicCharacter.Radius);
       Assert.Same(collider.PhysicsMaterial, actor.KinematicCharacter.PhysicsMaterial);
@@ -107,18 +120,30 @@ namespace Mix.Tool.Tests
     }
 
     // The actor's physics layout leaves each table of the physics manager room for its header
-    // and a row.
+    // and a row; an attribute value is kept within the attribute range (1-32).
     [Fact]
-    public void ActorPhysicsLayoutGivesThePhysicsManagersTablesRoom()
+    public void ActorPhysicsLayoutGivesThePhysicsManagersTablesRoomAndKeepsAttributesInRange()
     {
       NewProject(ModelFormats.Actor);
+      project.Dynamics.FilePath = FilePath("d.pdd");
+      project.Dynamics.Attributes.Add(new Mix.Tool.Utility.BindingItem<int>("Water", 1));
       Menu(1, 2).PerformClick();
       PhysicsManagerForm manager = Content<PhysicsManagerForm>();
+      DataGridView attrs = null;
       foreach (string name in new[] { "dgvIdents", "dgvAttrs" })
       {
-        DataGridView grid = (DataGridView)typeof(PhysicsManagerForm).GetField(name, Private).GetValue(manager);
-        Assert.InRange(grid.Height, grid.ColumnHeadersHeight + grid.RowTemplate.Height, int.MaxValue);
+        attrs = (DataGridView)typeof(PhysicsManagerForm).GetField(name, Private).GetValue(manager);
+        Assert.InRange(attrs.Height, attrs.ColumnHeadersHeight + attrs.RowTemplate.Height, int.MaxValue);
       }
+      attrs.Focus();
+      attrs.CurrentCell = attrs.Rows[0].Cells[1];
+      attrs.BeginEdit(true);
+      TextBox editor = attrs.Controls.OfType<DataGridViewTextBoxEditingControl>().Single();
+      editor.Text = "100";
+      Assert.False(attrs.EndEdit());
+      Assert.Contains("32", attrs.Rows[0].ErrorText);
+      editor.Text = "32";
+      Assert.True(attrs.EndEdit());
     }
 
     // At the main window's size the part list is lower than one of its items; the parts' element

@@ -208,11 +208,12 @@ namespace Mix.Tool {
 
 		#region 領域外の何かがフォーカスを得た時
 		/// <summary>
-		/// Collapses only while the cursor is marked as inside. Focus moving elsewhere with the
+		/// Collapses only while the cursor is marked as inside and the focus has left the picker;
+		/// focus moving into its own text boxes keeps it open. Focus moving elsewhere with the
 		/// cursor outside leaves the control as it is.
 		/// </summary>
 		protected override void OnLostFocus(EventArgs e) {
-			if(mouseEntered) {
+			if(mouseEntered && !ContainsFocus) {
 				ControlClose();
 			}
 
@@ -327,6 +328,7 @@ namespace Mix.Tool {
 		}
 
 		private void ControlEnabled(bool state) {
+			redTextBox.Enabled		= state;
 			greenTextBox.Enabled	= state;
 			blueTextBox.Enabled		= state;
 			alphaTextBox.Enabled	= state;

@@ -162,11 +162,15 @@ namespace Mix.Tool.ModelEditor
         /// </summary>
         private void ActorRigidBodyEditorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Detaches from the source so the source's event no longer refers to the closed form.
+            // Detaches from the source and the project's list so that their events no longer
+            // refer to the closed form.
             if (src != null)
             {
                 src.NameChanged -= src_NameChanged;
             }
+            // The project's physics-material list outlives this form.
+            src = null;
+            cbPhysicsMaterial.DataSource = null;
         }
 
         /// <summary>

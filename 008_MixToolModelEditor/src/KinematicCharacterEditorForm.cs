@@ -221,6 +221,7 @@ namespace Mix.Tool.ModelEditor {
             this.Name = "KinematicCharacterEditorForm";
             this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.DockBottom;
             this.Text = "キャラクター エディタ";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.KinematicCharacterEditorForm_FormClosing);
             this.tlpCenter.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.nudCX)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudCZ)).EndInit();
@@ -244,6 +245,15 @@ namespace Mix.Tool.ModelEditor {
         #endregion 
 
         #region Events 
+
+        /// <summary>
+        /// Leaves the actor and unbinds the project's physics-material list, which outlives this
+        /// form, so its later changes do not reach the closed form.
+        /// </summary>
+        private void KinematicCharacterEditorForm_FormClosing(object sender, FormClosingEventArgs e) {
+            this.src = null;
+            this.cbPhysicsMaterial.DataSource = null;
+        }
 
         private void nudCX_ValueChanged(object sender, EventArgs e) {
             UpdateCenterPosition();

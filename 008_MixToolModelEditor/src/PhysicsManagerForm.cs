@@ -67,6 +67,16 @@ namespace Mix.Tool.ModelEditor
 
         #region イベントハンドラ
         ///-----------------------------------------------------------------
+        ///<summary>フォーム FormClosing イベントハンドラ </summary>
+        ///--------------------------------------------------------------------
+        private void PhysicsManagerForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The project's dynamics outlives this form, so its state and lists no longer reach it.
+            dynamics.ChangedState -= new Project.Dynamics.ChangedStateEventHandler(Physics_ChangedState);
+            EnabledControlles(false);
+        }
+
+        ///-----------------------------------------------------------------
         ///<summary>データソース ファイルパス ボタン クリック イベントハンドラ </summary>
         ///--/// <parms name = "sender" ></parms>
         ///--/// <parms name = "e" ></parms>
@@ -267,7 +277,7 @@ namespace Mix.Tool.ModelEditor
                     dgvCheckName(sender, e);
                     break;
                 case ATTR_VALUE_COLUMN_NAME:
-                    dgvCheckValue(sender, e, IDENT_MIN, IDENT_MAX);
+                    dgvCheckValue(sender, e, ATTR_MIN, ATTR_MAX);
                     break;
             }
         }
@@ -878,6 +888,7 @@ namespace Mix.Tool.ModelEditor
             Name = "PhysicsManagerForm";
             ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Float;
             Text = "フィジクス マネージャ";
+            FormClosing += new FormClosingEventHandler(PhysicsManagerForm_FormClosing);
             tlpMain.ResumeLayout(false);
             tlpMain.PerformLayout();
             panelDS.ResumeLayout(false);

@@ -41,8 +41,8 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		InitializeComponent();
 
 		dynamics = _dynamics;
-		// These three handlers are removed in FormClosing. Keep each pair matched, or the dynamics
-		// object keeps calling into a closed form.
+		// These three handlers, and the bindings below, are removed in FormClosing. Keep each pair
+		// matched, or the dynamics object keeps calling into a closed form.
 		dynamics.ChangedState += Dynamics_ChangedState;
 		dynamics.PhysicsMaterials.DataSource.ListChanged += PhysicsMaterials_ListChanged;
 		dynamics.Identities.ListChanged += Identities_ListChanged;
@@ -80,6 +80,9 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		dynamics.Identities.ListChanged -= Identities_ListChanged;
 		dynamics.PhysicsMaterials.DataSource.ListChanged -= PhysicsMaterials_ListChanged;
 		dynamics.ChangedState -= Dynamics_ChangedState;
+		lbList.DataSource = null;
+		cbIdent.DataSource = null;
+		clbAttr.Collection = null;
 	}
 
 	/// <summary>

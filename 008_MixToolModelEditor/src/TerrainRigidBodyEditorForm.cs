@@ -81,8 +81,10 @@ namespace Mix.Tool.ModelEditor
         private void MapCollisionEditorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             TermSource();
+            src = null;
 
             physicsMaterials.DataSource.ListChanged -= PhysicsMaterials_ListChanged;
+            lbPhysicsMaterial.DataSource = null;
         }
 
         private void tlpPart_SizeChanged(object sender, EventArgs e)

@@ -185,7 +185,9 @@ namespace Mix.Tool.Dynamics.Design
         }
 
         /// <summary>
-        /// A box of the half extents as the native shape.
+        /// A native shape of this shape's own kind that fills the half extents: a box of them, a
+        /// sphere of the largest, or a capsule along the longest axis whose radius is the larger
+        /// of the other two and whose length is the rest of the longest extent.
         /// </summary>
         protected unsafe void NewShape(Vector halfExtents)
         {
@@ -193,7 +195,22 @@ namespace Mix.Tool.Dynamics.Design
             {
                 throw new ArgumentNullException("halfExtents");
             }
-            NewShape(W32.BoxShape.CreateBoxShape(halfExtents.X, halfExtents.Y, halfExtents.Z));
+            float x = halfExtents.X, y = halfExtents.Y, z = halfExtents.Z;
+            if (this is SphereShape)
+            {
+                NewShape(W32.SphereShape.CreateSphereShape(System.Math.Max(x, System.Math.Max(y, z))));
+            }
+            else if (this is CapsuleShape)
+            {
+                W32.AXIS axis = (y >= x && y >= z) ? W32.AXIS.AXIS_Y : (x >= z ? W32.AXIS.AXIS_X : W32.AXIS.AXIS_Z);
+                float half = axis == W32.AXIS.AXIS_X ? x : axis == W32.AXIS.AXIS_Y ? y : z;
+                float radius = axis == W32.AXIS.AXIS_X ? System.Math.Max(y, z) : axis == W32.AXIS.AXIS_Y ? System.Math.Max(x, z) : System.Math.Max(x, y);
+                NewShape(W32.CapsuleShape.CreateW32CapsuleShape(axis, radius, 2f * (half - radius)));
+            }
+            else
+            {
+                NewShape(W32.BoxShape.CreateBoxShape(x, y, z));
+            }
         }
 
         /// <summary>
