@@ -27,7 +27,6 @@ namespace Mix.Tool.Tests
       NewProject(ModelFormats.Actor);
       ObjectModel model = Assert.IsType<ObjectModel>(project.DrawObject);
       project.Dynamics.FilePath = FilePath("d.pdd");
-      project.Dynamics.Attributes.Add(new Mix.Tool.Utility.BindingItem<int>("Water", 1));
       PhysicsMaterial ice = project.Dynamics.PhysicsMaterials.Add();
       ice.Name = "Ice";
       Actor actor = (Actor)model.DynamicsDesigner;
@@ -135,6 +134,7 @@ namespace Mix.Tool.Tests
         attrs = (DataGridView)typeof(PhysicsManagerForm).GetField(name, Private).GetValue(manager);
         Assert.InRange(attrs.Height, attrs.ColumnHeadersHeight + attrs.RowTemplate.Height, int.MaxValue);
       }
+      // The last table is the attributes'.
       attrs.Focus();
       attrs.CurrentCell = attrs.Rows[0].Cells[1];
       attrs.BeginEdit(true);

@@ -196,16 +196,16 @@ namespace Mix.Tool.Dynamics.Design
                 throw new ArgumentNullException("halfExtents");
             }
             float x = halfExtents.X, y = halfExtents.Y, z = halfExtents.Z;
+            float largest = System.Math.Max(x, System.Math.Max(y, z));
             if (this is SphereShape)
             {
-                NewShape(W32.SphereShape.CreateSphereShape(System.Math.Max(x, System.Math.Max(y, z))));
+                NewShape(W32.SphereShape.CreateSphereShape(largest));
             }
             else if (this is CapsuleShape)
             {
-                W32.AXIS axis = (y >= x && y >= z) ? W32.AXIS.AXIS_Y : (x >= z ? W32.AXIS.AXIS_X : W32.AXIS.AXIS_Z);
-                float half = axis == W32.AXIS.AXIS_X ? x : axis == W32.AXIS.AXIS_Y ? y : z;
+                W32.AXIS axis = largest == y ? W32.AXIS.AXIS_Y : largest == x ? W32.AXIS.AXIS_X : W32.AXIS.AXIS_Z;
                 float radius = axis == W32.AXIS.AXIS_X ? System.Math.Max(y, z) : axis == W32.AXIS.AXIS_Y ? System.Math.Max(x, z) : System.Math.Max(x, y);
-                NewShape(W32.CapsuleShape.CreateW32CapsuleShape(axis, radius, 2f * (half - radius)));
+                NewShape(W32.CapsuleShape.CreateW32CapsuleShape(axis, radius, 2f * (largest - radius)));
             }
             else
             {
