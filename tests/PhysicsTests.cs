@@ -118,6 +118,19 @@ namespace Mix.Tool.Tests
       Near(1f, 0f, 3f, box.HalfExtents);
     }
 
+    // The physics layout first lays the shape editor's pane out tall; its rotation and position
+    // rows stay below the property grid and within the pane's scrollable area.
+    [Fact]
+    public void ShapeEditorsRotationAndPositionRowsLieBelowTheGridWithinTheScrollableArea()
+    {
+      NewProject(ModelFormats.Actor);
+      Menu(1, 2).PerformClick();
+      ShapeEditorForm editor = Content<ShapeEditorForm>();
+      Control Field(string name) => (Control)typeof(ShapeEditorForm).GetField(name, Private).GetValue(editor);
+      Assert.InRange(Field("tlpTransform").Top, Field("pgShape").Bottom, int.MaxValue);
+      Assert.InRange(Field("tlpTransform").Bottom, 0, editor.DisplayRectangle.Bottom);
+    }
+
     // The actor's physics layout leaves each table of the physics manager room for its header
     // and a row; an attribute value is kept within the attribute range (1-32).
     [Fact]

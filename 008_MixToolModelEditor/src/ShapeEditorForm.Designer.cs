@@ -58,8 +58,7 @@ namespace Mix.Tool.ModelEditor
 			// 
 			// pgShape
 			// 
-			this.pgShape.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
+			this.pgShape.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.pgShape.Location = new System.Drawing.Point(14, 38);
 			this.pgShape.Name = "pgShape";
@@ -69,7 +68,7 @@ namespace Mix.Tool.ModelEditor
 			// 
 			// lbRot
 			// 
-			this.lbRot.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.lbRot.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
 			this.lbRot.AutoSize = true;
 			this.lbRot.Location = new System.Drawing.Point(12, 190);
 			this.lbRot.Name = "lbRot";
@@ -79,7 +78,7 @@ namespace Mix.Tool.ModelEditor
 			// 
 			// tlpTransform
 			// 
-			this.tlpTransform.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+			this.tlpTransform.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.tlpTransform.ColumnCount = 3;
 			this.tlpTransform.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
@@ -267,7 +266,7 @@ namespace Mix.Tool.ModelEditor
 			// 
 			// lbPos
 			// 
-			this.lbPos.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.lbPos.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
 			this.lbPos.AutoSize = true;
 			this.lbPos.Location = new System.Drawing.Point(12, 213);
 			this.lbPos.Name = "lbPos";
@@ -289,7 +288,7 @@ namespace Mix.Tool.ModelEditor
 			// 
 			// btRotReset
 			// 
-			this.btRotReset.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.btRotReset.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.btRotReset.BackgroundImage = global::Mix.Tool.ModelEditor.Properties.Resources.Restore;
 			this.btRotReset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.btRotReset.Location = new System.Drawing.Point(283, 187);
@@ -302,7 +301,7 @@ namespace Mix.Tool.ModelEditor
 			// 
 			// btPosReset
 			// 
-			this.btPosReset.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.btPosReset.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.btPosReset.BackgroundImage = global::Mix.Tool.ModelEditor.Properties.Resources.Restore;
 			this.btPosReset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.btPosReset.Location = new System.Drawing.Point(283, 210);
