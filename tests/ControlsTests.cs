@@ -26,7 +26,8 @@ namespace Mix.Tool.Tests
     }
 
     // A click opens the picker (drawn with its alpha tile); focus moving into its own red box keeps
-    // it open, so a typed channel sets the colour.
+    // it open, so a typed channel sets the colour; once the mouse has left and it has collapsed,
+    // the disabled box no longer holds the focus (Mono would still hand it the keys).
     [Fact]
     public void ColorPickerOpensOnAClickAndTakesATypedChannel()
     {
@@ -50,6 +51,10 @@ namespace Mix.Tool.Tests
         Assert.True(red.Enabled);
         Assert.True(picker.Height > 20);
         Assert.Equal(200, picker.EditColor.R);
+        Cursor.Position = picker.PointToScreen(new Point(0, picker.Height + 10));
+        Raise("OnMouseLeave");
+        Assert.Equal(20, picker.Height);
+        Assert.False(red.Focused);
       }
     }
 

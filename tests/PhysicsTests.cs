@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Mix.Tool.Dynamics;
@@ -144,6 +145,34 @@ namespace Mix.Tool.Tests
       Assert.Contains("32", attrs.Rows[0].ErrorText);
       editor.Text = "32";
       Assert.True(attrs.EndEdit());
+    }
+
+    // A friction typed for one material and not yet entered stays on it when a right click selects
+    // the next one in the list.
+    [Fact]
+    public void PhysicsMaterialEditorKeepsATypedFrictionOnItsMaterialWhenARightClickSelectsAnother()
+    {
+      NewProject(ModelFormats.Actor);
+      project.Dynamics.FilePath = FilePath("d.pdd");
+      PhysicsMaterial a = project.Dynamics.PhysicsMaterials.Add();
+      PhysicsMaterial b = project.Dynamics.PhysicsMaterials.Add();
+      b.Friction = 0.8f;
+      Menu(1, 2).PerformClick();
+      PhysicsMaterialEditorForm editor = Content<PhysicsMaterialEditorForm>();
+      editor.Activate();
+      ListBox list = (ListBox)typeof(PhysicsMaterialEditorForm).GetField("lbList", Private).GetValue(editor);
+      NumericUpDown friction = (NumericUpDown)typeof(PhysicsMaterialEditorForm).GetField("nudFriction", Private).GetValue(editor);
+      list.SelectedIndex = 0;
+      TextBox typed = friction.Controls.OfType<TextBox>().Single();
+      typed.Focus();
+      Application.DoEvents();
+      typed.Text = "0.1";
+      Rectangle row = list.GetItemRectangle(1);
+      typeof(PhysicsMaterialEditorForm).GetMethod("lbList_MouseDown", Private).Invoke(editor, new object[] { list, new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0) });
+      Application.DoEvents();
+      Assert.Same(b, list.SelectedItem);
+      Assert.Equal(0.1f, a.Friction);
+      Assert.Equal(0.8f, b.Friction);
     }
 
     // At the main window's size the part list is lower than one of its items; the parts' element

@@ -323,6 +323,11 @@ namespace Mix.Tool {
 				this.Size = defSize;
 				editingColor = false;
 			}
+			// Mono keeps sending keys to a disabled text box that has the focus, so the picker
+			// takes the focus from its text boxes before they are disabled.
+			if(ContainsFocus) {
+				Focus();
+			}
 			ControlEnabled(false);
 			Invalidate();
 		}

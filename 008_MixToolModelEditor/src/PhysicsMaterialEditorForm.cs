@@ -93,6 +93,10 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		if (e.Button == System.Windows.Forms.MouseButtons.Right)
 		{
 			PhysicsMaterialListBox pmListBox = (sender as PhysicsMaterialListBox);
+			// A right click does not move the focus on Mono, so a number typed and not yet entered
+			// would go to the material selected here. Taking the focus first enters it on the one it
+			// was typed for.
+			pmListBox.Focus();
 			// IndexFromPoint returns -1 below the last row, and the selection is then kept.
 			// Selecting the clicked row first makes Remove in the context menu act on it.
 			int indexFromPoint = pmListBox.IndexFromPoint(e.Location);
