@@ -146,10 +146,9 @@ namespace Mix.Tool.Tests
       Assert.True(attrs.EndEdit());
     }
 
-    // At the main window's size the part list is lower than one of its items; the parts' element
-    // names and the terrain's status are read back as they are saved.
-    [Fact]
-    public void TerrainPartsOfTheCollisionImportedFromTheAssetTreeAreListedSavedAndOpenedAgain()
+    // A new map project in the physics layout; the collision of the file is imported from the
+    // asset tree and listed in the terrain editor, whose part list is returned.
+    ListBox ImportTerrainCollision(string file)
     {
       NewProject(ModelFormats.Terrain);
       Menu(1, 2).PerformClick();
@@ -161,8 +160,18 @@ namespace Mix.Tool.Tests
       Terrain terrain = ((MapModel)project.DrawObject).DynamicsDesigner;
       var worker = (Mix.Tool.ModelEditor.Project.BackgroundWorker)typeof(AssetForm).GetField("backgroundWorker", Private).GetValue(asset);
       var finished = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), asset, typeof(AssetForm).GetMethod("MapCollision_ImportFinished", Private));
-      worker.AddTask(new Manager.ImportMapCollisionTask(terrain, FilePath("tiny.fbx"), 5), finished);
+      worker.AddTask(new Manager.ImportMapCollisionTask(terrain, FilePath(file), 5), finished);
       PollUntil(() => terrain.Status == TerrainStatus.Available && parts.Enabled);
+      return parts;
+    }
+
+    // At the main window's size the part list is lower than one of its items; the parts' element
+    // names and the terrain's status are read back as they are saved.
+    [Fact]
+    public void TerrainPartsOfTheCollisionImportedFromTheAssetTreeAreListedSavedAndOpenedAgain()
+    {
+      ListBox parts = ImportTerrainCollision("tiny.fbx");
+      Terrain terrain = ((MapModel)project.DrawObject).DynamicsDesigner;
       Assert.Equal("Skin", ((TerrainPart)parts.Items.Cast<object>().Single()).Name);
 
       project.Dynamics.FilePath = FilePath("d.pdd");
@@ -177,6 +186,44 @@ namespace Mix.Tool.Tests
       Assert.Equal(TerrainStatus.Available, terrain.Status);
       Assert.Equal("Skin", terrain.Parts[0].Name);
       Assert.Same(project.Dynamics.PhysicsMaterials["Rock"], terrain.Parts[0].PhysicsMaterial);
+    }
+
+    // Mono moves the selection of a bound list box where the terrain editor clears it or leaves
+    // it: materials added and removed through the physics material editor and parts picked leave
+    // every part's material, a part whose material is removed has none, and a pick assigns.
+    [Fact]
+    public void TerrainPartsKeepTheirPhysicsMaterialsWhileMaterialsAreAddedAndRemoved()
+    {
+      WriteFile("map.fbx", TerrainFile);
+      ListBox parts = ImportTerrainCollision("map.fbx");
+      var part = ((MapModel)project.DrawObject).DynamicsDesigner.Parts;
+      ListBox materials = (ListBox)typeof(TerrainRigidBodyEditorForm).GetField("lbPhysicsMaterial", Private).GetValue(Content<TerrainRigidBodyEditorForm>());
+      PhysicsMaterialEditorForm editor = Content<PhysicsMaterialEditorForm>();
+      ListBox list = (ListBox)typeof(PhysicsMaterialEditorForm).GetField("lbList", Private).GetValue(editor);
+      // An item of the editor's right-click menu, then the program's loop.
+      void Click(string item)
+      {
+        ((ToolStripItem)typeof(PhysicsMaterialEditorForm).GetField(item, Private).GetValue(editor)).PerformClick();
+        Application.DoEvents();
+      }
+      var pm = project.Dynamics.PhysicsMaterials;
+      Click("cmsAdd");
+      parts.SelectedIndex = 2;
+      materials.SelectedIndex = 0;
+      Click("cmsAdd");
+      Assert.Same(part[2], parts.SelectedItem);
+      materials.SelectedIndex = 1;
+      parts.SelectedIndex = 1;
+      Assert.Null(part[1].PhysicsMaterial);
+      materials.SelectedIndex = 0;
+      parts.SelectedIndex = 2;
+      list.SelectedIndex = 1;
+      Click("cmsRemove");
+      Assert.Null(part[0].PhysicsMaterial);
+      Assert.Same(pm[0], part[1].PhysicsMaterial);
+      Assert.Null(part[2].PhysicsMaterial);
+      materials.SelectedIndex = 0;
+      Assert.Same(pm[0], part[2].PhysicsMaterial);
     }
   }
 }

@@ -92,6 +92,26 @@ Connections:  {
 }
 ";
 
+    // A mesh with three materials, a map collision of the terrain parts Grass, Sand and Stone.
+    internal const string TerrainFile = @"; FBX 7.4.0 project file
+Objects:  {
+	Model: 2001, ""Model::Ground"", ""Mesh"" {
+	}
+	Material: 3001, ""Material::Grass"", """" {
+	}
+	Material: 3002, ""Material::Sand"", """" {
+	}
+	Material: 3003, ""Material::Stone"", """" {
+	}
+}
+Connections:  {
+	C: ""OO"",2001,0
+	C: ""OO"",3001,2001
+	C: ""OO"",3002,2001
+	C: ""OO"",3003,2001
+}
+";
+
     protected readonly Engine engine = new Engine(60);
 
     protected WithEngine()

@@ -285,8 +285,8 @@ namespace Mix.Tool.ModelEditor
 
         private void lbPhysicsMaterial_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Skipped while a new source is being bound, so rebinding does not overwrite part
-            // materials.
+            // Skipped while a new source is being bound or a change of the material list goes
+            // through, so neither overwrites part materials.
             if (AvailableSource)
             {
                 PhysicsMaterialListBox lbPhy = sender as PhysicsMaterialListBox;
@@ -314,10 +314,13 @@ namespace Mix.Tool.ModelEditor
                 || e.ListChangedType == ListChangedType.ItemDeleted
                 || e.ListChangedType == ListChangedType.ItemMoved)
             {
-                // Adding, removing or moving materials clears both selections. The part list is
-                // repainted because the grey text depends on the materials.
-                lbPart.SelectedItem = null;
-                lbPhysicsMaterial.Selected = null;
+                // Adding, removing or moving materials keeps both selections. The material list's
+                // currency manager takes the change in after this handler and moves its selection,
+                // so nothing is written into a part until the change has gone through; then the
+                // list shows the selected part's material again. The part list is repainted
+                // because the grey text depends on the materials.
+                BeginInitControl();
+                BeginInvoke(new MethodInvoker(delegate { EndInitControl(); lbPart_SelectedIndexChanged(lbPart, EventArgs.Empty); }));
 
                 lbPart.Invalidate();
             }

@@ -65,8 +65,11 @@ namespace Mix.Tool.ModelEditor
 						}
 					}
 				}
-				// Null or an unmatched name assigns null, which clears the selection.
+				// Null or an unmatched name assigns null, which clears the selection. Mono moves a
+				// bound list whose current row is not the first to its first row instead, so the
+				// selection is cleared a second time.
 				SelectedItem = item;
+				if (item == null) { SelectedItem = null; }
 			}
 		}
 
