@@ -146,6 +146,82 @@ namespace Mix.Tool.Tests
       Assert.True(attrs.EndEdit());
     }
 
+    // A row typed into each table of a loaded .pdd through its new row (name, then the value cell)
+    // is saved with nothing empty; the project closes with a new row's cell still in edit.
+    [Fact]
+    public void RowsAddedToTheTablesOfALoadedPddAreSavedAndTheProjectClosesMidEdit()
+    {
+      NewProject(ModelFormats.Actor);
+      string pdd = project.Dynamics.FilePath = WriteFile("d.pdd", "<PhysicsData><Identities><Item Name=\"a\" Value=\"1\" />" +
+        "<Item Name=\"b\" Value=\"2\" /></Identities><Attributes><Item Name=\"a\" Value=\"1\" /><Item Name=\"b\" Value=\"2\" /></Attributes></PhysicsData>");
+      project.Dynamics.Load();
+      Menu(1, 2).PerformClick();
+      PhysicsManagerForm manager = Content<PhysicsManagerForm>();
+      DataGridView table = null;
+      void Type(int row, int column, string text)
+      {
+        table.CurrentCell = table.Rows[row].Cells[column];
+        table.BeginEdit(true);
+        table.Controls.OfType<DataGridViewTextBoxEditingControl>().Single().Text = text;
+      }
+      foreach (string name in new[] { "dgvIdents", "dgvAttrs" })
+      {
+        table = (DataGridView)typeof(PhysicsManagerForm).GetField(name, Private).GetValue(manager);
+        table.Focus();
+        Type(2, 0, "max");
+        Type(2, 1, "3");
+        table.CurrentCell = table.Rows[0].Cells[0];
+        // a, b, max and the new row.
+        Assert.Equal(4, table.Rows.Count);
+      }
+      ((Button)typeof(PhysicsManagerForm).GetField("btDSSave", Private).GetValue(manager)).PerformClick();
+      var doc = new System.Xml.XmlDocument();
+      doc.Load(pdd);
+      foreach (string list in new[] { "Identities", "Attributes" })
+        Assert.Equal(new[] { "a=1", "b=2", "max=3" }, doc.SelectNodes("/PhysicsData/" + list + "/Item").Cast<System.Xml.XmlElement>()
+          .Select(item => item.GetAttribute("Name") + "=" + item.GetAttribute("Value")));
+      Type(table.NewRowIndex, 0, "min");
+      Menu(0, 3).PerformClick();
+      Assert.Null(project.DrawObject);
+    }
+
+    // Choosing another .pdd with the file button while one is loaded shows that file's tables and
+    // materials.
+    [Fact]
+    public void AnotherPddChosenWithTheFileButtonIsShown()
+    {
+      NewProject(ModelFormats.Actor);
+      project.Dynamics.FilePath = WriteFile("d.pdd", "<PhysicsData><Identities><Item Name=\"a\" Value=\"1\" /></Identities></PhysicsData>");
+      project.Dynamics.Load();
+      WriteFile("e.pdd", "<PhysicsData><Identities><Item Name=\"x\" Value=\"5\" /></Identities><Attributes><Item Name=\"y\" Value=\"6\" />" +
+        "</Attributes><PhysicsMaterials><Item Name=\"Ice\" /></PhysicsMaterials></PhysicsData>");
+      Menu(1, 2).PerformClick();
+      PhysicsManagerForm manager = Content<PhysicsManagerForm>();
+      bool failed = false;
+      using (var messages = new Timer { Interval = 50, Enabled = true })
+      {
+        messages.Tick += delegate
+        {
+          foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageDialog)).ToArray()) { failed = true; f.Close(); }
+        };
+        // The dialog is left in a folder that outlives the test: Mono's file dialogs hang in a
+        // remembered folder that is gone.
+        Dialogs.WithModals(() => ((Button)typeof(PhysicsManagerForm).GetField("btDSFilePath", Private).GetValue(manager)).PerformClick(), f =>
+        {
+          foreach (string name in new[] { System.IO.Path.GetTempPath(), FilePath("e.pdd") })
+          {
+            f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = name;
+            ((Button)f.AcceptButton).PerformClick();
+          }
+        });
+      }
+      Assert.False(failed);
+      DataGridView idents = (DataGridView)typeof(PhysicsManagerForm).GetField("dgvIdents", Private).GetValue(manager);
+      Assert.Equal("x", idents.Rows[0].Cells[0].Value);
+      Assert.Equal("y", project.Dynamics.Attributes[0].Name);
+      Assert.Equal("Ice", project.Dynamics.PhysicsMaterials.DataSource.Cast<PhysicsMaterial>().Single().Name);
+    }
+
     // At the main window's size the part list is lower than one of its items; the parts' element
     // names and the terrain's status are read back as they are saved.
     [Fact]

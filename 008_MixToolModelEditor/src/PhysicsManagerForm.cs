@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Mix.Tool.ModelEditor.Properties;
 using Mix.Tool.ModelEditor.Project;
+using Mix.Tool.Utility;
 
 namespace Mix.Tool.ModelEditor
 {
@@ -121,6 +122,9 @@ namespace Mix.Tool.ModelEditor
 
                     try
                     {
+                        // The tables are unbound while Load empties and refills the lists, as Mono's
+                        // grid fails on the first item added; Load's notification binds them again.
+                        EnabledControlles(false);
                         dynamics.Load();
 
                         // The text box is updated only after Load returns without throwing.
@@ -563,6 +567,43 @@ namespace Mix.Tool.ModelEditor
         }
 
         ///-----------------------------------------------------------------
+        ///<summary>CellEnterイベントハンドラ </summary>
+        ///--/// <parms name="sender">送信者</parms>
+        ///--/// <parms name="e">イベント引数</parms>
+        ///-------------------------------------------------------------------
+        private void dgvCellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            BindingItemCollection<int> items = dgv.DataSource as BindingItemCollection<int>;
+
+            // The grid's own new row has no item yet.
+            if (items == null || e.RowIndex == items.Count)
+            {
+                return;
+            }
+
+            if (e.RowIndex == dgv.NewRowIndex && items[e.RowIndex].Name.Length == 0 && items[e.RowIndex].Value.Length == 0)
+            {
+                // Mono's grid takes an empty item at its end for its new row: leaving the row, it
+                // adds yet another item; ending an edit in it, it moves on to a new row and takes the
+                // item back while its current cell still points into it. An empty item after it makes
+                // it an ordinary row.
+                items.Add(new BindingItem<int>());
+            }
+            else
+            {
+                // Items left empty below the entered row are dropped; the last item is the new row.
+                for (int index = items.Count - 2; index > e.RowIndex; --index)
+                {
+                    if (items[index].Name.Length == 0 && items[index].Value.Length == 0)
+                    {
+                        items.RemoveAt(index);
+                    }
+                }
+            }
+        }
+
+        ///-----------------------------------------------------------------
         ///<summary>UserDeletingRowイベントハンドラ </summary>
         ///--/// <parms name="sender">送信者</parms>
         ///--/// <parms name="e">イベント引数</parms>
@@ -650,6 +691,16 @@ namespace Mix.Tool.ModelEditor
                 // collections need properties with those names.
                 dgvIdents.DataSource = dynamics.Identities;
                 dgvAttrs.DataSource = dynamics.Attributes;
+                // Once Mono's grid has had a new row, it shows no row of its own for the next one
+                // when bound again; an empty item stands in.
+                if (dgvIdents.Rows.Count == dynamics.Identities.Count)
+                {
+                    dynamics.Identities.Add(new BindingItem<int>());
+                }
+                if (dgvAttrs.Rows.Count == dynamics.Attributes.Count)
+                {
+                    dynamics.Attributes.Add(new BindingItem<int>());
+                }
             }
             else
             {
@@ -662,6 +713,17 @@ namespace Mix.Tool.ModelEditor
                 // state shows empty tables.
                 dgvIdents.DataSource = null;
                 dgvAttrs.DataSource = null;
+                // The empty items that stood as the tables' new rows leave with them.
+                foreach (BindingItemCollection<int> items in new BindingItemCollection<int>[] { dynamics.Identities, dynamics.Attributes })
+                {
+                    for (int index = items.Count - 1; index >= 0; --index)
+                    {
+                        if (items[index].Name.Length == 0 && items[index].Value.Length == 0)
+                        {
+                            items.RemoveAt(index);
+                        }
+                    }
+                }
             }
         }
         #endregion
@@ -812,6 +874,7 @@ namespace Mix.Tool.ModelEditor
             dgvIdents.CellEndEdit += new DataGridViewCellEventHandler(dgvIdents_CellEndEdit);
             dgvIdents.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dgvIdents_EditingControlShowing);
             dgvIdents.DataError += new DataGridViewDataErrorEventHandler(dgvIdents_DataError);
+            dgvIdents.CellEnter += new DataGridViewCellEventHandler(dgvCellEnter);
 
             // columnIdentName
             columnIdentName.DataPropertyName = "Name";
@@ -842,6 +905,7 @@ namespace Mix.Tool.ModelEditor
             dgvAttrs.CellEndEdit += new DataGridViewCellEventHandler(dgvAttrs_CellEndEdit);
             dgvAttrs.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dgvAttrs_EditingControlShowing);
             dgvAttrs.DataError += new DataGridViewDataErrorEventHandler(dgvAttrs_DataError);
+            dgvAttrs.CellEnter += new DataGridViewCellEventHandler(dgvCellEnter);
 
             // columnAttrName
             columnAttrName.DataPropertyName = "Name";

@@ -117,6 +117,8 @@ namespace Mix.Tool.ModelEditor.Project
                 XmlElement elmIdents = xmlDoc.CreateElement(Mix.Tool.ModelEditor.Properties.Resources.XML_PDD_IDENTITIES), elmNode;
                 foreach (BindingItem<int> ident in identCollection)
                 {
+                    // An item without a name or a value, such as a table's new row, is not saved.
+                    if (!ident.Available) continue;
                     elmNode = xmlDoc.CreateElement(Mix.Tool.ModelEditor.Properties.Resources.XML_PDD_ITEM);
                     attr = xmlDoc.CreateAttribute(Mix.Tool.ModelEditor.Properties.Resources.XML_PDD_NAME); attr.Value = ident.Name;
                     elmNode.Attributes.Append(attr);
@@ -130,6 +132,7 @@ namespace Mix.Tool.ModelEditor.Project
                 XmlElement elmAttrs = xmlDoc.CreateElement(Mix.Tool.ModelEditor.Properties.Resources.XML_PDD_ATTRIBUTES);
                 foreach (BindingItem<int> _attr in attrCollection)
                 {
+                    if (!_attr.Available) continue;
                     elmNode = xmlDoc.CreateElement(Mix.Tool.ModelEditor.Properties.Resources.XML_PDD_ITEM);
                     attr = xmlDoc.CreateAttribute(Mix.Tool.ModelEditor.Properties.Resources.XML_PDD_NAME); attr.Value = _attr.Name;
                     elmNode.Attributes.Append(attr);
