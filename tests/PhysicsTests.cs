@@ -200,7 +200,7 @@ namespace Mix.Tool.Tests
     }
 
     // Choosing another .pdd with the file button while one is loaded shows that file's tables and
-    // materials.
+    // materials, in the manager and in the physics material editor.
     [Fact]
     public void AnotherPddChosenWithTheFileButtonIsShown()
     {
@@ -234,6 +234,8 @@ namespace Mix.Tool.Tests
       Assert.Equal("x", idents.Rows[0].Cells[0].Value);
       Assert.Equal("y", project.Dynamics.Attributes[0].Name);
       Assert.Equal("Ice", project.Dynamics.PhysicsMaterials.DataSource.Cast<PhysicsMaterial>().Single().Name);
+      // The physics material editor shows the loaded material's settings.
+      Assert.Equal("Ice", ((TextBox)typeof(PhysicsMaterialEditorForm).GetField("tbName", Private).GetValue(Content<PhysicsMaterialEditorForm>())).Text);
     }
 
     // A friction typed for one material and not yet entered stays on it when a right click selects

@@ -440,6 +440,9 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		{
 			c.Enabled = e.State;
 		}
+		// A load names and sets its materials after the list has selected them, so the pane is
+		// filled again from the selected one.
+		UpdateDetailControls(this.Selected);
 	}
 
 	/// <summary>
