@@ -161,13 +161,15 @@ namespace Mix.Tool.Tests
     }
 
     // A row typed into each table of a loaded .pdd through its new row (name, then the value cell)
-    // is saved with nothing empty; the project closes with a new row's cell still in edit.
+    // is saved with nothing empty, and its identifier can be a material's while the empty entry of
+    // the new row cannot; the project closes with a new row's cell still in edit.
     [Fact]
     public void RowsAddedToTheTablesOfALoadedPddAreSavedAndTheProjectClosesMidEdit()
     {
       NewProject(ModelFormats.Actor);
       string pdd = project.Dynamics.FilePath = WriteFile("d.pdd", "<PhysicsData><Identities><Item Name=\"a\" Value=\"1\" />" +
-        "<Item Name=\"b\" Value=\"2\" /></Identities><Attributes><Item Name=\"a\" Value=\"1\" /><Item Name=\"b\" Value=\"2\" /></Attributes></PhysicsData>");
+        "<Item Name=\"b\" Value=\"2\" /></Identities><Attributes><Item Name=\"a\" Value=\"1\" /><Item Name=\"b\" Value=\"2\" /></Attributes>" +
+        "<PhysicsMaterials><Item Name=\"Rock\"><Identity Value=\"a\" /></Item></PhysicsMaterials></PhysicsData>");
       project.Dynamics.Load();
       Menu(1, 2).PerformClick();
       PhysicsManagerForm manager = Content<PhysicsManagerForm>();
@@ -188,28 +190,50 @@ namespace Mix.Tool.Tests
         // a, b, max and the new row.
         Assert.Equal(4, table.Rows.Count);
       }
+      ComboBox idents = (ComboBox)typeof(PhysicsMaterialEditorForm).GetField("cbIdent", Private).GetValue(Content<PhysicsMaterialEditorForm>());
+      Assert.Equal(4, idents.Items.Count);
+      idents.SelectedIndex = 3;
+      Assert.Equal("a", project.Dynamics.PhysicsMaterials["Rock"].Identifier.Name);
+      idents.SelectedIndex = 2;
       ((Button)typeof(PhysicsManagerForm).GetField("btDSSave", Private).GetValue(manager)).PerformClick();
       var doc = new System.Xml.XmlDocument();
       doc.Load(pdd);
       foreach (string list in new[] { "Identities", "Attributes" })
         Assert.Equal(new[] { "a=1", "b=2", "max=3" }, doc.SelectNodes("/PhysicsData/" + list + "/Item").Cast<System.Xml.XmlElement>()
           .Select(item => item.GetAttribute("Name") + "=" + item.GetAttribute("Value")));
+      Assert.Equal("max", ((System.Xml.XmlElement)doc.SelectSingleNode("//Identity")).GetAttribute("Value"));
       Type(table.NewRowIndex, 0, "min");
       Menu(0, 3).PerformClick();
       Assert.Null(project.DrawObject);
     }
 
     // Choosing another .pdd with the file button while one is loaded shows that file's tables and
-    // materials, in the manager and in the physics material editor.
+    // materials: the physics material editor selects the first and shows all its values, the
+    // rigid-body editor the collider's material of the file; a removal leaves the pane on what the
+    // list then selects.
     [Fact]
     public void AnotherPddChosenWithTheFileButtonIsShown()
     {
       NewProject(ModelFormats.Actor);
-      project.Dynamics.FilePath = WriteFile("d.pdd", "<PhysicsData><Identities><Item Name=\"a\" Value=\"1\" /></Identities></PhysicsData>");
+      project.Dynamics.FilePath = WriteFile("d.pdd", "<PhysicsData><Identities><Item Name=\"a\" Value=\"1\" /></Identities>" +
+        "<PhysicsMaterials><Item Name=\"Ice\" /></PhysicsMaterials></PhysicsData>");
       project.Dynamics.Load();
       WriteFile("e.pdd", "<PhysicsData><Identities><Item Name=\"x\" Value=\"5\" /></Identities><Attributes><Item Name=\"y\" Value=\"6\" />" +
-        "</Attributes><PhysicsMaterials><Item Name=\"Ice\" /></PhysicsMaterials></PhysicsData>");
+        "</Attributes><PhysicsMaterials><Item Name=\"Stone\"><Identity Value=\"x\" /><Attribute Value=\"y\" /><Friction Value=\"0.3\" />" +
+        "<Restitution Value=\"0.7\" /></Item><Item Name=\"Ice\" /><Item Name=\"Mud\" /></PhysicsMaterials></PhysicsData>");
       Menu(1, 2).PerformClick();
+      T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Private).GetValue(form);
+      // A collider of the ice, selected in the asset tree.
+      AssetForm asset = Content<AssetForm>();
+      asset.Source = project.DrawObject;
+      TreeView tree = Field<TreeView>(asset, "tvAsset");
+      tree.SelectedNode = tree.Nodes[0];
+      Field<ToolStripItem>(asset, "cmAddRigidBody_Collider").PerformClick();
+      BasicChild collider = ((Actor)((ObjectModel)project.DrawObject).DynamicsDesigner).Childs[0];
+      collider.PhysicsMaterial = project.Dynamics.PhysicsMaterials["Ice"];
+      TreeNode colliderNode = tree.SelectedNode;
+      tree.SelectedNode = tree.Nodes[0];
+      tree.SelectedNode = colliderNode;
       PhysicsManagerForm manager = Content<PhysicsManagerForm>();
       bool failed = false;
       using (var messages = new Timer { Interval = 50, Enabled = true })
@@ -220,7 +244,7 @@ namespace Mix.Tool.Tests
         };
         // The dialog is left in a folder that outlives the test: Mono's file dialogs hang in a
         // remembered folder that is gone.
-        Dialogs.WithModals(() => ((Button)typeof(PhysicsManagerForm).GetField("btDSFilePath", Private).GetValue(manager)).PerformClick(), f =>
+        Dialogs.WithModals(() => Field<Button>(manager, "btDSFilePath").PerformClick(), f =>
         {
           foreach (string name in new[] { System.IO.Path.GetTempPath(), FilePath("e.pdd") })
           {
@@ -229,13 +253,19 @@ namespace Mix.Tool.Tests
           }
         });
       }
+      Application.DoEvents();
       Assert.False(failed);
-      DataGridView idents = (DataGridView)typeof(PhysicsManagerForm).GetField("dgvIdents", Private).GetValue(manager);
-      Assert.Equal("x", idents.Rows[0].Cells[0].Value);
+      Assert.Equal("x", Field<DataGridView>(manager, "dgvIdents").Rows[0].Cells[0].Value);
       Assert.Equal("y", project.Dynamics.Attributes[0].Name);
-      Assert.Equal("Ice", project.Dynamics.PhysicsMaterials.DataSource.Cast<PhysicsMaterial>().Single().Name);
-      // The physics material editor shows the loaded material's settings.
-      Assert.Equal("Ice", ((TextBox)typeof(PhysicsMaterialEditorForm).GetField("tbName", Private).GetValue(Content<PhysicsMaterialEditorForm>())).Text);
+      PhysicsMaterialEditorForm editor = Content<PhysicsMaterialEditorForm>();
+      ListBox list = Field<ListBox>(editor, "lbList");
+      Assert.Equal(0, list.SelectedIndex);
+      Assert.Equal(new object[] { "Stone", "x", "y", 0.3m, 0.7m }, new object[] { Field<TextBox>(editor, "tbName").Text, Field<ComboBox>(editor, "cbIdent").Text,
+        Field<CheckedListBox>(editor, "clbAttr").CheckedItems.Cast<object>().Single(), Field<NumericUpDown>(editor, "nudFriction").Value, Field<NumericUpDown>(editor, "nudRestitution").Value });
+      Assert.Same(project.Dynamics.PhysicsMaterials["Ice"], collider.PhysicsMaterial);
+      Assert.Same(collider.PhysicsMaterial, Field<PhysicsMaterialComboBox>(Content<ActorRigidBodyEditorForm>(), "cbPhysicsMaterial").Selected);
+      Field<ToolStripItem>(editor, "cmsRemove").PerformClick();
+      Assert.Equal((list.SelectedItem as PhysicsMaterial)?.Name ?? "", Field<TextBox>(editor, "tbName").Text);
     }
 
     // A friction typed for one material and not yet entered stays on it when a right click selects

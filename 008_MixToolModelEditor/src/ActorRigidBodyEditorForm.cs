@@ -132,6 +132,12 @@ namespace Mix.Tool.ModelEditor
         private bool validChangeSrc = true;
 
         /// <summary>
+        /// フィールド。
+        /// 物理マテリアルのリスト。
+        /// </summary>
+        private BindingList<PhysicsMaterial> physicsMaterials;
+
+        /// <summary>
         /// 構築子。
         /// </summary>
         public ActorRigidBodyEditorForm(Mix.Tool.ModelEditor.Project.Dynamics _dynamics)
@@ -145,7 +151,10 @@ namespace Mix.Tool.ModelEditor
             _StatusList.Add(new StatusItem(Properties.Resources.JP_DEFAULT, BasicChildStatus.Default));
             _StatusList.Add(new StatusItem(Properties.Resources.JP_STATIC, BasicChildStatus.Static));
             _StatusList.Add(new StatusItem(Properties.Resources.JP_KINEMATIC, BasicChildStatus.Kinematic));
-            cbPhysicsMaterial.DataSource = _dynamics.PhysicsMaterials.DataSource;
+            // Hooked before the combo box binds, so it runs before the combo box's currency manager.
+            physicsMaterials = _dynamics.PhysicsMaterials.DataSource;
+            physicsMaterials.ListChanged += PhysicsMaterials_ListChanged;
+            cbPhysicsMaterial.DataSource = physicsMaterials;
             // The member names must match the StatusItem properties. They are set before
             // DataSource so the first binding already yields BasicChildStatus values, which the
             // cast in cbStatus_SelectedValueChanged depends on.
@@ -170,6 +179,7 @@ namespace Mix.Tool.ModelEditor
             }
             // The project's physics-material list outlives this form.
             src = null;
+            physicsMaterials.ListChanged -= PhysicsMaterials_ListChanged;
             cbPhysicsMaterial.DataSource = null;
         }
 
@@ -231,6 +241,21 @@ namespace Mix.Tool.ModelEditor
             {
                 Mix.Tool.ModelEditor.PhysicsMaterialComboBox _PMCB = sender as Mix.Tool.ModelEditor.PhysicsMaterialComboBox;
                 src.PhysicsMaterial = _PMCB.Selected;
+            }
+        }
+
+        /// <summary>
+        /// 物理マテリアルリスト変更。
+        /// </summary>
+        private void PhysicsMaterials_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            // A load empties the list first, then the combo box selects materials as they are
+            // added. Nothing is written to the source until the load is done; the material the
+            // project gives the source again after the load is then shown.
+            if (e.ListChangedType == ListChangedType.Reset)
+            {
+                BeginInitControl();
+                BeginInvoke(new MethodInvoker(delegate { if (src != null) cbPhysicsMaterial.Selected = src.PhysicsMaterial; EndInitControl(); }));
             }
         }
 

@@ -37,11 +37,9 @@ namespace Mix.Tool.ModelEditor
             get { return gene; }
             set 
             {
-                if (gene != value)
-                {
-                    gene = value;
-                    UpdateCheckState();
-                }
+                // The same set given again redraws the checks too, as its flags may have changed.
+                gene = value;
+                UpdateCheckState();
             }
         }
 

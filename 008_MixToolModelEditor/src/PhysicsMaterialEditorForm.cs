@@ -159,6 +159,9 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		{
 			btImage.BackgroundImage = null; //イメージ画像を消してからリストから消す
 			dynamics.PhysicsMaterials.Remove(pm);
+			// Mono's bound list box may drop its selection here and tell nothing, so the pane
+			// shows what is selected now.
+			UpdateDetailControls(this.Selected);
 		}
 	}
 
@@ -278,7 +281,9 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 	/// </summary>
 	private void cbIdent_SelectedIndexChanged(object sender, EventArgs e)
 	{
-		if (dynamics.Identities.Count == 0 || cbIdent.SelectedIndex < 0)
+		// An entry without a name or a value, such as the one standing for a table's new row, is
+		// no identifier.
+		if (dynamics.Identities.Count == 0 || cbIdent.SelectedIndex < 0 || !dynamics.Identities[cbIdent.SelectedIndex].Available)
 		{
 			return;
 		}
@@ -439,6 +444,12 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		foreach (Control c in this.Controls)
 		{
 			c.Enabled = e.State;
+		}
+		// Mono's bound list box drops its selection, and tells nothing, when a load adds a second
+		// material; the first is then selected as at the start.
+		if (lbList.SelectedIndex < 0 && lbList.Items.Count > 0)
+		{
+			lbList.SelectedIndex = 0;
 		}
 		// A load names and sets its materials after the list has selected them, so the pane is
 		// filled again from the selected one.
