@@ -119,6 +119,37 @@ namespace Mix.Tool.Tests
       Near(1f, 0f, 3f, box.HalfExtents);
     }
 
+    // A right click opens the menu of the node under the pointer, not of the one selected before,
+    // and its items act on that node; a removed collider's shape leaves the shape editor.
+    [Fact]
+    public void AssetTreeRightClickActsOnTheClickedNodeAndARemovedCollidersShapeLeavesTheShapeEditor()
+    {
+      NewProject(ModelFormats.Actor);
+      Menu(1, 2).PerformClick();
+      AssetForm asset = Content<AssetForm>();
+      TreeView tree = (TreeView)typeof(AssetForm).GetField("tvAsset", Private).GetValue(asset);
+      ToolStripItem Item(string name) => (ToolStripItem)typeof(AssetForm).GetField(name, Private).GetValue(asset);
+      // As Mono takes a right click: the press on the tree, then the menu opened on the release.
+      void RightClick(TreeNode node)
+      {
+        typeof(Control).GetMethod("OnMouseDown", Private).Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0) });
+        tree.ContextMenuStrip.Show(tree, node.Bounds.Location);
+      }
+      tree.SelectedNode = tree.Nodes[0];
+      Item("cmAddRigidBody_Collider").PerformClick();
+      TreeNode collider = tree.SelectedNode;
+      Item("cmAddShape_Box").PerformClick();
+      RightClick(collider);
+      Assert.True(Item("cmAddShape").Enabled);
+      Item("cmAddShape_Sphere").PerformClick();
+      Assert.Equal(2, ((BasicChild)collider.Tag).Shapes.Count);
+      Assert.NotNull(Content<ShapeEditorForm>().Source);
+      RightClick(collider);
+      Item("cmRemove").PerformClick();
+      Assert.Equal(0, ((Actor)((ObjectModel)project.DrawObject).DynamicsDesigner).Childs.Count);
+      Assert.Null(Content<ShapeEditorForm>().Source);
+    }
+
     // The physics layout first lays the shape editor's pane out tall; its rotation and position
     // rows stay below the property grid and within the pane's scrollable area.
     [Fact]

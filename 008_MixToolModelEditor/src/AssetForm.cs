@@ -455,17 +455,20 @@ public class AssetForm : DockContent
 		}
 	}
 
-	private void tvAsset_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+	private void tvAsset_MouseDown(object sender, MouseEventArgs e)
 	{
 		if(e.Button == MouseButtons.Right)
 		{
-			if(e.Node != null)
+			TreeView tv = sender as TreeView;
+			TreeNode node = tv.GetNodeAt(e.Location);
+
+			if(node != null)
 			{
 				// Context menu handlers act on SelectedNode, so without this a right click would
-				// open the menu for the node selected before. Moving the selection also raises
-				// AfterSelect, so the right click sends selection notifications too.
-				TreeView tv = sender as TreeView;
-				tv.SelectedNode = e.Node;	// マウス右クリック時からノードの選択を有効化
+				// open the menu for the node selected before. It is done on the press because Mono
+				// opens the menu on the release, before NodeMouseClick. Moving the selection also
+				// raises AfterSelect, so the right click sends selection notifications too.
+				tv.SelectedNode = node;	// マウス右クリック時からノードの選択を有効化
 			}
 		}
 	}
@@ -1017,6 +1020,7 @@ public class AssetForm : DockContent
 				BasicChild bc = tag as BasicChild;
 
 				this.NotifySelectedRigidBodyChanged(null);
+				NotifySelectedShapeChanged(doc, null);
 				parent.Nodes.Remove(node);
 
 				doc.DynamicsDesigner.Childs.Remove(bc);
@@ -1746,7 +1750,7 @@ public class AssetForm : DockContent
 		this.tvAsset.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.tvAsset_AfterLabelEdit);
 		this.tvAsset.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvAsset_AfterSelect);
 		this.tvAsset.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tvAsset_KeyUp);
-		this.tvAsset.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvAsset_NodeMouseClick);
+		this.tvAsset.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tvAsset_MouseDown);
 		this.tvAsset.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.tvAsset_BeforeLabelEdit);
 		// 
 		// ctxMenu
