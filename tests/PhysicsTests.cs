@@ -225,6 +225,7 @@ namespace Mix.Tool.Tests
       Assert.Equal(4, idents.Items.Count);
       idents.SelectedIndex = 3;
       Assert.Equal("a", project.Dynamics.PhysicsMaterials["Rock"].Identifier.Name);
+      Assert.Equal("a", idents.Text);
       idents.SelectedIndex = 2;
       ((Button)typeof(PhysicsManagerForm).GetField("btDSSave", Private).GetValue(manager)).PerformClick();
       var doc = new System.Xml.XmlDocument();
@@ -293,10 +294,13 @@ namespace Mix.Tool.Tests
       Assert.Equal(0, list.SelectedIndex);
       Assert.Equal(new object[] { "Stone", "x", "y", 0.3m, 0.7m }, new object[] { Field<TextBox>(editor, "tbName").Text, Field<ComboBox>(editor, "cbIdent").Text,
         Field<CheckedListBox>(editor, "clbAttr").CheckedItems.Cast<object>().Single(), Field<NumericUpDown>(editor, "nudFriction").Value, Field<NumericUpDown>(editor, "nudRestitution").Value });
+      PhysicsMaterialComboBox material = Field<PhysicsMaterialComboBox>(Content<ActorRigidBodyEditorForm>(), "cbPhysicsMaterial");
       Assert.Same(project.Dynamics.PhysicsMaterials["Ice"], collider.PhysicsMaterial);
-      Assert.Same(collider.PhysicsMaterial, Field<PhysicsMaterialComboBox>(Content<ActorRigidBodyEditorForm>(), "cbPhysicsMaterial").Selected);
+      Assert.Same(collider.PhysicsMaterial, material.Selected);
       Field<ToolStripItem>(editor, "cmsRemove").PerformClick();
+      Application.DoEvents();
       Assert.Equal((list.SelectedItem as PhysicsMaterial)?.Name ?? "", Field<TextBox>(editor, "tbName").Text);
+      Assert.Same(collider.PhysicsMaterial, material.Selected);
     }
 
     // A friction typed for one material and not yet entered stays on it when a right click selects

@@ -249,13 +249,14 @@ namespace Mix.Tool.ModelEditor
         /// </summary>
         private void PhysicsMaterials_ListChanged(object sender, ListChangedEventArgs e)
         {
-            // A load empties the list first, then the combo box selects materials as they are
-            // added. Nothing is written to the source until the load is done; the material the
-            // project gives the source again after the load is then shown.
-            if (e.ListChangedType == ListChangedType.Reset)
+            // Mono's combo box selects materials as a load adds them, and drops its selection,
+            // telling nothing, when materials are added or removed. Nothing is written to the
+            // source until the change is done; then the source's material, which the project gives
+            // it again after a load, is shown.
+            if (e.ListChangedType != ListChangedType.ItemChanged)
             {
                 BeginInitControl();
-                BeginInvoke(new MethodInvoker(delegate { if (src != null) cbPhysicsMaterial.Selected = src.PhysicsMaterial; EndInitControl(); }));
+                BeginInvoke(new MethodInvoker(delegate { EndInitControl(); if (src != null) cbPhysicsMaterial.Selected = src.PhysicsMaterial; }));
             }
         }
 

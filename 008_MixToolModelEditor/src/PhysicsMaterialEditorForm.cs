@@ -281,9 +281,7 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 	/// </summary>
 	private void cbIdent_SelectedIndexChanged(object sender, EventArgs e)
 	{
-		// An entry without a name or a value, such as the one standing for a table's new row, is
-		// no identifier.
-		if (dynamics.Identities.Count == 0 || cbIdent.SelectedIndex < 0 || !dynamics.Identities[cbIdent.SelectedIndex].Available)
+		if (dynamics.Identities.Count == 0 || cbIdent.SelectedIndex < 0)
 		{
 			return;
 		}
@@ -291,9 +289,18 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		PhysicsMaterial pm = Selected;
 		if (pm != null)
 		{
-			// Only the name is stored. Identities_ListChanged finds the entry again by that name
-			// when an identity changes or is deleted.
-			pm.Identifier.Name = dynamics.Identities[cbIdent.SelectedIndex].Name;
+			if (dynamics.Identities[cbIdent.SelectedIndex].Available)
+			{
+				// Only the name is stored. Identities_ListChanged finds the entry again by that name
+				// when an identity changes or is deleted.
+				pm.Identifier.Name = dynamics.Identities[cbIdent.SelectedIndex].Name;
+			}
+			else
+			{
+				// An entry without a name or a value, such as the one standing for a table's new
+				// row, is no identifier; the material's own is shown again.
+				this.cbIdent.SelectedIndex = dynamics.Identities.FindByName(pm.Identifier.Name);
+			}
 		}
 	}
 
