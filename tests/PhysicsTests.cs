@@ -239,6 +239,48 @@ namespace Mix.Tool.Tests
       Assert.Null(project.DrawObject);
     }
 
+    // A material whose identifier is empty or names no entry of the table keeps it, with no entry
+    // shown, when it is selected after one with a listed identifier and when the empty entry of
+    // the table's new row is picked for it; a listed identifier picked for it is kept, and the
+    // cleared pane shows no entry.
+    [Fact]
+    public void AMaterialWithoutAListedIdentifierKeepsItWhenSelected()
+    {
+      NewProject(ModelFormats.Actor);
+      string pdd = project.Dynamics.FilePath = WriteFile("d.pdd", "<PhysicsData><Identities><Item Name=\"rock\" Value=\"1\" />" +
+        "<Item Name=\"sand\" Value=\"2\" /></Identities><PhysicsMaterials><Item Name=\"Plain\"><Identity Value=\"sand\" /></Item>" +
+        "<Item Name=\"Ghost\"><Identity Value=\"ghost\" /></Item><Item Name=\"Blank\" /></PhysicsMaterials></PhysicsData>");
+      project.Dynamics.Load();
+      Menu(1, 2).PerformClick();
+      T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Private).GetValue(form);
+      PhysicsMaterialEditorForm editor = Content<PhysicsMaterialEditorForm>();
+      ListBox list = Field<ListBox>(editor, "lbList");
+      ComboBox idents = Field<ComboBox>(editor, "cbIdent");
+      foreach (int material in new[] { 2, 1 })
+      {
+        list.SelectedIndex = 0;
+        list.SelectedIndex = material;
+        Assert.Equal(-1, idents.SelectedIndex);
+      }
+      DataGridView table = Field<DataGridView>(Content<PhysicsManagerForm>(), "dgvIdents");
+      // Entering the table's new row gives the box an empty entry, its last.
+      table.Focus();
+      table.CurrentCell = table.Rows[table.NewRowIndex].Cells[0];
+      idents.SelectedIndex = idents.Items.Count - 1;
+      Assert.Equal(-1, idents.SelectedIndex);
+      Assert.Equal("ghost", project.Dynamics.PhysicsMaterials["Ghost"].Identifier.Name);
+      idents.SelectedIndex = 1;
+      list.SelectedIndex = 0;
+      Field<ToolStripItem>(editor, "cmsRemove").PerformClick();
+      Assert.Null(list.SelectedItem);
+      Assert.Equal(-1, idents.SelectedIndex);
+      Field<Button>(Content<PhysicsManagerForm>(), "btDSSave").PerformClick();
+      var doc = new System.Xml.XmlDocument();
+      doc.Load(pdd);
+      Assert.Equal(new[] { "Ghost=sand", "Blank=" }, doc.SelectNodes("//PhysicsMaterials/Item").Cast<System.Xml.XmlElement>()
+        .Select(item => item.GetAttribute("Name") + "=" + ((System.Xml.XmlElement)item.SelectSingleNode("Identity"))?.GetAttribute("Value")));
+    }
+
     // Choosing another .pdd with the file button while one is loaded shows that file's tables and
     // materials: the physics material editor selects the first and shows all its values, the
     // rigid-body editor the collider's material of the file; a removal leaves the pane on what the

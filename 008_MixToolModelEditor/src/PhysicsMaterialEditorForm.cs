@@ -27,6 +27,10 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 	/// イメージ画像枚の余白
 	/// </summary>
 	private const int IMAGE_MARGIN = 2;						// イメージ画像枚の余白
+	/// <summary>
+	/// 識別子ボックスをフォーム自身が設定している間は true
+	/// </summary>
+	private bool updatingIdent;								// 識別子ボックスの設定中
 
 	///////////////////////////////////////////////////////////////////////////
 	// コンストラクタ
@@ -281,7 +285,7 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 	/// </summary>
 	private void cbIdent_SelectedIndexChanged(object sender, EventArgs e)
 	{
-		if (dynamics.Identities.Count == 0 || cbIdent.SelectedIndex < 0)
+		if (updatingIdent || dynamics.Identities.Count == 0 || cbIdent.SelectedIndex < 0)
 		{
 			return;
 		}
@@ -299,7 +303,7 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 			{
 				// An entry without a name or a value, such as the one standing for a table's new
 				// row, is no identifier; the material's own is shown again.
-				this.cbIdent.SelectedIndex = dynamics.Identities.FindByName(pm.Identifier.Name);
+				UpdateIdent(pm);
 			}
 		}
 	}
@@ -394,9 +398,7 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		if (physicsMaterial != null) {
 			this.btImage.BackgroundImage = physicsMaterial.Image;
 			this.tbName.Text = physicsMaterial.Name;
-			// FindByName may return -1. cbIdent_SelectedIndexChanged ignores that index, so the
-			// material keeps its identifier name.
-			this.cbIdent.SelectedIndex = dynamics.Identities.FindByName(physicsMaterial.Identifier.Name);
+			UpdateIdent(physicsMaterial);
 			this.clbAttr.Generator = physicsMaterial.Attributes;
 			// Friction and Restitution must lie within 0.00–1.00, the number boxes' range, or the
 			// Value setter throws. Setting Value also fires the ValueChanged handlers, which move
@@ -410,7 +412,7 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		} else {
 			this.btImage.BackgroundImage = null;
 			this.tbName.Text = "";
-			this.cbIdent.SelectedIndex = -1;
+			UpdateIdent(null);
 			this.clbAttr.Generator = null;
 			// With nothing selected the boxes rest at their minimum, 0.00. Selected is null here,
 			// so the handlers write to no material.
@@ -433,9 +435,25 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 		{
 			if (e.ListChangedType == ListChangedType.ItemChanged || e.ListChangedType == ListChangedType.ItemDeleted)
 			{
-				this.cbIdent.SelectedIndex = dynamics.Identities.FindByName(pm.Identifier.Name);
+				UpdateIdent(pm);
 			}
 		}
+	}
+
+	/// <summary>
+	/// 識別子ボックスにマテリアルの識別子を表示する
+	/// </summary>
+	/// <param name="physicsMaterial">識別子を表示するフィジクスマテリアル. null なら何も表示しない.</param>
+	private void UpdateIdent(PhysicsMaterial physicsMaterial)
+	{
+		// An identifier not in the table, or no material, shows no entry. Mono moves a bound box
+		// set to -1 from any entry but the first to the first entry, and raises
+		// SelectedIndexChanged; that change is not stored, and the box is cleared a second time.
+		int index = (physicsMaterial != null ? dynamics.Identities.FindByName(physicsMaterial.Identifier.Name) : -1);
+		updatingIdent = true;
+		this.cbIdent.SelectedIndex = index;
+		if (index < 0) { this.cbIdent.SelectedIndex = -1; }
+		updatingIdent = false;
 	}
 
 	///////////////////////////////////////////////////////////////////////////
