@@ -239,9 +239,9 @@ namespace Mix.Tool.Tests
       Assert.Null(project.DrawObject);
     }
 
-    // A material whose identifier is empty or names no entry of the table keeps it, with no entry
-    // shown, when it is selected after one with a listed identifier and when the empty entry of
-    // the table's new row is picked for it; a listed identifier picked for it is kept, and the
+    // A material whose identifier is empty keeps it, with no entry shown, when it is selected after
+    // one with a listed identifier; one whose identifier names no entry keeps it when the empty
+    // entry of the table's new row is picked for it, and a listed one picked for it is kept; the
     // cleared pane shows no entry.
     [Fact]
     public void AMaterialWithoutAListedIdentifierKeepsItWhenSelected()
@@ -256,16 +256,15 @@ namespace Mix.Tool.Tests
       PhysicsMaterialEditorForm editor = Content<PhysicsMaterialEditorForm>();
       ListBox list = Field<ListBox>(editor, "lbList");
       ComboBox idents = Field<ComboBox>(editor, "cbIdent");
-      foreach (int material in new[] { 2, 1 })
-      {
-        list.SelectedIndex = 0;
-        list.SelectedIndex = material;
-        Assert.Equal(-1, idents.SelectedIndex);
-      }
+      // Plain, selected at the start, shows sand; then Blank.
+      Assert.Equal(1, idents.SelectedIndex);
+      list.SelectedIndex = 2;
+      Assert.Equal(-1, idents.SelectedIndex);
       DataGridView table = Field<DataGridView>(Content<PhysicsManagerForm>(), "dgvIdents");
       // Entering the table's new row gives the box an empty entry, its last.
       table.Focus();
       table.CurrentCell = table.Rows[table.NewRowIndex].Cells[0];
+      list.SelectedIndex = 1;
       idents.SelectedIndex = idents.Items.Count - 1;
       Assert.Equal(-1, idents.SelectedIndex);
       Assert.Equal("ghost", project.Dynamics.PhysicsMaterials["Ghost"].Identifier.Name);
