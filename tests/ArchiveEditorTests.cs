@@ -78,6 +78,12 @@ namespace Mix.Tool.Tests
       }
       finally { Environment.CurrentDirectory = cwd; }
       Assert.ThrowsAny<Exception>(() => project.New(Root, dir, "x"));
+      // Nor is a folder in one beside the root whose name begins with the root's.
+      string beside = Path.Combine(FilePath("rootless"), "in");
+      Directory.CreateDirectory(beside);
+      Assert.Equal($"\"{beside}\" は入力ディレクトリに指定できません。",
+        Assert.Throws<Project.NewFailedException>(() => project.New(Root, beside, "x")).Message);
+      Assert.Null(project.RootDirectoryNode);
     }
 
     [Fact]

@@ -295,6 +295,10 @@ namespace Mix.Tool.ArchiveEditor
                     throw new NewFailedException(string.Format(Properties.Resources.Mes_NewProject_IllegalInputDirectory, inputDirectoryName));
                 }
             }
+            if (!IsBeneathRoot(rootDirectoryName, inputDirectoryName))
+            {
+                throw new NewFailedException(string.Format(Properties.Resources.Mes_NewProject_IllegalInputDirectory, inputDirectoryName));
+            }
 
             paramList[1].rootDirectoryName = rootDirectoryName;
             paramList[1].inputDirectoryName = inputDirectoryName;
@@ -369,6 +373,10 @@ namespace Mix.Tool.ArchiveEditor
             if (!Directory.Exists(inputDirectoryName))
             {
                 throw new LoadFailedException(string.Format(Properties.Resources.Mes_OpenProject_InputDirectoryNotFound, newfileName, inputDirectoryName));
+            }
+            if (!IsBeneathRoot(rootDirectoryName, inputDirectoryName))
+            {
+                throw new LoadFailedException(string.Format(Properties.Resources.Mes_OpenProject_Failed, newfileName));
             }
 
             // Both slots get the loaded values so the project starts unchanged. Nothing is
@@ -564,6 +572,21 @@ namespace Mix.Tool.ArchiveEditor
         private void UpdateName()
         {
             name = Path.GetFileNameWithoutExtension(paramList[1].outputFileName);
+        }
+
+        private static bool IsBeneathRoot(string root, string input)
+        {
+            if (input == root)
+            {
+                return true;
+            }
+            if (root.Length == 0 || !input.StartsWith(root, StringComparison.Ordinal))
+            {
+                return false;
+            }
+            char last = root[root.Length - 1];
+            char next = input[root.Length];
+            return last == '\\' || last == '/' || next == '\\' || next == '/';
         }
 
         /// <summary>
