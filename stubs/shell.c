@@ -1,5 +1,6 @@
 /* Stand-in for the Windows shell calls of the Archive Editor's Utility (001): shlwapi
-   StrFormatByteSize/StrFormatByteSizeW and shell32 SHGetFileInfo (type name and icon).
+   StrFormatByteSize/StrFormatByteSizeW, shell32 SHGetFileInfo (type name and icon) and user32
+   DestroyIcon.
    Built as libshell.so and mapped by MixToolArchiveEditor.dll.config; Mono hands strings over as UTF-8.
    Sizes are written as Windows does (three significant digits, cut, not rounded); the type name
    comes from the extension; the icon is a blank placeholder made through libgdiplus, where Mono's
@@ -20,7 +21,7 @@
 typedef struct
 {
     void *hIcon;
-    intptr_t iIcon;
+    int iIcon;
     uint32_t dwAttributes;
     char szDisplayName[260];
     char szTypeName[80];
@@ -114,4 +115,16 @@ void *SHGetFileInfo(const char *pszPath, uint32_t dwFileAttributes, SHFILEINFO *
             return 0;
     }
     return (void *)1;
+}
+
+/* Frees an icon SHGetFileInfo made: Mono's HICON is a libgdiplus image. */
+int DestroyIcon(void *hIcon)
+{
+    int (*dispose)(void *);
+    void *gdiplus = dlopen("libgdiplus.so.0", RTLD_LAZY);
+
+    if (!gdiplus || !hIcon)
+        return 0;
+    dispose = dlsym(gdiplus, "GdipDisposeImage");
+    return dispose(hIcon) == 0;
 }

@@ -103,8 +103,9 @@ namespace Mix.Tool.ArchiveEditor
             // A zero return means the shell call failed; null is returned instead of an icon.
             if (hRet != IntPtr.Zero)
             {
-                // The Icon wraps the shell's handle and does not take ownership of it.
-                ret = Icon.FromHandle(shfi.hIcon);
+                // The Icon is an owned copy of the shell's handle, which is then destroyed.
+                ret = (Icon)Icon.FromHandle(shfi.hIcon).Clone();
+                DestroyIcon(shfi.hIcon);
             }
 
             return ret;
@@ -138,7 +139,7 @@ namespace Mix.Tool.ArchiveEditor
             /// cbSizeFileInfo.
             /// </summary>
             public IntPtr hIcon;
-            public IntPtr iIcon;
+            public int iIcon;
             public uint dwAttributes;
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
             public string szDisplayName;
@@ -158,5 +159,8 @@ namespace Mix.Tool.ArchiveEditor
             uint uFlags
         );
         #endregion
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
     }
 }
