@@ -824,7 +824,7 @@ namespace Mix.Tool {
 					this.stepRatio = 1.0F;
 				} else {
 					thumbWidth = THUMB_WIDTH;
-					if(restWidth > 0) {
+					if(restWidth > thumbWidth) {
 						this.stepRatio = MAX_VALUE_F / (float)Convert.ToDouble(restWidth - thumbWidth);
 					} else {
 						this.stepRatio = 1.0F;
