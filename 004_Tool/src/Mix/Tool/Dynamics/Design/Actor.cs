@@ -28,6 +28,10 @@ namespace Mix.Tool.Dynamics.Design
                 Module1.fnx(this.implActor, null);
                 this.implActor = null;
             }
+            if (this.m_KinematicCharacter != null)
+            {
+                ((IDisposable) this.m_KinematicCharacter).Dispose();
+            }
             this.m_KinematicCharacter = null;
             this.m_World = null;
         }
