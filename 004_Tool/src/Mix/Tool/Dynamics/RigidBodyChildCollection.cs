@@ -124,6 +124,7 @@ namespace Mix.Tool.Dynamics
 			// A child not in this collection is neither disposed nor touched, and yields false.
 			if ( m_List.Contains( child ) )
 			{
+				m_List.Remove( child );
 				child.Dispose();
 				return true;
 			}
