@@ -24,7 +24,12 @@ namespace Mix.Tool.Graphics
             get 
             {
                 // Four consecutive floats, copied into a new Vector.
-                float* vColor = (float*)Module1.fcz(this.impl);
+                Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
+                if (impl == null)
+                {
+                    return new Vector(0.0f, 0.0f, 0.0f, 0.0f);
+                }
+                float* vColor = (float*)Module1.fcz(impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
             set { value.CopyTo((float*)Module1.fcz(this.impl)); }
