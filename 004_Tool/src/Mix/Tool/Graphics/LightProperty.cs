@@ -23,6 +23,10 @@ namespace Mix.Tool.Graphics
         {
             get
             {
+                if (this.impl == null)
+                {
+                    throw new ObjectDisposedException(this.GetType().Name);
+                }
                 float* vColor = (float*)Module1.fef(this.impl);
                 // Alpha is forced to 1.0. The fourth float of this block is reported as Shading
                 // instead.
@@ -109,6 +113,10 @@ namespace Mix.Tool.Graphics
             get
             {
                 // Four consecutive floats, copied in native order.
+                if (this.impl == null)
+                {
+                    throw new ObjectDisposedException(this.GetType().Name);
+                }
                 float* qPose = (float*)Module1.fek(this.impl);
                 return new Vector(qPose[0], qPose[1], qPose[2], qPose[3]);
             }
