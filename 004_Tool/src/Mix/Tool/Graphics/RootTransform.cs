@@ -101,6 +101,7 @@ namespace Mix.Tool.Graphics
                     dst |= 6u;
                 }
                 Module1.eky(this.impl, dst);
+                this.Update();
             }
         }
 
@@ -149,6 +150,7 @@ namespace Mix.Tool.Graphics
                 case RootTransformHorizonal.YZ: { dst = MOTION_RT_HORIZONAL.MOTION_RT_HORIZONTAL_YZ; break; }
                 }
                 Module1.ele(this.impl, dst);
+                this.Update();
             }
         }
 
@@ -178,6 +180,7 @@ namespace Mix.Tool.Graphics
                 case RootTransformVertical.Z: { dst = MOTION_RT_VERTICAL.Z; break; }
                 }
                 Module1.elg(this.impl, dst);
+                this.Update();
             }
         }
 
@@ -205,6 +208,7 @@ namespace Mix.Tool.Graphics
             set
             {
                 Module1.ObjectModel_SetRootNodeName(this.impl, value);
+                this.Update();
             }
         }
 
@@ -218,6 +222,7 @@ namespace Mix.Tool.Graphics
             vectors[0] = this.ToWIN32Vector(value.X);
             vectors[1] = this.ToWIN32Vector(value.Y);
             vectors[2] = this.ToWIN32Vector(value.Z);
+            this.Update();
         }
 
         /// <summary>
