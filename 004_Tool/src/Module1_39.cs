@@ -417,7 +417,7 @@ internal partial class Module1
 
     /// <summary>
     /// A null or empty path gives NONE. Shorter than 3 characters gives RELATIVE. ABSOLUTE needs a
-    /// first character with code 65 through 87, then ':', then '\' or '/'. Everything else is
+    /// first character with code 65 through 90, then ':', then '\' or '/'. Everything else is
     /// RELATIVE.
     /// </summary>
     internal static unsafe Path.PATH_TYPE cgu(char* pPath)
@@ -448,7 +448,7 @@ internal partial class Module1
             {
                 result = Path.PATH_TYPE.PATH_TYPE_RELATIVE;
             }
-            else if ((ushort)(65u) <= num && (ushort)(87u) >= num && (ushort)(*(short*)((ulong)pPath + 2uL)) == 58)
+            else if ((ushort)(65u) <= num && (ushort)(90u) >= num && (ushort)(*(short*)((ulong)pPath + 2uL)) == 58)
             {
                 ushort num3 = (ushort)(*(short*)((ulong)pPath + 4uL));
                 if (num3 == 92 || num3 == 47)
