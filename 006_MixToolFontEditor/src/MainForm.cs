@@ -492,6 +492,8 @@ namespace Mix.Tool.FontEditor
         // 終了
         private void mainMenuItem_Exit_Click(object sender, EventArgs e)
         {
+            // 出力中は終了しない
+            if (this.outputting) return;
             this.Close();
         } // mainMenuItem_Exit_Click
 
