@@ -404,7 +404,7 @@ public class AssetForm : DockContent
 			(src is IBasicDocument))
 		{
 			IBasicDocument doc = src as IBasicDocument;
-			BasicChild bc = doc.DynamicsDesigner.Childs.Selected;
+			BasicChild bc = doc.DynamicsDesigner != null ? doc.DynamicsDesigner.Childs.Selected : null;
 			NotifySelectedRigidBodyChanged(bc);
 		}
 	}
@@ -415,7 +415,7 @@ public class AssetForm : DockContent
 			(src is IBasicDocument))
 		{
 			IBasicDocument doc = src as IBasicDocument;
-			BasicChild bc = doc.DynamicsDesigner.Childs.Selected;
+			BasicChild bc = doc.DynamicsDesigner != null ? doc.DynamicsDesigner.Childs.Selected : null;
 			Shape shape = bc != null ?
 				bc.Shapes.Selected : null;
 			// Uses the overload that writes the same shape back as selected.
