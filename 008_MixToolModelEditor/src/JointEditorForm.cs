@@ -265,6 +265,7 @@ namespace Mix.Tool.ModelEditor {
                             // Without this, setting X alone would fire UpdateJointPivot and store
                             // the new X with the previous part's Y and Z.
                             this.BeginInitControl();
+                            try {
 
                             Joint srcJoint = this.src.Joint;
                             Vector pivot = this.src.JointPivot;
@@ -288,7 +289,9 @@ namespace Mix.Tool.ModelEditor {
                             this.nudJPY.Value = Convert.ToDecimal(pivot.Y);
                             this.nudJPZ.Value = Convert.ToDecimal(pivot.Z);
                             this.cbCollisionDisable.Checked = srcJoint.CollisionDisabled;
-                            this.EndInitControl();
+                            } finally {
+                                this.EndInitControl();
+                            }
                         }
                     }
                 }
