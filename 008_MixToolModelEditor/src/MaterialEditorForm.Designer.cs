@@ -279,7 +279,7 @@ namespace Mix.Tool.ModelEditor
             1,
             0,
             0,
-            196608});
+            0});
             this.nudBumpParallaxSample.Location = new System.Drawing.Point(85, 99);
             this.nudBumpParallaxSample.Maximum = new decimal(new int[] {
             8,
