@@ -183,9 +183,14 @@ namespace Mix.Tool.ModelEditor
                 if (tbInputFile.Text.Length > 0)
                 {
                     try { f.InitialDirectory = Path.GetDirectoryName(tbInputFile.Text); }
-                    catch { f.InitialDirectory = Path.GetPathRoot(tbInputFile.Text); }
+                    catch
+                    {
+                        try { f.InitialDirectory = Path.GetPathRoot(tbInputFile.Text); }
+                        catch { f.InitialDirectory = string.Empty; }
+                    }
 
-                    f.FileName = Path.GetFileName(tbInputFile.Text);
+                    try { f.FileName = Path.GetFileName(tbInputFile.Text); }
+                    catch { f.FileName = string.Empty; }
                 }
                 else
                 {
@@ -308,9 +313,14 @@ namespace Mix.Tool.ModelEditor
                 if (tbOutputFile.Text.Length > 0)
                 {
                     try { f.InitialDirectory = Path.GetDirectoryName(tbOutputFile.Text); }
-                    catch { f.InitialDirectory = Path.GetPathRoot(tbOutputFile.Text); }
+                    catch
+                    {
+                        try { f.InitialDirectory = Path.GetPathRoot(tbOutputFile.Text); }
+                        catch { f.InitialDirectory = string.Empty; }
+                    }
 
-                    f.FileName = Path.GetFileName(tbOutputFile.Text);
+                    try { f.FileName = Path.GetFileName(tbOutputFile.Text); }
+                    catch { f.FileName = string.Empty; }
                 }
                 else
                 {
