@@ -143,9 +143,10 @@ public partial class PhysicsMaterialEditorForm : WeifenLuo.WinFormsUI.Docking.Do
 	{
 		try
 		{
-			UpdateDetailControls(dynamics.PhysicsMaterials.Add());
+			PhysicsMaterial added = dynamics.PhysicsMaterials.Add();
 			// Assumes Add appends the new material at the end of the list.
 			lbList.SelectedIndex = lbList.Items.Count - 1;
+			UpdateDetailControls(added);
 		}
 		catch (Exception ex)
 		{
