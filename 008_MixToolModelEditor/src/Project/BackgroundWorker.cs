@@ -151,10 +151,10 @@ namespace Mix.Tool.ModelEditor.Project
             public IBackgroundTask Task { set { task = value; } }
 
             /// <summary>
-            /// An exception from OnExecute is not caught and ends the worker thread, which then
-            /// never sets joinEvent.
+            /// An exception from OnExecute is caught, so the worker thread keeps running and the
+            /// task still reaches its finish step.
             /// </summary>
-            public virtual void Execute() { task.OnExecute(); }
+            public virtual void Execute() { try { task.OnExecute(); } catch (Exception) { } }
             public virtual void Finish()
             {
                 task.OnFinish();
