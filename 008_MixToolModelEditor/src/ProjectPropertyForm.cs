@@ -66,6 +66,7 @@ namespace Mix.Tool.ModelEditor
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     this.tbBasicRootDir.Text = dialog.DirectoryName;
+                    this.UpdateControlsEnabled();
                 }
             }
         }
@@ -100,6 +101,7 @@ namespace Mix.Tool.ModelEditor
                     // The path is set before Load. If Load throws, the template keeps the new path
                     // while the box still shows the old description.
                     this.project.Template.FilePath = dialog.FileName;
+                    this.UpdateControlsEnabled();
                     try
                     {
                         this.project.Template.Load();
@@ -163,6 +165,7 @@ namespace Mix.Tool.ModelEditor
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     this.tbInputFile.Text = dialog.FileName;
+                    this.UpdateControlsEnabled();
                 }
             }
         }
@@ -217,8 +220,8 @@ namespace Mix.Tool.ModelEditor
         }
 
         /// <summary>
-        /// This is the only control event that re-runs the OK check. The other path boxes are
-        /// read-only and are changed only by their browse buttons.
+        /// This is the only text change event that re-runs the OK check. The other path boxes are
+        /// read-only and are changed only by their browse buttons, which re-run it themselves.
         /// </summary>
         private void tbProjectName_TextChanged(object sender, EventArgs e)
         {
@@ -235,6 +238,7 @@ namespace Mix.Tool.ModelEditor
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     this.tbProjectDirPath.Text = dialog.DirectoryName;
+                    this.UpdateControlsEnabled();
                 }
             }
         }
