@@ -47,6 +47,7 @@ namespace Mix.Tool.ModelEditor
 					// Suspends write-back so that filling the combo box and spin boxes below does
 					// not push their intermediate values into the shape.
 					BeginInitControl();
+					try {
 
 					/* ------------------------------------ extern */
 					if (s is BoxShape) {
@@ -88,7 +89,9 @@ namespace Mix.Tool.ModelEditor
 					nudPY.Value = Convert.ToDecimal(src.Shape.Position.Y);
 					nudPZ.Value = Convert.ToDecimal(src.Shape.Position.Z);
 
-					EndInitControl();
+					} finally {
+						EndInitControl();
+					}
 				} else {
 					pgShape.SelectedObject = null;
 				}
