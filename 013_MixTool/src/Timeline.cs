@@ -485,7 +485,7 @@ namespace Mix.Tool
 			// paintTimeInterval below is a whole number. Example: 300 times over 7 spans gives 42,
 			// rounded to 50, so each line is 5 times apart.
 			paintTimeUnit = dispTimeCount / lineCount;
-			if (paintTimeUnit % BASE_UNIT_TIME > 0) {
+			if ((paintTimeUnit % BASE_UNIT_TIME > 0) || (paintTimeUnit <= 0)) {
 				paintTimeUnit = ((paintTimeUnit / BASE_UNIT_TIME) + 1) * BASE_UNIT_TIME;
 			}
 			paintTimeInterval = paintTimeUnit / BASE_UNIT_TIME;
