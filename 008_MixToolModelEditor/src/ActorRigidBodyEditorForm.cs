@@ -90,6 +90,8 @@ namespace Mix.Tool.ModelEditor
                         // value is out of range, so center coordinates must lie within -1000 to
                         // 1000 and mass must be at least 0.01.
                         BeginInitControl();
+                        try
+                        {
                         RotationAxisFlags form = src.RotationAxisFlags;
                         bool activeFlag = src.Type == BasicChildType.Collider;
                         src.NameChanged += src_NameChanged;
@@ -112,7 +114,11 @@ namespace Mix.Tool.ModelEditor
                             cbRZ.Checked = (form & RotationAxisFlags.Z) == RotationAxisFlags.Z;
                             cbAlwaysActive.Checked = src.AlwaysActive;
                         }
-                        EndInitControl();
+                        }
+                        finally
+                        {
+                            EndInitControl();
+                        }
                     }
                     // Runs even when the source becomes null, so every control is disabled.
                     UpdateControlState();
@@ -226,10 +232,16 @@ namespace Mix.Tool.ModelEditor
             // The reset value is already stored in the source. The guard keeps each of the three
             // assignments from writing a partial vector back.
             BeginInitControl();
+            try
+            {
             nudCPX.Value = Convert.ToDecimal(src.CenterPosition.X);
             nudCPY.Value = Convert.ToDecimal(src.CenterPosition.Y);
             nudCPZ.Value = Convert.ToDecimal(src.CenterPosition.Z);
-            EndInitControl();
+            }
+            finally
+            {
+                EndInitControl();
+            }
         }
 
         /// <summary>

@@ -293,6 +293,7 @@ namespace Mix.Tool.ModelEditor {
                 this.src = value;
                 if(this.src != null) {
                     this.BeginInitControl();
+                    try {
 
                     // A center coordinate outside the spinner range makes the assignments below
                     // throw.
@@ -305,7 +306,9 @@ namespace Mix.Tool.ModelEditor {
                     // Change events raised by this are ignored by AvailableSource while the flag
                     // is false.
                     this.cbPhysicsMaterial.Selected = this.src.KinematicCharacter.PhysicsMaterial;
-                    this.EndInitControl();
+                    } finally {
+                        this.EndInitControl();
+                    }
                 }
                 this.UpdateControlState();
             }
