@@ -876,9 +876,9 @@ internal unsafe partial class Module1
         return true;
     }
 
-    // ---- materials (448 bytes), laid out as the Material_* functions and the Module1.4
-    // accessors read them; +20 the name it was made with, +44 its name (unique in its slot), +68
-    // the file it is saved to ----------------------------------------------------------------
+    // ---- materials (448 bytes), laid out as the Material_* functions and the
+    // Module1.MaterialProperties accessors read them; +20 the name it was made with, +44 its name
+    // (unique in its slot), +68 the file it is saved to -----------------------------------------
 
     static Material* Material_Create(MaterialSlot* slot, char* pName, bool isDefault)
     {

@@ -4,9 +4,9 @@ namespace Mix.Tool.Graphics
 {
     /// <summary>
     /// The native calls of Material and its sub-properties, each joined to the engine function
-    /// that does its work (Module1.5 Material_*, the Module1.4 accessors, and the few accessors
-    /// Module1.Model adds). BothLighting, ZWrite, Backculling and SoftEdgeEnabled are the flags at
-    /// +128, +129, +130 and +120 of the native material.
+    /// that does its work (Module1.MaterialChannels Material_*, the Module1.MaterialProperties
+    /// accessors, and the few accessors Module1.Model adds). BothLighting, ZWrite, Backculling and
+    /// SoftEdgeEnabled are the flags at +128, +129, +130 and +120 of the native material.
     /// </summary>
     public partial class Material
     {
