@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Installs what the build, the tests and the programs need on Debian 12 (see shared/PLAN.md): Mono
+# Installs what the build, the tests and the programs need on Debian 12: Mono
 # (framework, mcs, resgen), Xvfb, a C compiler for the 32-bit stand-ins (stubs/*.c), and a 32-bit Mono
 # runtime unpacked into $MONO32 (default /opt/mono32), with a config that points at its own libraries.
 set -euo pipefail

@@ -1,4 +1,4 @@
-/* Stand-in for the Windows shell calls of the Archive Editor's Utility (001): shlwapi
+/* Stand-in for the Windows shell calls of the Archive Editor's Utility: shlwapi
    StrFormatByteSize/StrFormatByteSizeW, shell32 SHGetFileInfo (type name and icon) and user32
    DestroyIcon.
    Built as libshell.so and mapped by MixToolArchiveEditor.dll.config; Mono hands strings over as UTF-8.

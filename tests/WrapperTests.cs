@@ -15,7 +15,7 @@ namespace Mix.Tool.Tests
   using BoxShape = Mix.Tool.Dynamics.Design.BoxShape;
   using Utility = Mix.Tool.Utility;
 
-  // The engine wrappers (004) as the Model Editor uses them, over the engine code and its stand-ins.
+  // The engine wrappers as the Model Editor uses them, over the engine code and its stand-ins.
   public class WrapperTests : WithEngine
   {
     [Fact]
