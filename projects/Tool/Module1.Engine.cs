@@ -105,7 +105,7 @@ internal unsafe partial class Module1
             return false;
         }
         string name = new string(pFileName);
-        AssignString(output, cgu(pFileName) == Path.PATH_TYPE.PATH_TYPE_ABSOLUTE || pDirectory == null ? name : new string(pDirectory) + name);
+        AssignString(output, Path_GetType(pFileName) == Path.PATH_TYPE.PATH_TYPE_ABSOLUTE || pDirectory == null ? name : new string(pDirectory) + name);
         return true;
     }
 
@@ -361,7 +361,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void feh(Scene* scene)
+    internal static unsafe void Scene_ResetLightPose(Scene* scene)
     {
         D3DXQUATERNION* pose = (D3DXQUATERNION*)((byte*)scene + 352);
         pose->x = pose->y = pose->z = 0f;

@@ -420,7 +420,7 @@ internal partial class Module1
     /// first character with code 65 through 90, then ':', then '\' or '/'. Everything else is
     /// RELATIVE.
     /// </summary>
-    internal static unsafe Path.PATH_TYPE cgu(char* pPath)
+    internal static unsafe Path.PATH_TYPE Path_GetType(char* pPath)
     {
         Path.PATH_TYPE result;
         if (pPath == null)
@@ -448,7 +448,7 @@ internal partial class Module1
             {
                 result = Path.PATH_TYPE.PATH_TYPE_RELATIVE;
             }
-            else if ((ushort)(65u) <= num && (ushort)(90u) >= num && (ushort)(*(short*)((ulong)pPath + 2uL)) == 58)
+            else if (65 <= num && 90 >= num && (ushort)(*(short*)((ulong)pPath + 2uL)) == 58)
             {
                 ushort num3 = (ushort)(*(short*)((ulong)pPath + 4uL));
                 if (num3 == 92 || num3 == 47)

@@ -203,7 +203,7 @@ internal unsafe partial class Module1
         SetVector((float*)(s + 244), 0.2f, 0.2f, 0.2f, 0.5f);
         SetVector((float*)(s + 260), 1f, 1f, 1f, 1f);
         *(float*)(s + 368) = 1f;
-        feh(scene);
+        Scene_ResetLightPose(scene);
         cdu((std.bb*)(s + 372));
         PushPointer((int*)((byte*)manager + 56), scene);
         return scene;
@@ -817,7 +817,7 @@ internal unsafe partial class Module1
     // ObjectModel::UpdateRootTransform: rebuilds the motions' root motion curves from the root
     // node's curve under the root transform settings. The FBX importer reads no curve keys, so
     // no curve has keys to rebuild from.
-    internal static void elk(ObjectModel* model)
+    internal static void ObjectModel_UpdateRootTransform(ObjectModel* model)
     {
     }
 
@@ -1253,7 +1253,7 @@ internal unsafe partial class Module1
                 WriteBasic(w, &actor->basic);
                 w.WriteEndElement();
                 w.WriteStartElement("rootTransform");
-                w.WriteAttributeString("flags", ekz((ObjectModel*)m).ToString(CultureInfo.InvariantCulture));
+                w.WriteAttributeString("flags", ObjectModel_GetRootTransformFlags((ObjectModel*)m).ToString(CultureInfo.InvariantCulture));
                 w.WriteAttributeString("node", ObjectModel_GetRootNodeName((ObjectModel*)m));
                 w.WriteAttributeString("rotationAxis", string.Join(", ", *(int*)(m + 432), *(int*)(m + 436), *(int*)(m + 440)));
                 w.WriteAttributeString("horizontal", (*(int*)(m + 444)).ToString(CultureInfo.InvariantCulture));

@@ -51,9 +51,9 @@ internal partial class Module1 {
 
     internal static unsafe Mix.Tool.Win32.Graphics.MotionController* GetCurrentMotionController(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MotionController*)*(int*)((nint)model + 388); }
 
-    internal static unsafe void eky(Mix.Tool.Win32.Graphics.ObjectModel* model, uint flags) { *(int*)((nint)model + 424) = (int)flags; }
+    internal static unsafe void ObjectModel_SetRootTransformFlags(Mix.Tool.Win32.Graphics.ObjectModel* model, uint flags) { *(int*)((nint)model + 424) = (int)flags; }
 
-    internal static unsafe uint ekz(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (uint)(*(int*)((nint)model + 424)); }
+    internal static unsafe uint ObjectModel_GetRootTransformFlags(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (uint)(*(int*)((nint)model + 424)); }
 
     /// <summary>
     /// An index outside [0, node count) is stored as 0 instead of being rejected. The node count is
@@ -65,20 +65,20 @@ internal partial class Module1 {
     /// Returns the address of the field inside the model, so writes through it change the model
     /// directly.
     /// </summary>
-    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_AXIS* eld(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_AXIS*)((nint)model + 432); }
+    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_AXIS* ObjectModel_GetRootRotationAxis(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_AXIS*)((nint)model + 432); }
 
-    internal static unsafe void ele(Mix.Tool.Win32.Graphics.ObjectModel* model, Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL horiz) { *(int*)((nint)model + 444) = (int)horiz; }
+    internal static unsafe void ObjectModel_SetRootTranslationHorizonal(Mix.Tool.Win32.Graphics.ObjectModel* model, Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL horiz) { *(int*)((nint)model + 444) = (int)horiz; }
 
-    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL elf(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL)(*(int*)((nint)model + 444)); }
+    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL ObjectModel_GetRootTranslationHorizonal(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_HORIZONAL)(*(int*)((nint)model + 444)); }
 
-    internal static unsafe void elg(Mix.Tool.Win32.Graphics.ObjectModel* model, Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL vert) { *(int*)((nint)model + 448) = (int)vert; }
+    internal static unsafe void ObjectModel_SetRootTranslationVertical(Mix.Tool.Win32.Graphics.ObjectModel* model, Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL vert) { *(int*)((nint)model + 448) = (int)vert; }
 
-    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL elh(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL)(*(int*)((nint)model + 448)); }
+    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL ObjectModel_GetRootTranslationVertical(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_VERTICAL)(*(int*)((nint)model + 448)); }
 
     /// <summary>
     /// Returns the address of the field inside the model; writes through it land at offset 452.
     /// </summary>
-    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_AXIS* elj(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_AXIS*)((nint)model + 452); }
+    internal static unsafe Mix.Tool.Win32.Graphics.MOTION_RT_AXIS* ObjectModel_GetRootTranslationAxis(Mix.Tool.Win32.Graphics.ObjectModel* model) { return (Mix.Tool.Win32.Graphics.MOTION_RT_AXIS*)((nint)model + 452); }
 
     /// <summary>
     /// The actor is released only when its handle is nonzero.

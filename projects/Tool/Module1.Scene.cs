@@ -587,19 +587,19 @@ internal partial class Module1
 	{
 		return (D3DXVECTOR4*)((nint)scene + 24);
 	}
-	internal unsafe static D3DXVECTOR4* fcz(
+	internal unsafe static D3DXVECTOR4* Scene_GetGridColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 40);
 	}
-	internal unsafe static float fdb(
+	internal unsafe static float Scene_GetGridPitch(
 		Scene* scene
 		)
 	{
 		return *(float*)((nint)scene + 56);
 	}
-	internal unsafe static void fdc(
+	internal unsafe static void Scene_SetGridPitch(
 		Scene* scene,
 		float pitch
 		)
@@ -611,13 +611,13 @@ internal partial class Module1
 			ffe(scene);
 		}
 	}
-	internal unsafe static float fdd(
+	internal unsafe static float Scene_GetGridExtent(
 		Scene* scene
 		)
 	{
 		return *(float*)((nint)scene + 60);
 	}
-	internal unsafe static void fde(
+	internal unsafe static void Scene_SetGridExtent(
 		Scene* scene,
 		float extent
 		)
@@ -735,37 +735,37 @@ internal partial class Module1
 		}
 		*(float*)((nint)scene + 240) = num;
 	}
-	internal unsafe static D3DXVECTOR4* fef(
+	internal unsafe static D3DXVECTOR4* Scene_GetAmbientColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 244);
 	}
-	internal unsafe static D3DXMATRIX* fei(
+	internal unsafe static D3DXMATRIX* Scene_GetLightPoseMatrix(
 		Scene* scene
 		)
 	{
 		return (D3DXMATRIX*)((nint)scene + 288);
 	}
-	internal unsafe static D3DXQUATERNION* fek(
+	internal unsafe static D3DXQUATERNION* Scene_GetLightPose(
 		Scene* scene
 		)
 	{
 		return (D3DXQUATERNION*)((nint)scene + 352);
 	}
-	internal unsafe static D3DXVECTOR4* fem(
+	internal unsafe static D3DXVECTOR4* Scene_GetLightDiffuseColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 260);
 	}
-	internal unsafe static float feo(
+	internal unsafe static float Scene_GetLightScale(
 		Scene* scene
 		)
 	{
 		return *(float*)((nint)scene + 368);
 	}
-	internal unsafe static void fep(
+	internal unsafe static void Scene_SetLightScale(
 		Scene* scene,
 		float scale
 		)

@@ -29,10 +29,10 @@ namespace Mix.Tool.Graphics
                 {
                     return new Vector(0.0f, 0.0f, 0.0f, 0.0f);
                 }
-                float* vColor = (float*)Module1.fcz(impl);
+                float* vColor = (float*)Module1.Scene_GetGridColor(impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fcz(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetGridColor(this.impl)); }
         }
 
         unsafe public float Pitch
@@ -43,7 +43,7 @@ namespace Mix.Tool.Graphics
                 Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
                 if (impl != null)
                 {
-                    return Module1.fdb(impl);
+                    return Module1.Scene_GetGridPitch(impl);
                 }
                 // After Dispose, reads return 1.0 and writes are dropped silently.
                 return 1.0f;
@@ -53,7 +53,7 @@ namespace Mix.Tool.Graphics
                 Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
                 if (impl != null)
                 {
-                    Module1.fdc(impl, value);
+                    Module1.Scene_SetGridPitch(impl, value);
                 }
             }
         }
@@ -65,7 +65,7 @@ namespace Mix.Tool.Graphics
                 Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
                 if (impl != null)
                 {
-                    return Module1.fdd(impl);
+                    return Module1.Scene_GetGridExtent(impl);
                 }
                 // After Dispose, reads return 20.0 and writes are dropped silently.
                 return 20.0f;
@@ -75,7 +75,7 @@ namespace Mix.Tool.Graphics
                 Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
                 if (impl != null)
                 {
-                    Module1.fde(impl, value);
+                    Module1.Scene_SetGridExtent(impl, value);
                 }
             }
         }

@@ -27,7 +27,7 @@ namespace Mix.Tool.Graphics
                 {
                     throw new ObjectDisposedException(this.GetType().Name);
                 }
-                float* vColor = (float*)Module1.fef(this.impl);
+                float* vColor = (float*)Module1.Scene_GetAmbientColor(this.impl);
                 // Alpha is forced to 1.0. The fourth float of this block is reported as Shading
                 // instead.
                 return new Vector(vColor[0], vColor[1], vColor[2], 1.0f);
@@ -35,7 +35,7 @@ namespace Mix.Tool.Graphics
             set
             {
                 // Only red, green and blue are written; the fourth float is Shading.
-                value.CopyTo((float*)Module1.fef(this.impl), 3);
+                value.CopyTo((float*)Module1.Scene_GetAmbientColor(this.impl), 3);
             }
         }
 
@@ -46,7 +46,7 @@ namespace Mix.Tool.Graphics
                 Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
                 if (impl != null)
                 {
-                    float* vColor = (float*)Module1.fem(impl);
+                    float* vColor = (float*)Module1.Scene_GetLightDiffuseColor(impl);
                     return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
                 }
                 // White is returned once the pointer has been cleared.
@@ -57,7 +57,7 @@ namespace Mix.Tool.Graphics
                 Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
                 if (impl != null)
                 {
-                    value.CopyTo((float*)Module1.fem(impl));
+                    value.CopyTo((float*)Module1.Scene_GetLightDiffuseColor(impl));
                 }
             }
         }
@@ -70,8 +70,8 @@ namespace Mix.Tool.Graphics
                 if (impl != null)
                 {
                     // Byte offset 12 is the fourth float (3 × 4 bytes) of the ambient block from
-                    // fef.
-                    return ((float*)((byte*)Module1.fef(impl) + 12))[0];
+                    // Scene_GetAmbientColor.
+                    return ((float*)((byte*)Module1.Scene_GetAmbientColor(impl) + 12))[0];
                 }
                 // Fallback after Dispose.
                 return 0.5f;
@@ -81,7 +81,7 @@ namespace Mix.Tool.Graphics
                 Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
                 if (impl != null)
                 {
-                    ((float*)((byte*)Module1.fef(impl) + 12))[0] = value;
+                    ((float*)((byte*)Module1.Scene_GetAmbientColor(impl) + 12))[0] = value;
                 }
             }
         }
@@ -93,7 +93,7 @@ namespace Mix.Tool.Graphics
                 Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
                 if (impl != null)
                 {
-                    return Module1.feo(impl);
+                    return Module1.Scene_GetLightScale(impl);
                 }
                 // After Dispose, reads return 1.0 and writes are dropped.
                 return 1.0f;
@@ -103,7 +103,7 @@ namespace Mix.Tool.Graphics
                 Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
                 if (impl != null)
                 {
-                    Module1.fep(impl, value);
+                    Module1.Scene_SetLightScale(impl, value);
                 }
             }
         }
@@ -117,15 +117,15 @@ namespace Mix.Tool.Graphics
                 {
                     throw new ObjectDisposedException(this.GetType().Name);
                 }
-                float* qPose = (float*)Module1.fek(this.impl);
+                float* qPose = (float*)Module1.Scene_GetLightPose(this.impl);
                 return new Vector(qPose[0], qPose[1], qPose[2], qPose[3]);
             }
             set
             {
                 // The pose matrix follows the quaternion, as ResetPose does.
-                D3DXQUATERNION* qPose = Module1.fek(this.impl);
+                D3DXQUATERNION* qPose = Module1.Scene_GetLightPose(this.impl);
                 value.CopyTo((float*)qPose);
-                Module1.PoseMatrix((float*)Module1.fei(this.impl), qPose);
+                Module1.PoseMatrix((float*)Module1.Scene_GetLightPoseMatrix(this.impl), qPose);
             }
         }
 
@@ -137,7 +137,7 @@ namespace Mix.Tool.Graphics
             Mix.Tool.Win32.Graphics.Scene* impl = this.impl;
             if (impl != null)
             {
-                Module1.feh(impl);
+                Module1.Scene_ResetLightPose(impl);
             }
             return;
         }

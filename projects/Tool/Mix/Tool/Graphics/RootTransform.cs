@@ -14,8 +14,8 @@ namespace Mix.Tool.Graphics
         unsafe internal RootTransform(Mix.Tool.Win32.Graphics.ObjectModel* _impl)
         {
             this.impl = _impl;
-            // Updates start enabled. Only the elk call is deferred by BeginUpdate; setters still
-            // write straight through.
+            // Updates start enabled. Only the ObjectModel_UpdateRootTransform call is deferred by
+            // BeginUpdate; setters still write straight through.
             this.m_bUpdate = true;
         }
 
@@ -30,7 +30,7 @@ namespace Mix.Tool.Graphics
             // EndUpdate sets the flag before calling, so this check always passes on that path.
             if (this.m_bUpdate == true)
             {
-                Module1.elk(this.impl);
+                Module1.ObjectModel_UpdateRootTransform(this.impl);
             }
         }
 
@@ -74,7 +74,7 @@ namespace Mix.Tool.Graphics
                 // For example, 0x7 gives Rotation|Translation, 0x1 gives Rotation, and 0x2 alone
                 // gives neither.
                 RootTransformFlags dst = RootTransformFlags.Init;
-                uint src = Module1.ekz(this.impl);
+                uint src = Module1.ObjectModel_GetRootTransformFlags(this.impl);
                 if ((src & 1u) != 0)
                 {
                     // Assignment, not OR, so Init is kept only when bit 0 is clear.
@@ -100,7 +100,7 @@ namespace Mix.Tool.Graphics
                 {
                     dst |= 6u;
                 }
-                Module1.eky(this.impl, dst);
+                Module1.ObjectModel_SetRootTransformFlags(this.impl, dst);
                 this.Update();
             }
         }
@@ -111,13 +111,13 @@ namespace Mix.Tool.Graphics
             {
                 // The native axis block is read as three consecutive MOTION_RT_VECTOR values,
                 // passed to RootTransformAxis in that order.
-                MOTION_RT_AXIS* src = Module1.eld(this.impl);
+                MOTION_RT_AXIS* src = Module1.ObjectModel_GetRootRotationAxis(this.impl);
                 MOTION_RT_VECTOR* vectors = (MOTION_RT_VECTOR*)src;
                 return new RootTransformAxis(this.ToCLRVector(vectors[0]), this.ToCLRVector(vectors[1]), this.ToCLRVector(vectors[2]));
             }
             set
             {
-                this.SetAxis(Module1.eld(this.impl), value);
+                this.SetAxis(Module1.ObjectModel_GetRootRotationAxis(this.impl), value);
             }
         }
 
@@ -127,7 +127,7 @@ namespace Mix.Tool.Graphics
             {
                 // An unrecognised native plane yields the zero value of RootTransformHorizonal.
                 RootTransformHorizonal dst = default(RootTransformHorizonal);
-                MOTION_RT_HORIZONAL src = Module1.elf(this.impl);
+                MOTION_RT_HORIZONAL src = Module1.ObjectModel_GetRootTranslationHorizonal(this.impl);
                 switch (src)
                 {
                 case MOTION_RT_HORIZONAL.MOTION_RT_HORIZONTAL_XY:
@@ -149,7 +149,7 @@ namespace Mix.Tool.Graphics
                 case RootTransformHorizonal.XZ: { dst = MOTION_RT_HORIZONAL.MOTION_RT_HORIZONTAL_XZ; break; }
                 case RootTransformHorizonal.YZ: { dst = MOTION_RT_HORIZONAL.MOTION_RT_HORIZONTAL_YZ; break; }
                 }
-                Module1.ele(this.impl, dst);
+                Module1.ObjectModel_SetRootTranslationHorizonal(this.impl, dst);
                 this.Update();
             }
         }
@@ -160,7 +160,7 @@ namespace Mix.Tool.Graphics
             {
                 // An unrecognised native axis yields the zero value of RootTransformVertical.
                 RootTransformVertical dst = default(RootTransformVertical);
-                MOTION_RT_VERTICAL src = Module1.elh(this.impl);
+                MOTION_RT_VERTICAL src = Module1.ObjectModel_GetRootTranslationVertical(this.impl);
                 switch (src)
                 {
                 case MOTION_RT_VERTICAL.X: { dst = RootTransformVertical.X; break; }
@@ -179,7 +179,7 @@ namespace Mix.Tool.Graphics
                 case RootTransformVertical.Y: { dst = MOTION_RT_VERTICAL.Y; break; }
                 case RootTransformVertical.Z: { dst = MOTION_RT_VERTICAL.Z; break; }
                 }
-                Module1.elg(this.impl, dst);
+                Module1.ObjectModel_SetRootTranslationVertical(this.impl, dst);
                 this.Update();
             }
         }
@@ -188,13 +188,13 @@ namespace Mix.Tool.Graphics
         {
             get
             {
-                MOTION_RT_AXIS* src = Module1.elj(this.impl);
+                MOTION_RT_AXIS* src = Module1.ObjectModel_GetRootTranslationAxis(this.impl);
                 MOTION_RT_VECTOR* vectors = (MOTION_RT_VECTOR*)src;
                 return new RootTransformAxis(this.ToCLRVector(vectors[0]), this.ToCLRVector(vectors[1]), this.ToCLRVector(vectors[2]));
             }
             set
             {
-                this.SetAxis(Module1.elj(this.impl), value);
+                this.SetAxis(Module1.ObjectModel_GetRootTranslationAxis(this.impl), value);
             }
         }
 

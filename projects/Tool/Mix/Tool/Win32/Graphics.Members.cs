@@ -53,7 +53,7 @@ namespace Mix.Tool.Win32.Graphics
         public MOTION_STATE GetState() { return Module1.Motion_GetState(Self); }
         public uint GetRootTransformFlags() { return Module1.Motion_GetFlags(Self); }
         public void SetRootTransformFlags(uint flags) { Module1.Motion_SetFlags(Self, flags); }
-        public void UpdateRootTransformFrag() { Module1.elk(*(ObjectModel**)((byte*)Self + 4)); }
+        public void UpdateRootTransformFrag() { Module1.ObjectModel_UpdateRootTransform(*(ObjectModel**)((byte*)Self + 4)); }
         public uint GetCurveSize() { return Module1.Motion_GetCurveCount(Self); }
         public MotionCurve* GetCurve(uint index) { return (*(MotionCurve***)((byte*)Self + 116))[index]; }
         public void Play() { Module1.Motion_Play(Self); }
