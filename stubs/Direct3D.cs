@@ -336,9 +336,9 @@ internal unsafe partial class Module1
     internal static void dts(int shader, uint flags) { }
 
     // The effect package's shaders, the render lists and the frame: nothing to compile or draw.
-    internal static unsafe void cxm(Manager* manager) { }
-    internal static unsafe void cye(Manager* manager) { }
-    internal static unsafe void cyf(Manager* manager) { }
+    internal static unsafe void Manager_CompileEffectPackage(Manager* manager) { }
+    internal static unsafe void Manager_Refresh(Manager* manager) { }
+    internal static unsafe void Manager_Draw(Manager* manager) { }
 
     // Render state, shader constants and drawing.
     internal static unsafe void cys(Manager* manager, Manager.RENDERSTATE_TYPE type, uint value) { }

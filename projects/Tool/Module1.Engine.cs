@@ -8,7 +8,7 @@ using Mix.Tool.Win32.Graphics;
 // counting, the material, motion and node bookkeeping, and the file output.
 internal unsafe partial class Module1
 {
-    // The graphics Manager of the running engine; cww() returns it.
+    // The graphics Manager of the running engine; Manager_GetInstance() returns it.
     internal static Manager* biq;
 
     // ---- strings and names --------------------------------------------------------------------
@@ -341,19 +341,19 @@ internal unsafe partial class Module1
 
     // Scene: the reflection texture file name at +372, the cameras at +408, the light's pose
     // matrix +288 and quaternion +352.
-    internal static unsafe char* fer(Scene* scene)
+    internal static unsafe char* Scene_GetReflectionTextureFileName(Scene* scene)
     {
         return CStr((std.bb*)((byte*)scene + 372));
     }
 
-    internal static unsafe void fed(Scene* scene, Camera* camera)
+    internal static unsafe void Scene_AddCamera(Scene* scene, Camera* camera)
     {
-        fee(scene, camera);
+        Scene_RemoveCamera(scene, camera);
         PushPointer((int*)((byte*)scene + 408), camera);
         fhg((SceneObject*)camera, scene);
     }
 
-    internal static unsafe void fee(Scene* scene, Camera* camera)
+    internal static unsafe void Scene_RemoveCamera(Scene* scene, Camera* camera)
     {
         if (RemovePointer((int*)((byte*)scene + 408), camera))
         {
@@ -403,7 +403,7 @@ internal unsafe partial class Module1
     }
 
     // The root directory at +4.
-    internal static unsafe char* cxa(Manager* manager)
+    internal static unsafe char* Manager_GetRootDirectoryPath(Manager* manager)
     {
         return CStr((std.bb*)((byte*)manager + 4));
     }
@@ -411,7 +411,7 @@ internal unsafe partial class Module1
     // ---- camera: the pose quaternion +240 turns the view direction (0, 0, -1) into the eye
     // offset +24 from the target +36; the Manager's sensitivities scale the mouse steps ---------
 
-    internal static unsafe void clj(Camera* camera)
+    internal static unsafe void Camera_ResetRotation(Camera* camera)
     {
         D3DXQUATERNION* pose = (D3DXQUATERNION*)((byte*)camera + 240);
         pose->x = pose->y = pose->z = 0f;
@@ -421,9 +421,9 @@ internal unsafe partial class Module1
 
     // Orbits the eye around the target: h turns about the world Y axis, v about the camera's X
     // axis, in degrees.
-    internal static unsafe void clk(Camera* camera, int h, int v)
+    internal static unsafe void Camera_Rotate(Camera* camera, int h, int v)
     {
-        Manager* manager = cww();
+        Manager* manager = Manager_GetInstance();
         if (manager != null)
         {
             D3DXVECTOR3 step;
@@ -433,16 +433,16 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void cll(Camera* camera)
+    internal static unsafe void Camera_ResetTranslation(Camera* camera)
     {
         D3DXVECTOR3* target = (D3DXVECTOR3*)((byte*)camera + 36);
         target->x = target->y = target->z = 0f;
     }
 
     // Pans the target along the camera's right (h) and up (v) axes.
-    internal static unsafe void clm(Camera* camera, int h, int v)
+    internal static unsafe void Camera_Translate(Camera* camera, int h, int v)
     {
-        Manager* manager = cww();
+        Manager* manager = Manager_GetInstance();
         if (manager != null)
         {
             D3DXVECTOR3 step, right, up;
@@ -457,10 +457,10 @@ internal unsafe partial class Module1
         }
     }
 
-    // Turns the light of the camera's scene (SceneObject +4) as clk turns the camera.
-    internal static unsafe void clt(Camera* camera, int h, int v)
+    // Turns the light of the camera's scene (SceneObject +4) as Camera_Rotate turns the camera.
+    internal static unsafe void Camera_RotateLight(Camera* camera, int h, int v)
     {
-        Manager* manager = cww();
+        Manager* manager = Manager_GetInstance();
         byte* scene = *(byte**)((byte*)camera + 4);
         if (manager != null && scene != null)
         {

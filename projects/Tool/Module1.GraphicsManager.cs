@@ -397,7 +397,7 @@ internal unsafe partial class Module1
             Mix.Tool.Win32.Graphics.Manager* _Manager;
             std.bb* _Path;
             char* _Name;
-            _Manager = cww();
+            _Manager = Manager_GetInstance();
             if (_Manager != null)
             {
                 uint _Size = (uint)(*(int*)((nint)_Pixels + 4) - *(int*)_Pixels);
@@ -578,7 +578,7 @@ internal unsafe partial class Module1
         return cwm(_First, _Last, _Dest, _Al, 0, _Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static Mix.Tool.Win32.Graphics.Manager* cww()
+    internal unsafe static Mix.Tool.Win32.Graphics.Manager* Manager_GetInstance()
     {
         return biq;
     }
@@ -591,11 +591,11 @@ internal unsafe partial class Module1
         fwf((std.mi*)_Mylist);
     }
 
-    internal unsafe static uint cwz(Mix.Tool.Win32.Graphics.Manager* a)
+    internal unsafe static uint Manager_GetSupportShaderModels(Mix.Tool.Win32.Graphics.Manager* a)
     {
         return (uint)(*(int*)((nint)a + 104));
     }
-    internal unsafe static void cxb(Mix.Tool.Win32.Graphics.Manager* a, char* pDirectoryName)
+    internal unsafe static void Manager_SetRootDirectoryPath(Mix.Tool.Win32.Graphics.Manager* a, char* pDirectoryName)
     {
         if (pDirectoryName != null)
         {
@@ -618,45 +618,45 @@ internal unsafe partial class Module1
         cxh((Mix.Tool.Win32.Graphics.Manager.MEP_MTL_VS_WORK*)((nint)a + 4));
     }
 
-    internal unsafe static uint cxn(Mix.Tool.Win32.Graphics.Manager* a)
+    internal unsafe static uint Manager_GetEffectPackageShaderModels(Mix.Tool.Win32.Graphics.Manager* a)
     {
         return (uint)(*(int*)((nint)a + 108));
     }
-    internal unsafe static uint cxo(Mix.Tool.Win32.Graphics.Manager* a)
+    internal unsafe static uint Manager_GetEffectPackageProcessFlags(Mix.Tool.Win32.Graphics.Manager* a)
     {
         return (uint)(*(int*)((nint)a + (nint)112));
     }
-    internal unsafe static float cxp(Mix.Tool.Win32.Graphics.Manager* a)
+    internal unsafe static float Manager_GetScalingSensitivity(Mix.Tool.Win32.Graphics.Manager* a)
     {
         return *(float*)((nint)a + 164);
     }
 
-    internal unsafe static void cxq(Mix.Tool.Win32.Graphics.Manager* a, float ratio)
+    internal unsafe static void Manager_SetScalingSensitivity(Mix.Tool.Win32.Graphics.Manager* a, float ratio)
     {
         *(float*)((nint)a + (nint)164) = ratio;
     }
 
-    internal unsafe static float cxr(Mix.Tool.Win32.Graphics.Manager* a)
+    internal unsafe static float Manager_GetRotationSensitivity(Mix.Tool.Win32.Graphics.Manager* a)
     {
         return *(float*)((nint)a + (nint)168);
     }
-    internal unsafe static void cxs(Mix.Tool.Win32.Graphics.Manager* a, float ratio)
+    internal unsafe static void Manager_SetRotationSensitivity(Mix.Tool.Win32.Graphics.Manager* a, float ratio)
     {
         *(float*)((nint)a + (nint)168) = ratio;
     }
-    internal unsafe static float cxt(Mix.Tool.Win32.Graphics.Manager* a)
+    internal unsafe static float Manager_GetTranslationSensitivity(Mix.Tool.Win32.Graphics.Manager* a)
     {
         return *(float*)((nint)a + (nint)172);
     }
-    internal unsafe static void cxu(Mix.Tool.Win32.Graphics.Manager* a, float ratio)
+    internal unsafe static void Manager_SetTranslationSensitivity(Mix.Tool.Win32.Graphics.Manager* a, float ratio)
     {
         *(float*)((nint)a + (nint)172) = ratio;
     }
-    internal unsafe static float cxv(Mix.Tool.Win32.Graphics.Manager* a)
+    internal unsafe static float Manager_GetFovY(Mix.Tool.Win32.Graphics.Manager* a)
     {
         return *(float*)((nint)a + 248);
     }
-    internal unsafe static void cxw(Mix.Tool.Win32.Graphics.Manager* a, float fovY)
+    internal unsafe static void Manager_SetFovY(Mix.Tool.Win32.Graphics.Manager* a, float fovY)
     {
         float _V;
         // The field of view is clamped to the range 0 to 180 degrees, which keeps the later
@@ -675,11 +675,11 @@ internal unsafe partial class Module1
         }
         *(float*)((nint)a + 248) = _V;
     }
-    internal unsafe static float cxx(Mix.Tool.Win32.Graphics.Manager* a)
+    internal unsafe static float Manager_GetNearZ(Mix.Tool.Win32.Graphics.Manager* a)
     {
         return *(float*)((nint)a + 252);
     }
-    internal unsafe static void cxy(Mix.Tool.Win32.Graphics.Manager* a, float nearZ)
+    internal unsafe static void Manager_SetNearZ(Mix.Tool.Win32.Graphics.Manager* a, float nearZ)
     {
         // The near plane is never stored below 0.01. A zero near plane would make the perspective
         // depth range degenerate.
@@ -692,11 +692,11 @@ internal unsafe partial class Module1
             *(float*)((nint)a + 252) = nearZ;
         }
     }
-    internal unsafe static float cxz(Mix.Tool.Win32.Graphics.Manager* a)
+    internal unsafe static float Manager_GetFarZ(Mix.Tool.Win32.Graphics.Manager* a)
     {
         return *(float*)((nint)a + 256);
     }
-    internal unsafe static void cya(Mix.Tool.Win32.Graphics.Manager* a, float farZ)
+    internal unsafe static void Manager_SetFarZ(Mix.Tool.Win32.Graphics.Manager* a, float farZ)
     {
         // The far plane is floored at the same 0.01. Nothing here keeps it greater than the near
         // plane.
@@ -709,7 +709,7 @@ internal unsafe partial class Module1
             *(float*)((nint)a + 256) = farZ;
         }
     }
-    internal unsafe static void cyb(Mix.Tool.Win32.Graphics.Manager* a)
+    internal unsafe static void Manager_UpdatePerspective(Mix.Tool.Win32.Graphics.Manager* a)
     {
         Mix.Tool.Win32.Graphics.Manager* src;
         D3DXMATRIX* pout;

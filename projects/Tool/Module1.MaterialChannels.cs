@@ -40,7 +40,7 @@ internal partial class Module1 {
         Mix.Tool.Win32.Graphics.FileTexture* texture;
         char* path;
         uint current;
-        Mix.Tool.Win32.Graphics.Manager* manager = cww();
+        Mix.Tool.Win32.Graphics.Manager* manager = Manager_GetInstance();
         if (manager == null) {
             return false;
         }
@@ -154,7 +154,7 @@ internal partial class Module1 {
         Mix.Tool.Win32.Graphics.FileTexture* texture;
         char* path;
         uint current;
-        Mix.Tool.Win32.Graphics.Manager* manager = cww();
+        Mix.Tool.Win32.Graphics.Manager* manager = Manager_GetInstance();
         if (manager == null) {
             return false;
         }
@@ -301,7 +301,7 @@ internal partial class Module1 {
         Mix.Tool.Win32.Graphics.FileTexture* texture;
         char* path;
         uint current;
-        Mix.Tool.Win32.Graphics.Manager* manager = cww();
+        Mix.Tool.Win32.Graphics.Manager* manager = Manager_GetInstance();
         if (manager == null) {
             return false;
         }
@@ -357,7 +357,7 @@ internal partial class Module1 {
         Mix.Tool.Win32.Graphics.FileTexture* texture;
         char* path;
         uint current;
-        Mix.Tool.Win32.Graphics.Manager* manager = cww();
+        Mix.Tool.Win32.Graphics.Manager* manager = Manager_GetInstance();
         if (manager == null) {
             return false;
         }
@@ -560,9 +560,9 @@ internal partial class Module1 {
         uint managerFlags;
         int specularType, reflectType;
         uint highQuality;
-        Mix.Tool.Win32.Graphics.Manager* manager = cww();
+        Mix.Tool.Win32.Graphics.Manager* manager = Manager_GetInstance();
         if (manager != null) {
-            managerFlags = cxo(manager);
+            managerFlags = Manager_GetEffectPackageProcessFlags(manager);
             shaderFlags = flags;
             kind = *((int*)material + 23);
             // Kind 2 materials skip all diffuse, specular, bump and similar surface bits, and kind
@@ -684,7 +684,7 @@ internal partial class Module1 {
     internal static unsafe void MaterialShader_Dispose(Mix.Tool.Win32.Graphics.MaterialShader* shader) {
         uint count;
         Mix.Tool.Win32.Graphics.MaterialShader* entry;
-        Mix.Tool.Win32.Graphics.Manager* manager = cww();
+        Mix.Tool.Win32.Graphics.Manager* manager = Manager_GetInstance();
         // Without a manager nothing is released, and the handles are left unchanged in the shader.
         if (manager != null) {
             // The two vertex handles at bytes 4 and 8 are released first, then the handle at int

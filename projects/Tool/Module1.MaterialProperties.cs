@@ -721,7 +721,7 @@ internal partial class Module1
         // happens.
         if (a->Type != type)
         {
-            Manager* manager = cww();
+            Manager* manager = Manager_GetInstance();
             // Leaving MATERIAL unregisters the material from the manager, and entering MATERIAL
             // registers it. Moves between other types touch neither. This must happen before Type
             // is overwritten.

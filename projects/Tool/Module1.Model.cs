@@ -68,10 +68,10 @@ internal unsafe partial class Module1
         *(float*)(m + 168) = 0.5f;
         *(float*)(m + 172) = 0.1f;
         Manager* manager = (Manager*)m;
-        cxw(manager, 45f);
-        cxy(manager, 1f);
-        cya(manager, 10000f);
-        cyb(manager);
+        Manager_SetFovY(manager, 45f);
+        Manager_SetNearZ(manager, 1f);
+        Manager_SetFarZ(manager, 10000f);
+        Manager_UpdatePerspective(manager);
         return manager;
     }
 
@@ -104,17 +104,17 @@ internal unsafe partial class Module1
     // EffectPackage::Save: an XML file of the shader models, the process flags and the materials
     // of type MATERIAL (their names). A relative file is under the root directory.
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool cxd(Manager* manager)
+    internal static bool Manager_SaveEffectPackage(Manager* manager)
     {
         string path = ManagedString((std.bb*)((byte*)manager + 68));
         if (path.Length == 0)
         {
             return false;
         }
-        return WriteXml(Path.Combine(new string(cxa(manager)), path), "effectPackage", w =>
+        return WriteXml(Path.Combine(new string(Manager_GetRootDirectoryPath(manager)), path), "effectPackage", w =>
         {
-            w.WriteElementString("shaderModels", cxn(manager).ToString(CultureInfo.InvariantCulture));
-            w.WriteElementString("processFlags", cxo(manager).ToString(CultureInfo.InvariantCulture));
+            w.WriteElementString("shaderModels", Manager_GetEffectPackageShaderModels(manager).ToString(CultureInfo.InvariantCulture));
+            w.WriteElementString("processFlags", Manager_GetEffectPackageProcessFlags(manager).ToString(CultureInfo.InvariantCulture));
             foreach (IntPtr material in Items((byte*)manager + 28))
             {
                 w.WriteElementString("material", new string(Material_GetName((Material*)material)));
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
     // Manager::Update, once a frame: each scene's cameras take their eye, direction and view
     // matrix, and a model drawn in a scene moves its motions on by the frame's time (in frames of
     // the base rate) and brings its nodes to their pose.
-    internal static void cyd(Manager* manager, int baseFps, float fps, float mag)
+    internal static void Manager_Update(Manager* manager, int baseFps, float fps, float mag)
     {
         float step = mag > 0f ? 1f / mag : 1f;
         foreach (IntPtr scene in Items((byte*)manager + 56))
@@ -212,15 +212,15 @@ internal unsafe partial class Module1
     internal static void Scene_Destroy(Scene* scene)
     {
         byte* s = (byte*)scene;
-        Manager* manager = cww();
+        Manager* manager = Manager_GetInstance();
         if (manager != null)
         {
             RemovePointer((int*)((byte*)manager + 56), scene);
         }
-        feq(scene, null);
+        Scene_SetDrawObject(scene, null);
         foreach (IntPtr camera in Items(s + 408))
         {
-            fee(scene, (Camera*)camera);
+            Scene_RemoveCamera(scene, (Camera*)camera);
         }
         delete(*(int*)(s + 408));
         cds((std.bb*)(s + 372));
@@ -242,9 +242,9 @@ internal unsafe partial class Module1
         Camera* camera = (Camera*)c;
         *(float*)(c + 16) = 10f;
         *(float*)(c + 20) = 10f;
-        cln(camera, _D3DFILLMODE.D3DFILL_SOLID);
-        clr(camera, 7u);
-        clj(camera);
+        Camera_SetFillMode(camera, _D3DFILLMODE.D3DFILL_SOLID);
+        Camera_SetDrawType(camera, 7u);
+        Camera_ResetRotation(camera);
         ckx(camera, hWnd);
         Camera_Update(camera);
         return camera;
@@ -256,7 +256,7 @@ internal unsafe partial class Module1
         Scene* scene = *(Scene**)(c + 4);
         if (scene != null)
         {
-            fee(scene, camera);
+            Scene_RemoveCamera(scene, camera);
         }
         if (*(int*)(c + 8) != 0) che((uint)(*(int*)(c + 8) + 4));
         if (*(int*)(c + 12) != 0) che((uint)(*(int*)(c + 12) + 4));
@@ -305,7 +305,7 @@ internal unsafe partial class Module1
             view[column * 4 + 3] = 0f;
         }
         view[15] = 1f;
-        Manager* manager = cww();
+        Manager* manager = Manager_GetInstance();
         if (manager != null)
         {
             memmove(c + 176, cyc(manager), 64u);
@@ -317,8 +317,8 @@ internal unsafe partial class Module1
     internal static void Camera_Unproject(Camera* camera, float x, float y, float depth, float width, float height, float* result)
     {
         byte* c = (byte*)camera;
-        Manager* manager = cww();
-        float fovY = manager != null ? cxv(manager) : 45f, nearZ = manager != null ? cxx(manager) : 1f, farZ = manager != null ? cxz(manager) : 10000f;
+        Manager* manager = Manager_GetInstance();
+        float fovY = manager != null ? Manager_GetFovY(manager) : 45f, nearZ = manager != null ? Manager_GetNearZ(manager) : 1f, farZ = manager != null ? Manager_GetFarZ(manager) : 10000f;
         float ndcX = width > 0f ? 2f * x / width - 1f : 0f;
         float ndcY = height > 0f ? 1f - 2f * y / height : 0f;
         float viewZ = nearZ * farZ / (farZ - depth * (farZ - nearZ));
@@ -355,7 +355,7 @@ internal unsafe partial class Module1
         foreach (IntPtr node in Items(model + 344))
         {
             Mesh* mesh = NodeGetMesh((Node*)node);
-            if (mesh == null || (!Mesh_GetState(mesh) && !clq(camera)))
+            if (mesh == null || (!Mesh_GetState(mesh) && !Camera_GetInvisibleSelection(camera)))
             {
                 continue;
             }
@@ -926,9 +926,9 @@ internal unsafe partial class Module1
     static void Material_Destroy(Material* material)
     {
         byte* m = (byte*)material;
-        if (dop(material) == SHADER_TYPE.MATERIAL && cww() != null)
+        if (dop(material) == SHADER_TYPE.MATERIAL && Manager_GetInstance() != null)
         {
-            dbm(cww(), material);
+            dbm(Manager_GetInstance(), material);
         }
         foreach (int texture in new[] { 184, 268, 340, 368 })
         {
@@ -1153,8 +1153,8 @@ internal unsafe partial class Module1
     static string SavePath(std.bb* path)
     {
         string file = ManagedString(path);
-        Manager* manager = cww();
-        return file.Length == 0 || manager == null ? file : Path.Combine(new string(cxa(manager)), file);
+        Manager* manager = Manager_GetInstance();
+        return file.Length == 0 || manager == null ? file : Path.Combine(new string(Manager_GetRootDirectoryPath(manager)), file);
     }
 
     // DrawObject::SaveMaterials: each material with a file to save to (.mtl).

@@ -380,7 +380,7 @@ internal partial class Module1
 		PixelShader* shader
 		)
 	{
-		Manager* manager = cww();
+		Manager* manager = Manager_GetInstance();
 		// Without a manager, the shader object stays as it is and the pointer at offset 24 keeps
 		// its old value.
 		if (manager != null)
@@ -552,7 +552,7 @@ internal partial class Module1
 		_D3DFORMAT d3dFormat
 		)
 	{
-		Manager* manager = cww();
+		Manager* manager = Manager_GetInstance();
 		bool result;
 		if (manager == null)
 		{
@@ -581,7 +581,7 @@ internal partial class Module1
 		}
 		return result;
 	}
-	internal unsafe static D3DXVECTOR4* fcx(
+	internal unsafe static D3DXVECTOR4* Scene_GetBackgroundColor(
 		Scene* scene
 		)
 	{
@@ -629,67 +629,67 @@ internal partial class Module1
 			ffe(scene);
 		}
 	}
-	internal unsafe static D3DXVECTOR4* fdf(
+	internal unsafe static D3DXVECTOR4* Scene_GetTextColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 76);
 	}
-	internal unsafe static D3DXVECTOR4* fdh(
+	internal unsafe static D3DXVECTOR4* Scene_GetViewVolumeColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 92);
 	}
-	internal unsafe static D3DXVECTOR4* fdj(
+	internal unsafe static D3DXVECTOR4* Scene_GetBoneColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 108);
 	}
-	internal unsafe static D3DXVECTOR4* fdl(
+	internal unsafe static D3DXVECTOR4* Scene_GetKinematicCharacterColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 124);
 	}
-	internal unsafe static D3DXVECTOR4* fdn(
+	internal unsafe static D3DXVECTOR4* Scene_GetSensorColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 140);
 	}
-	internal unsafe static D3DXVECTOR4* fdp(
+	internal unsafe static D3DXVECTOR4* Scene_GetCollisionColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 156);
 	}
-	internal unsafe static D3DXVECTOR4* fdr(
+	internal unsafe static D3DXVECTOR4* Scene_GetJointAxisColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 172);
 	}
-	internal unsafe static D3DXVECTOR4* fdt(
+	internal unsafe static D3DXVECTOR4* Scene_GetJointBallColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 188);
 	}
-	internal unsafe static D3DXVECTOR4* fdv(
+	internal unsafe static D3DXVECTOR4* Scene_GetJointLimitColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 204);
 	}
-	internal unsafe static float fdx(
+	internal unsafe static float Scene_GetJointScale(
 		Scene* scene
 		)
 	{
 		return *(float*)((nint)scene + 220);
 	}
-	internal unsafe static void fdy(
+	internal unsafe static void Scene_SetJointScale(
 		Scene* scene,
 		float scale
 		)
@@ -706,19 +706,19 @@ internal partial class Module1
 		}
 		*(float*)((nint)scene + 220) = num;
 	}
-	internal unsafe static D3DXVECTOR4* fdz(
+	internal unsafe static D3DXVECTOR4* Scene_GetSelectedColor(
 		Scene* scene
 		)
 	{
 		return (D3DXVECTOR4*)((nint)scene + 224);
 	}
-	internal unsafe static float feb(
+	internal unsafe static float Scene_GetAxisScale(
 		Scene* scene
 		)
 	{
 		return *(float*)((nint)scene + 240);
 	}
-	internal unsafe static void fec(
+	internal unsafe static void Scene_SetAxisScale(
 		Scene* scene,
 		float scale
 		)
@@ -772,7 +772,7 @@ internal partial class Module1
 	{
 		*(float*)((nint)scene + 368) = scale;
 	}
-	internal unsafe static void feq(
+	internal unsafe static void Scene_SetDrawObject(
 		Scene* scene,
 		DrawObject* pDrawObject
 		)

@@ -137,7 +137,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool ckx(Mix.Tool.Win32.Graphics.Camera* a, HWND__* hWnd)
     {
-        Mix.Tool.Win32.Graphics.Manager* manager = Module1.cww();
+        Mix.Tool.Win32.Graphics.Manager* manager = Module1.Manager_GetInstance();
         bool result;
         // Without a manager this returns false, and neither the +8 nor the +12 field is written.
         if (manager == null)
@@ -164,49 +164,49 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal unsafe static void ckz(Mix.Tool.Win32.Graphics.Camera* a, float d)
+    internal unsafe static void Camera_SetDefaultDistance(Mix.Tool.Win32.Graphics.Camera* a, float d)
     {
         *(float*)((nint)a + 16) = d;
         *(float*)((nint)a + 20) = d;
         Module1.cme(a);
     }
 
-    internal unsafe static float cla(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static float Camera_GetDefaultDistance(Mix.Tool.Win32.Graphics.Camera* a)
     {
         return *(float*)((nint)a + 16);
     }
 
-    internal unsafe static void clb(Mix.Tool.Win32.Graphics.Camera* a, float d)
+    internal unsafe static void Camera_SetDistance(Mix.Tool.Win32.Graphics.Camera* a, float d)
     {
         *(float*)((nint)a + 20) = ((*(float*)((nint)a + 20) > 1.1920929E-07f) ? d : 0f);
         Module1.cme(a);
     }
 
-    internal unsafe static float clc(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static float Camera_GetDistance(Mix.Tool.Win32.Graphics.Camera* a)
     {
         return *(float*)((nint)a + 20);
     }
 
-    internal unsafe static D3DXQUATERNION* cle(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static D3DXQUATERNION* Camera_GetPose(Mix.Tool.Win32.Graphics.Camera* a)
     {
         return (D3DXQUATERNION*)((nint)a + 240);
     }
 
-    internal unsafe static D3DXVECTOR3* clg(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static D3DXVECTOR3* Camera_GetTarget(Mix.Tool.Win32.Graphics.Camera* a)
     {
         return (D3DXVECTOR3*)((nint)a + 36);
     }
 
-    internal unsafe static void clh(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static void Camera_ResetDistance(Mix.Tool.Win32.Graphics.Camera* a)
     {
         float baseDistance = *(float*)((nint)a + 16);
         *(float*)((nint)a + 20) = ((*(float*)((nint)a + 20) > 1.1920929E-07f) ? baseDistance : 0f);
         Module1.cme(a);
     }
 
-    internal unsafe static void cli(Mix.Tool.Win32.Graphics.Camera* a, int d)
+    internal unsafe static void Camera_ChangeDistance(Mix.Tool.Win32.Graphics.Camera* a, int d)
     {
-        Mix.Tool.Win32.Graphics.Manager* manager = Module1.cww();
+        Mix.Tool.Win32.Graphics.Manager* manager = Module1.Manager_GetInstance();
         if (manager != null)
         {
             // Adds the step from dbn for d to the current distance. A result at or below epsilon
@@ -220,48 +220,48 @@ internal unsafe partial class Module1
         }
     }
 
-    internal unsafe static void cln(Mix.Tool.Win32.Graphics.Camera* a, _D3DFILLMODE fill)
+    internal unsafe static void Camera_SetFillMode(Mix.Tool.Win32.Graphics.Camera* a, _D3DFILLMODE fill)
     {
         *(int*)((nint)a + 280) = (int)fill;
     }
 
-    internal unsafe static _D3DFILLMODE clo(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static _D3DFILLMODE Camera_GetFillMode(Mix.Tool.Win32.Graphics.Camera* a)
     {
         return (_D3DFILLMODE)(*(int*)((nint)a + 280));
     }
 
-    internal unsafe static void clp(Mix.Tool.Win32.Graphics.Camera* a, [MarshalAs(UnmanagedType.U1)] bool state)
+    internal unsafe static void Camera_SetInvisibleSelection(Mix.Tool.Win32.Graphics.Camera* a, [MarshalAs(UnmanagedType.U1)] bool state)
     {
         *(bool*)((nint)a + 284) = state;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool clq(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static bool Camera_GetInvisibleSelection(Mix.Tool.Win32.Graphics.Camera* a)
     {
         return *(byte*)((nint)a + 284) != 0;
     }
 
-    internal unsafe static void clr(Mix.Tool.Win32.Graphics.Camera* a, uint flags)
+    internal unsafe static void Camera_SetDrawType(Mix.Tool.Win32.Graphics.Camera* a, uint flags)
     {
         *(int*)((nint)a + 288) = (int)flags;
     }
 
-    internal unsafe static uint cls(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static uint Camera_GetDrawType(Mix.Tool.Win32.Graphics.Camera* a)
     {
         return (uint)(*(int*)((nint)a + 288));
     }
 
-    internal unsafe static D3DXVECTOR3* clw(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static D3DXVECTOR3* Camera_GetLocalPosition(Mix.Tool.Win32.Graphics.Camera* a)
     {
         return (D3DXVECTOR3*)((nint)a + 24);
     }
 
-    internal unsafe static D3DXVECTOR3* clx(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static D3DXVECTOR3* Camera_GetPosition(Mix.Tool.Win32.Graphics.Camera* a)
     {
         return (D3DXVECTOR3*)((nint)a + 256);
     }
 
-    internal unsafe static D3DXVECTOR3* cly(Mix.Tool.Win32.Graphics.Camera* a)
+    internal unsafe static D3DXVECTOR3* Camera_GetDirection(Mix.Tool.Win32.Graphics.Camera* a)
     {
         return (D3DXVECTOR3*)((nint)a + 268);
     }
@@ -465,7 +465,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void cmy(Mix.Tool.Win32.Graphics.CubeTexture* a)
     {
-        Mix.Tool.Win32.Graphics.Manager* manager = Module1.cww();
+        Mix.Tool.Win32.Graphics.Manager* manager = Module1.Manager_GetInstance();
         if (manager != null)
         {
             Mix.Tool.Win32.Graphics.CubeTexture* ptr = (Mix.Tool.Win32.Graphics.CubeTexture*)((nint)a + 12);

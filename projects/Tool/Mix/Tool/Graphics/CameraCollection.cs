@@ -33,7 +33,7 @@ namespace Mix.Tool.Graphics
                 {
                     // The camera's native pointer is handed over as is; duplicates are not checked
                     // here.
-                    Module1.fed(impl, camera.impl);
+                    Module1.Scene_AddCamera(impl, camera.impl);
                 }
             }
             return ;
@@ -51,7 +51,7 @@ namespace Mix.Tool.Graphics
                 if (impl != null)
                 {
                     // Removal is left to native code; no check that the camera was added.
-                    Module1.fee(impl, camera.impl);
+                    Module1.Scene_RemoveCamera(impl, camera.impl);
                 }
             }
             return;

@@ -28,47 +28,47 @@ namespace Mix.Tool.Graphics
             {
                 // Reads four consecutive floats. The returned Vector is a copy, so later native
                 // changes do not show in it.
-                float* vColor = (float*)Module1.fcx(this.impl);
+                float* vColor = (float*)Module1.Scene_GetBackgroundColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fcx(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetBackgroundColor(this.impl)); }
         }
 
         public unsafe Vector TextColor
         {
             get
             {
-                float* vColor = (float*)Module1.fdf(this.impl);
+                float* vColor = (float*)Module1.Scene_GetTextColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fdf(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetTextColor(this.impl)); }
         }
 
         public unsafe Vector BoneColor
         {
             get
             {
-                float* vColor = (float*)Module1.fdj(this.impl);
+                float* vColor = (float*)Module1.Scene_GetBoneColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fdj(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetBoneColor(this.impl)); }
         }
 
         public unsafe Vector ViewVolumeColor
         {
             get
             {
-                float* vColor = (float*)Module1.fdh(this.impl);
+                float* vColor = (float*)Module1.Scene_GetViewVolumeColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fdh(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetViewVolumeColor(this.impl)); }
         }
 
         public unsafe Vector KinematicCharacterColor
         {
             get
             {
-                float* vColor = (float*)Module1.fdl(this.impl);
+                float* vColor = (float*)Module1.Scene_GetKinematicCharacterColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
         }
@@ -77,50 +77,50 @@ namespace Mix.Tool.Graphics
         {
             get
             {
-                float* vColor = (float*)Module1.fdn(this.impl);
+                float* vColor = (float*)Module1.Scene_GetSensorColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fdn(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetSensorColor(this.impl)); }
         }
 
         public unsafe Vector CollisionColor
         {
             get
             {
-                float* vColor = (float*)Module1.fdp(this.impl);
+                float* vColor = (float*)Module1.Scene_GetCollisionColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fdp(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetCollisionColor(this.impl)); }
         }
 
         public unsafe Vector JointAxisColor
         {
             get
             {
-                float* vColor = (float*)Module1.fdr(this.impl);
+                float* vColor = (float*)Module1.Scene_GetJointAxisColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fdr(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetJointAxisColor(this.impl)); }
         }
 
         public unsafe Vector JointBallColor
         {
             get
             {
-                float* vColor = (float*)Module1.fdt(this.impl);
+                float* vColor = (float*)Module1.Scene_GetJointBallColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fdt(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetJointBallColor(this.impl)); }
         }
 
         public unsafe Vector JointLimitColor
         {
             get
             {
-                float* vColor = (float*)Module1.fdv(this.impl);
+                float* vColor = (float*)Module1.Scene_GetJointLimitColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fdv(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetJointLimitColor(this.impl)); }
         }
 
         /// <summary>
@@ -128,18 +128,18 @@ namespace Mix.Tool.Graphics
         /// </summary>
         public unsafe float JointScale
         {
-            get { return Module1.fdx(this.impl); }
-            set { Module1.fdy(this.impl, value); }
+            get { return Module1.Scene_GetJointScale(this.impl); }
+            set { Module1.Scene_SetJointScale(this.impl, value); }
         }
 
         public unsafe Vector SelectedColor
         {
             get
             {
-                float* vColor = (float*)Module1.fdz(this.impl);
+                float* vColor = (float*)Module1.Scene_GetSelectedColor(this.impl);
                 return new Vector(vColor[0], vColor[1], vColor[2], vColor[3]);
             }
-            set { value.CopyTo((float*)Module1.fdz(this.impl)); }
+            set { value.CopyTo((float*)Module1.Scene_GetSelectedColor(this.impl)); }
         }
 
         /// <summary>
@@ -156,8 +156,8 @@ namespace Mix.Tool.Graphics
         /// </summary>
         public unsafe float AxisScale
         {
-            get { return Module1.feb(this.impl); }
-            set { Module1.fec(this.impl, value); }
+            get { return Module1.Scene_GetAxisScale(this.impl); }
+            set { Module1.Scene_SetAxisScale(this.impl, value); }
         }
 
 #region Memeber Section

@@ -17,7 +17,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				return Module1.clq(_impl);
+				return Module1.Camera_GetInvisibleSelection(_impl);
 			}
 			[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 			set
@@ -27,7 +27,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				Module1.clp(_impl, value);
+				Module1.Camera_SetInvisibleSelection(_impl, value);
 			}
 		}
 
@@ -42,7 +42,7 @@ namespace Mix.Tool.Graphics
 				}
 				// Any native fill mode other than solid, point included, is reported as Wireframe.
 				Camera.FillModes fillMode = Camera.FillModes.Wireframe;
-				_D3DFILLMODE nativeFillMode = Module1.clo(_impl);
+				_D3DFILLMODE nativeFillMode = Module1.Camera_GetFillMode(_impl);
 				if (nativeFillMode == _D3DFILLMODE.D3DFILL_SOLID)
 				{
 					fillMode = Camera.FillModes.Solid;
@@ -60,12 +60,12 @@ namespace Mix.Tool.Graphics
 				// Values other than Wireframe and Solid are ignored without error.
 				if (value == Camera.FillModes.Wireframe)
 				{
-					Module1.cln(_impl, _D3DFILLMODE.D3DFILL_WIREFRAME);
+					Module1.Camera_SetFillMode(_impl, _D3DFILLMODE.D3DFILL_WIREFRAME);
 					return;
 				}
 				if (value == Camera.FillModes.Solid)
 				{
-					Module1.cln(_impl, _D3DFILLMODE.D3DFILL_SOLID);
+					Module1.Camera_SetFillMode(_impl, _D3DFILLMODE.D3DFILL_SOLID);
 				}
 			}
 		}
@@ -79,7 +79,7 @@ namespace Mix.Tool.Graphics
 				{
 					// Cast straight through, so DrawTypes bits must match the native flags.
 					// Unknown bits pass unchanged in both directions.
-					return (Camera.DrawTypes)(int)Module1.cls(_impl);
+					return (Camera.DrawTypes)(int)Module1.Camera_GetDrawType(_impl);
 				}
 				throw new System.InvalidOperationException();
 			}
@@ -90,7 +90,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				Module1.clr(_impl, (uint)value);
+				Module1.Camera_SetDrawType(_impl, (uint)value);
 			}
 		}
 
@@ -103,7 +103,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				return Module1.cla(_impl);
+				return Module1.Camera_GetDefaultDistance(_impl);
 			}
 			set
 			{
@@ -112,7 +112,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				Module1.ckz(_impl, value);
+				Module1.Camera_SetDefaultDistance(_impl, value);
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				return Module1.clc(_impl);
+				return Module1.Camera_GetDistance(_impl);
 			}
 			set
 			{
@@ -134,7 +134,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				Module1.clb(_impl, value);
+				Module1.Camera_SetDistance(_impl, value);
 			}
 		}
 
@@ -149,7 +149,7 @@ namespace Mix.Tool.Graphics
 					throw new System.InvalidOperationException();
 				}
 				// The four native floats are copied in order.
-				float* _quaternion = (float*)Module1.cle(_impl);
+				float* _quaternion = (float*)Module1.Camera_GetPose(_impl);
 				return new Mix.Tool.Math.Vector(_quaternion[0], _quaternion[1], _quaternion[2], _quaternion[3]);
 			}
 		}
@@ -164,7 +164,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				float* _vector = (float*)Module1.clg(_impl);
+				float* _vector = (float*)Module1.Camera_GetTarget(_impl);
 				// Only x, y and z are read and w is always 1, as in LocalPosition, Position and
 				// Direction.
 				return new Mix.Tool.Math.Vector(_vector[0], _vector[1], _vector[2], 1f);
@@ -181,7 +181,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				float* _vector = (float*)Module1.clw(_impl);
+				float* _vector = (float*)Module1.Camera_GetLocalPosition(_impl);
 				return new Mix.Tool.Math.Vector(_vector[0], _vector[1], _vector[2], 1f);
 			}
 		}
@@ -196,7 +196,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				float* _vector = (float*)Module1.clx(_impl);
+				float* _vector = (float*)Module1.Camera_GetPosition(_impl);
 				return new Mix.Tool.Math.Vector(_vector[0], _vector[1], _vector[2], 1f);
 			}
 		}
@@ -211,7 +211,7 @@ namespace Mix.Tool.Graphics
 				{
 					throw new System.InvalidOperationException();
 				}
-				float* _vector = (float*)Module1.cly(_impl);
+				float* _vector = (float*)Module1.Camera_GetDirection(_impl);
 				return new Mix.Tool.Math.Vector(_vector[0], _vector[1], _vector[2], 1f);
 			}
 		}
@@ -223,7 +223,7 @@ namespace Mix.Tool.Graphics
 			{
 				throw new System.InvalidOperationException();
 			}
-			Module1.clh(_impl);
+			Module1.Camera_ResetDistance(_impl);
 		}
 
 		public unsafe void Distation(int d)
@@ -233,7 +233,7 @@ namespace Mix.Tool.Graphics
 			{
 				throw new System.InvalidOperationException();
 			}
-			Module1.cli(_impl, d);
+			Module1.Camera_ChangeDistance(_impl, d);
 		}
 
 		public unsafe void ResetRotation()
@@ -243,7 +243,7 @@ namespace Mix.Tool.Graphics
 			{
 				throw new System.InvalidOperationException();
 			}
-			Module1.clj(_impl);
+			Module1.Camera_ResetRotation(_impl);
 		}
 
 		public unsafe void Rotation(int h, int v)
@@ -253,7 +253,7 @@ namespace Mix.Tool.Graphics
 			{
 				throw new System.InvalidOperationException();
 			}
-			Module1.clk(_impl, h, v);
+			Module1.Camera_Rotate(_impl, h, v);
 		}
 
 		public unsafe void ResetTranslation()
@@ -263,7 +263,7 @@ namespace Mix.Tool.Graphics
 			{
 				throw new System.InvalidOperationException();
 			}
-			Module1.cll(_impl);
+			Module1.Camera_ResetTranslation(_impl);
 		}
 
 		public unsafe void Translation(int h, int v)
@@ -273,7 +273,7 @@ namespace Mix.Tool.Graphics
 			{
 				throw new System.InvalidOperationException();
 			}
-			Module1.clm(_impl, h, v);
+			Module1.Camera_Translate(_impl, h, v);
 		}
 
 		public unsafe void RotationLight(int h, int v)
@@ -283,7 +283,7 @@ namespace Mix.Tool.Graphics
 			{
 				throw new System.InvalidOperationException();
 			}
-			Module1.clt(_impl, h, v);
+			Module1.Camera_RotateLight(_impl, h, v);
 		}
 
 		protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)

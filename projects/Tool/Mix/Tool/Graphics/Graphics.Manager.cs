@@ -18,30 +18,30 @@ namespace Mix.Tool.Graphics
 		/// </summary>
 		internal unsafe void Update(int baseFps, float fps, float mag)
 		{
-			Module1.cyd(this.impl, baseFps, fps, mag);
+			Module1.Manager_Update(this.impl, baseFps, fps, mag);
 		}
 
 		internal unsafe void Refresh()
 		{
-			Module1.cye(this.impl);
+			Module1.Manager_Refresh(this.impl);
 		}
 
 		internal unsafe void Draw()
 		{
-			Module1.cyf(this.impl);
+			Module1.Manager_Draw(this.impl);
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1024:UsePropertiesWhereAppropriate", Justification = "<ÀÛ¶ÆÒµ>")]
 		public unsafe string RootDirectoryPath
 		{
 			// Builds a new managed string from the native characters on every read.
-			get { return new string(Module1.cxa(this.impl)); }
-			// Directories shorter than four characters are ignored, as cxb does.
+			get { return new string(Module1.Manager_GetRootDirectoryPath(this.impl)); }
+			// Directories shorter than four characters are ignored, as Manager_SetRootDirectoryPath does.
 			set
 			{
 				fixed (char* pDirectoryName = value)
 				{
-					Module1.cxb(this.impl, pDirectoryName);
+					Module1.Manager_SetRootDirectoryPath(this.impl, pDirectoryName);
 				}
 			}
 		}
@@ -120,7 +120,7 @@ namespace Mix.Tool.Graphics
 					// Maps native bits 0x1, 0x2 and 0x4. Any other bit is ignored, and Init is
 					// returned when none of these bits is set. Example: 0x5 gives DirectX9_3_0 |
 					// DirectX11_5_0.
-					uint num = Module1.cxn(this.implManager);
+					uint num = Module1.Manager_GetEffectPackageShaderModels(this.implManager);
 					ShaderModels models = ShaderModels.Init;
 					if ((num & 0x1u) != 0)
 					{
@@ -146,7 +146,7 @@ namespace Mix.Tool.Graphics
 				{
 					// Maps bits 0x1, 0x2, 0x4, 0x40 and 0x100. Any other bit, such as 0x8, is
 					// dropped. Example: 0x103 gives Fog | Shadow | SSAO.
-					uint num = Module1.cxo(this.implManager);
+					uint num = Module1.Manager_GetEffectPackageProcessFlags(this.implManager);
 					ShaderProcessFlags flags = ShaderProcessFlags.Init;
 					if ((num & 0x1u) != 0)
 					{
@@ -174,7 +174,7 @@ namespace Mix.Tool.Graphics
 
 			public unsafe void Save()
 			{
-				Module1.cxd(this.implManager);
+				Module1.Manager_SaveEffectPackage(this.implManager);
 			}
 
 			/// <summary>
@@ -188,7 +188,7 @@ namespace Mix.Tool.Graphics
 
 			public unsafe void Compile()
 			{
-				Module1.cxm(this.implManager);
+				Module1.Manager_CompileEffectPackage(this.implManager);
 			}
 
 			protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
@@ -224,36 +224,36 @@ namespace Mix.Tool.Graphics
 			}
 
 			/// <summary>
-			/// Each perspective setter writes its value and then calls cyb. Keep that pair together
-			/// when adding a setting.
+			/// Each perspective setter writes its value and then calls Manager_UpdatePerspective. Keep that
+			/// pair together when adding a setting.
 			/// </summary>
 			public unsafe float FovY
 			{
-				get { return Module1.cxv(this.implManager); }
+				get { return Module1.Manager_GetFovY(this.implManager); }
 				set
 				{
-					Module1.cxw(this.implManager, value);
-					Module1.cyb(this.implManager);
+					Module1.Manager_SetFovY(this.implManager, value);
+					Module1.Manager_UpdatePerspective(this.implManager);
 				}
 			}
 
 			public unsafe float NearZ
 			{
-				get { return Module1.cxx(this.implManager); }
+				get { return Module1.Manager_GetNearZ(this.implManager); }
 				set
 				{
-					Module1.cxy(this.implManager, value);
-					Module1.cyb(this.implManager);
+					Module1.Manager_SetNearZ(this.implManager, value);
+					Module1.Manager_UpdatePerspective(this.implManager);
 				}
 			}
 
 			public unsafe float FarZ
 			{
-				get { return Module1.cxz(this.implManager); }
+				get { return Module1.Manager_GetFarZ(this.implManager); }
 				set
 				{
-					Module1.cya(this.implManager, value);
-					Module1.cyb(this.implManager);
+					Module1.Manager_SetFarZ(this.implManager, value);
+					Module1.Manager_UpdatePerspective(this.implManager);
 				}
 			}
 
@@ -294,20 +294,20 @@ namespace Mix.Tool.Graphics
 			/// </summary>
 			public unsafe float Scaling
 			{
-				get { return Module1.cxp(this.implManager); }
-				set { Module1.cxq(this.implManager, value); }
+				get { return Module1.Manager_GetScalingSensitivity(this.implManager); }
+				set { Module1.Manager_SetScalingSensitivity(this.implManager, value); }
 			}
 
 			public unsafe float Rotation
 			{
-				get { return Module1.cxr(this.implManager); }
-				set { Module1.cxs(this.implManager, value); }
+				get { return Module1.Manager_GetRotationSensitivity(this.implManager); }
+				set { Module1.Manager_SetRotationSensitivity(this.implManager, value); }
 			}
 
 			public unsafe float Translation
 			{
-				get { return Module1.cxt(this.implManager); }
-				set { Module1.cxu(this.implManager, value); }
+				get { return Module1.Manager_GetTranslationSensitivity(this.implManager); }
+				set { Module1.Manager_SetTranslationSensitivity(this.implManager, value); }
 			}
 
 			protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)

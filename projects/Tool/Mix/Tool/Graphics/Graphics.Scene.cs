@@ -8,14 +8,14 @@ namespace Mix.Tool.Graphics
     public partial class Manager
     {
         /// <summary>
-        /// The engine's graphics manager: the engine code reaches it through cww(). The device
-        /// supports the shader models it reports at +104.
+        /// The engine's graphics manager: the engine code reaches it through Manager_GetInstance(). The
+        /// device supports the shader models it reports at +104.
         /// </summary>
         internal unsafe Manager()
         {
             this.impl = Module1.Manager_Create();
             Module1.biq = this.impl;
-            this.m_SupportShaderModels = (ShaderModels)Module1.cwz(this.impl);
+            this.m_SupportShaderModels = (ShaderModels)Module1.Manager_GetSupportShaderModels(this.impl);
             this.m_EffectPackage = new EffectPackageProperty(this.impl);
             this.m_Perspective = new PerspectiveProperty(this.impl);
             this.m_MouseSensitivity = new MouseSensitivityProperty(this.impl);
@@ -42,7 +42,7 @@ namespace Mix.Tool.Graphics
         /// </summary>
         public unsafe Scene()
         {
-            Mix.Tool.Win32.Graphics.Manager* manager = Module1.cww();
+            Mix.Tool.Win32.Graphics.Manager* manager = Module1.Manager_GetInstance();
             if (manager == null)
             {
                 throw new InvalidOperationException("グラフィックスマネージャーが作成されていません");

@@ -43,14 +43,14 @@ namespace Mix.Tool.Graphics
                 {
                     impl = value.implDrawObject;
                 }
-                Module1.feq(this.impl, impl);
+                Module1.Scene_SetDrawObject(this.impl, impl);
             }
         }
 
         unsafe public string ReflectionTextureFileName
         {
             // Builds a new managed string from the native characters on every read.
-            get { return new string(Module1.fer(this.impl)); }
+            get { return new string(Module1.Scene_GetReflectionTextureFileName(this.impl)); }
             set { Module1.Scene_SetReflectionTextureFileName(this.impl, value); }
         }
         
