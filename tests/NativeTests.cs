@@ -145,12 +145,12 @@ namespace Mix.Tool.Tests
           Assert.True(Module1.Material_LoadSpecularTexture(m));
           Assert.True(Module1.Material_GetSpecularTexture(m) == null);
 
-          Module1.doq(m, G.SHADER_TYPE.MATERIAL);
-          Assert.Equal(G.SHADER_TYPE.MATERIAL, Module1.dop(m));
+          Module1.Material_SetShaderType(m, G.SHADER_TYPE.MATERIAL);
+          Assert.Equal(G.SHADER_TYPE.MATERIAL, Module1.Material_GetShaderType(m));
           int* registered = (int*)((byte*)Module1.biq + 28);
           Assert.Equal((int)m, *(int*)registered[0]);
           Assert.Equal(4, registered[1] - registered[0]);
-          Module1.doq(m, G.SHADER_TYPE.WATER);
+          Module1.Material_SetShaderType(m, G.SHADER_TYPE.WATER);
           Assert.Equal(0, registered[1] - registered[0]);
         }
       }

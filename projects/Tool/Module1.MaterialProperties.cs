@@ -680,7 +680,7 @@ internal partial class Module1
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe void don(Material* a, char* pName)
+    internal static unsafe void Material_SetName(Material* a, char* pName)
     {
         uint index = a->mesh;
         if (index != 0 && pName != null)
@@ -708,14 +708,14 @@ internal partial class Module1
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe SHADER_TYPE dop(Material* a)
+    internal static unsafe SHADER_TYPE Material_GetShaderType(Material* a)
     {
         return a->Type;
     }
 
     // Mix.Tool.Win32.Graphics.Material
     // Mix.Tool.Win32.Graphics.SHADER_TYPE
-    internal static unsafe void doq(Material* a, SHADER_TYPE type)
+    internal static unsafe void Material_SetShaderType(Material* a, SHADER_TYPE type)
     {
         // Setting the same type does nothing, so no manager registration or shader rebuild
         // happens.
@@ -758,7 +758,7 @@ internal partial class Module1
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe D3DXVECTOR4* dor(Material* a)
+    internal static unsafe D3DXVECTOR4* Material_GetAmbientColor(Material* a)
     {
         return (D3DXVECTOR4*)((byte*)a + 96);
     }
@@ -790,14 +790,14 @@ internal partial class Module1
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe BLEND_MODE dov(Material* a)
+    internal static unsafe BLEND_MODE Material_GetBlendMode(Material* a)
     {
         return a->blendMode;
     }
 
     // Mix.Tool.Win32.Graphics.Material
     // Mix.Tool.Win32.Graphics.BLEND_MODE
-    internal static unsafe void dow(Material* a, BLEND_MODE blendMode)
+    internal static unsafe void Material_SetBlendMode(Material* a, BLEND_MODE blendMode)
     {
         // Stored only; no shader rebuild follows.
         a->blendMode = blendMode;
@@ -806,13 +806,13 @@ internal partial class Module1
 
     // Mix.Tool.Win32.Graphics.Material
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dox(Material* a)
+    internal static unsafe bool Material_GetTransparency(Material* a)
     {
         return a->isAlphaBlended != 0;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe void doy(Material* a, [MarshalAs(UnmanagedType.U1)]bool state)
+    internal static unsafe void Material_SetTransparency(Material* a, [MarshalAs(UnmanagedType.U1)]bool state)
     {
         if (a->isAlphaBlended != (state ? 1 : 0))
         {
@@ -830,14 +830,14 @@ internal partial class Module1
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe TRANSPARENCY_METHOD doz(Material* a)
+    internal static unsafe TRANSPARENCY_METHOD Material_GetTransparencyMethod(Material* a)
     {
         return a->transparency;
     }
 
     // Mix.Tool.Win32.Graphics.Material
     // Mix.Tool.Win32.Graphics.TRANSPARENCY_METHOD
-    internal static unsafe void dpa(Material* a, TRANSPARENCY_METHOD draw)
+    internal static unsafe void Material_SetTransparencyMethod(Material* a, TRANSPARENCY_METHOD draw)
     {
         a->transparency = draw;
         return;
@@ -845,13 +845,13 @@ internal partial class Module1
 
     // Mix.Tool.Win32.Graphics.Material
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpb(Material* a)
+    internal static unsafe bool Material_GetBothLighting(Material* a)
     {
         return a->isReceivingLightingEnabled != 0;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe void dpc(Material* a, [MarshalAs(UnmanagedType.U1)]bool state)
+    internal static unsafe void Material_SetBothLighting(Material* a, [MarshalAs(UnmanagedType.U1)]bool state)
     {
         // Unlike the shadow flag, this setter does not trigger a shader rebuild.
         a->isReceivingLightingEnabled = state ? (byte)1 : (byte)0;
@@ -860,13 +860,13 @@ internal partial class Module1
 
     // Mix.Tool.Win32.Graphics.Material
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpd(Material* a)
+    internal static unsafe bool Material_GetShadowReceive(Material* a)
     {
         return a->isReceivingShadowEnabled != 0;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe void dpe(Material* a, [MarshalAs(UnmanagedType.U1)]bool state)
+    internal static unsafe void Material_SetShadowReceive(Material* a, [MarshalAs(UnmanagedType.U1)]bool state)
     {
         if (a->isReceivingShadowEnabled != (state ? 1 : 0))
         {
@@ -884,13 +884,13 @@ internal partial class Module1
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe float dpf(Material* a)
+    internal static unsafe float Material_GetSoftEdgeThickness(Material* a)
     {
         return a->Thickness;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe void dpg(Material* a, float thickness)
+    internal static unsafe void Material_SetSoftEdgeThickness(Material* a, float thickness)
     {
         // Negative thickness is clamped to 0. NaN passes through unchanged, because 0 > NaN is
         // false.
@@ -913,41 +913,41 @@ internal partial class Module1
 
     // Mix.Tool.Win32.Graphics.Material
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpi(Material* a)
+    internal static unsafe bool Material_GetBackCulling(Material* a)
     {
         return a->IsWireframeEnabled != 0;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe void dpj(Material* a, [MarshalAs(UnmanagedType.U1)] bool state)
+    internal static unsafe void Material_SetBackCulling(Material* a, [MarshalAs(UnmanagedType.U1)] bool state)
     {
         a->IsWireframeEnabled = state ? (byte)1 : (byte)0;
         return;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe _D3DTEXTUREFILTERTYPE dpk(Material* a)
+    internal static unsafe _D3DTEXTUREFILTERTYPE Material_GetTextureFilter(Material* a)
     {
         return a->textureFilterType;
     }
 
     // Mix.Tool.Win32.Graphics.Material
     // _D3DTEXTUREFILTERTYPE
-    internal static unsafe void dpl(Material* a, _D3DTEXTUREFILTERTYPE type)
+    internal static unsafe void Material_SetTextureFilter(Material* a, _D3DTEXTUREFILTERTYPE type)
     {
         a->textureFilterType = type;
         return;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe _D3DTEXTUREADDRESS dpm(Material* a)
+    internal static unsafe _D3DTEXTUREADDRESS Material_GetTextureAddress(Material* a)
     {
         return a->textureAddressMode;
     }
 
     // Mix.Tool.Win32.Graphics.Material
     // _D3DTEXTUREADDRESS
-    internal static unsafe void dpn(Material* a, _D3DTEXTUREADDRESS type)
+    internal static unsafe void Material_SetTextureAddress(Material* a, _D3DTEXTUREADDRESS type)
     {
         a->textureAddressMode = type;
         return;
@@ -955,13 +955,13 @@ internal partial class Module1
 
     // Mix.Tool.Win32.Graphics.Material
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpo(Material* a)
+    internal static unsafe bool Material_GetZWrite(Material* a)
     {
         return a->isEnvironmentMapEnabled != 0;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe void dpp(Material* a, [MarshalAs(UnmanagedType.U1)] bool state)
+    internal static unsafe void Material_SetZWrite(Material* a, [MarshalAs(UnmanagedType.U1)] bool state)
     {
         a->isEnvironmentMapEnabled = state ? (byte)1 : (byte)0;
         return;
@@ -969,27 +969,27 @@ internal partial class Module1
 
     // Mix.Tool.Win32.Graphics.Material
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpq(Material* a)
+    internal static unsafe bool Material_GetDiffuseFresnel(Material* a)
     {
         return a->isFresnelEnabled != 0;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe void dpr(Material* a, [MarshalAs(UnmanagedType.U1)] bool state)
+    internal static unsafe void Material_SetDiffuseFresnel(Material* a, [MarshalAs(UnmanagedType.U1)] bool state)
     {
         a->isFresnelEnabled = state ? (byte)1 : (byte)0;
         return;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe DIFFUSE_TYPE dps(Material* a)
+    internal static unsafe DIFFUSE_TYPE Material_GetDiffuseType(Material* a)
     {
         return a->diffuseType;
     }
 
     // Mix.Tool.Win32.Graphics.Material
     // Mix.Tool.Win32.Graphics.DIFFUSE_TYPE
-    internal static unsafe void dpt(Material* a, DIFFUSE_TYPE type)
+    internal static unsafe void Material_SetDiffuseType(Material* a, DIFFUSE_TYPE type)
     {
         if (a->diffuseType != type)
         {
@@ -1007,7 +1007,7 @@ internal partial class Module1
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe D3DXVECTOR4* dpu(Material* a)
+    internal static unsafe D3DXVECTOR4* Material_GetDiffuseColor(Material* a)
     {
         return (D3DXVECTOR4*)((byte*)a + 144);
     }
@@ -1015,13 +1015,13 @@ internal partial class Module1
 
     // Mix.Tool.Win32.Graphics.Material
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpw(Material* a)
+    internal static unsafe bool Material_GetSoftEdge(Material* a)
     {
         return a->isAsRenderTargetColorUsed != 0;
     }
 
     // Mix.Tool.Win32.Graphics.Material
-    internal static unsafe void dpx(Material* a, [MarshalAs(UnmanagedType.U1)] bool state)
+    internal static unsafe void Material_SetSoftEdge(Material* a, [MarshalAs(UnmanagedType.U1)] bool state)
     {
         if (a->isAsRenderTargetColorUsed != (state ? 1 : 0))
         {

@@ -599,7 +599,7 @@ internal unsafe partial class Module1
         }
         MaterialSlot* slot = MaterialSlot_Create(drawObject, source->Name);
         Material* material = MaterialSlot_GetDefaultMaterial(slot);
-        SetVector((float*)dpu(material), source->R, source->G, source->B, source->A);
+        SetVector((float*)Material_GetDiffuseColor(material), source->R, source->G, source->B, source->A);
         dqh(material, source->TextureFileName);
         return (int)cof(drawObject) - 1;
     }
@@ -893,7 +893,7 @@ internal unsafe partial class Module1
         }
         dol(material, pName);
         PushPointer((int*)((byte*)slot + 60), material);
-        don(material, pName);
+        Material_SetName(material, pName);
         SetVector((float*)(m + 96), 0.2f, 0.2f, 0.2f, 1f);
         *(BLEND_MODE*)(m + 116) = BLEND_MODE.NORMAL;
         m[129] = m[130] = 1;
@@ -917,8 +917,8 @@ internal unsafe partial class Module1
         *(int*)(m + 380) = 4;
         *(float*)(m + 408) = 1f;
         *(float*)(m + 416) = 0.5f;
-        dpn(material, _D3DTEXTUREADDRESS.D3DTADDRESS_WRAP);
-        dpl(material, _D3DTEXTUREFILTERTYPE.D3DTEXF_LINEAR);
+        Material_SetTextureAddress(material, _D3DTEXTUREADDRESS.D3DTADDRESS_WRAP);
+        Material_SetTextureFilter(material, _D3DTEXTUREFILTERTYPE.D3DTEXF_LINEAR);
         m[440] = m[441] = 1;
         return material;
     }
@@ -926,7 +926,7 @@ internal unsafe partial class Module1
     static void Material_Destroy(Material* material)
     {
         byte* m = (byte*)material;
-        if (dop(material) == SHADER_TYPE.MATERIAL && Manager_GetInstance() != null)
+        if (Material_GetShaderType(material) == SHADER_TYPE.MATERIAL && Manager_GetInstance() != null)
         {
             dbm(Manager_GetInstance(), material);
         }

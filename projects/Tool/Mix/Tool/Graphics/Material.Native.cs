@@ -12,7 +12,7 @@ namespace Mix.Tool.Graphics
     {
         internal unsafe Win32.Graphics.Material* Impl { get { return impl; } }
 
-        private static unsafe void MixLib_SetMaterialName(Win32.Graphics.Material* m, char* pName) { Module1.don(m, pName); }
+        private static unsafe void MixLib_SetMaterialName(Win32.Graphics.Material* m, char* pName) { Module1.Material_SetName(m, pName); }
         private static unsafe void MixLib_SetMaterialSaveFilePath(Win32.Graphics.Material* m, char* pFilePath) { Module1.Material_SetSaveFilePath(m, pFilePath); }
         private static unsafe char* MixLib_GetMaterialDefaultName(Win32.Graphics.Material* m) { return Module1.Material_GetDefaultName(m); }
         private static unsafe char* MixLib_GetMaterialName(Win32.Graphics.Material* m) { return Module1.Material_GetName(m); }
@@ -23,44 +23,44 @@ namespace Mix.Tool.Graphics
         private static unsafe bool MixLib_GetMaterialIsActive(Win32.Graphics.Material* m) { return Module1.Material_IsActive(m); }
         private static unsafe void MixLib_UpdateMaterial(Win32.Graphics.Material* m, bool notify) { Module1.Material_Update(m, notify); }
         private static unsafe void MixLib_ActivateMaterial(Win32.Graphics.Material* m) { Module1.Material_Activate(m); }
-        private static unsafe SHADER_TYPE MixLib_GetMaterialShaderType(Win32.Graphics.Material* m) { return Module1.dop(m); }
-        private static unsafe void MixLib_SetMaterialShaderType(Win32.Graphics.Material* m, SHADER_TYPE type) { Module1.doq(m, type); }
-        private static unsafe D3DXVECTOR4* MixLib_GetMaterialAmbientColor(Win32.Graphics.Material* m) { return Module1.dor(m); }
-        private static unsafe bool MixLib_GetMaterialBothLighting(Win32.Graphics.Material* m) { return Module1.dpb(m); }
-        private static unsafe void MixLib_SetMaterialBothLighting(Win32.Graphics.Material* m, bool value) { Module1.dpc(m, value); }
-        private static unsafe BLEND_MODE MixLib_GetMaterialBlendMode(Win32.Graphics.Material* m) { return Module1.dov(m); }
-        private static unsafe void MixLib_SetMaterialBlendMode(Win32.Graphics.Material* m, BLEND_MODE mode) { Module1.dow(m, mode); }
-        private static unsafe bool MixLib_GetMaterialTransparencyEnabled(Win32.Graphics.Material* m) { return Module1.dox(m); }
-        private static unsafe void MixLib_SetMaterialTransparencyEnabled(Win32.Graphics.Material* m, bool value) { Module1.doy(m, value); }
-        private static unsafe TRANSPARENCY_METHOD MixLib_GetMaterialTransparencyMethod(Win32.Graphics.Material* m) { return Module1.doz(m); }
-        private static unsafe void MixLib_SetMaterialTransparencyMethod(Win32.Graphics.Material* m, TRANSPARENCY_METHOD method) { Module1.dpa(m, method); }
-        private static unsafe bool MixLib_GetMaterialZWrite(Win32.Graphics.Material* m) { return Module1.dpo(m); }
-        private static unsafe void MixLib_SetMaterialZWrite(Win32.Graphics.Material* m, bool value) { Module1.dpp(m, value); }
-        private static unsafe bool MixLib_GetMaterialSoftEdgeEnabled(Win32.Graphics.Material* m) { return Module1.dpw(m); }
-        private static unsafe void MixLib_SetMaterialSoftEdgeEnabled(Win32.Graphics.Material* m, bool value) { Module1.dpx(m, value); }
-        private static unsafe float MixLib_GetMaterialSoftEdgeTickness(Win32.Graphics.Material* m) { return Module1.dpf(m); }
-        private static unsafe void MixLib_SetMaterialSoftEdgeTickness(Win32.Graphics.Material* m, float value) { Module1.dpg(m, value); }
-        private static unsafe bool MixLib_GetMaterialBackCulling(Win32.Graphics.Material* m) { return Module1.dpi(m); }
-        private static unsafe void MixLib_SetMaterialBackCulling(Win32.Graphics.Material* m, bool value) { Module1.dpj(m, value); }
+        private static unsafe SHADER_TYPE MixLib_GetMaterialShaderType(Win32.Graphics.Material* m) { return Module1.Material_GetShaderType(m); }
+        private static unsafe void MixLib_SetMaterialShaderType(Win32.Graphics.Material* m, SHADER_TYPE type) { Module1.Material_SetShaderType(m, type); }
+        private static unsafe D3DXVECTOR4* MixLib_GetMaterialAmbientColor(Win32.Graphics.Material* m) { return Module1.Material_GetAmbientColor(m); }
+        private static unsafe bool MixLib_GetMaterialBothLighting(Win32.Graphics.Material* m) { return Module1.Material_GetBothLighting(m); }
+        private static unsafe void MixLib_SetMaterialBothLighting(Win32.Graphics.Material* m, bool value) { Module1.Material_SetBothLighting(m, value); }
+        private static unsafe BLEND_MODE MixLib_GetMaterialBlendMode(Win32.Graphics.Material* m) { return Module1.Material_GetBlendMode(m); }
+        private static unsafe void MixLib_SetMaterialBlendMode(Win32.Graphics.Material* m, BLEND_MODE mode) { Module1.Material_SetBlendMode(m, mode); }
+        private static unsafe bool MixLib_GetMaterialTransparencyEnabled(Win32.Graphics.Material* m) { return Module1.Material_GetTransparency(m); }
+        private static unsafe void MixLib_SetMaterialTransparencyEnabled(Win32.Graphics.Material* m, bool value) { Module1.Material_SetTransparency(m, value); }
+        private static unsafe TRANSPARENCY_METHOD MixLib_GetMaterialTransparencyMethod(Win32.Graphics.Material* m) { return Module1.Material_GetTransparencyMethod(m); }
+        private static unsafe void MixLib_SetMaterialTransparencyMethod(Win32.Graphics.Material* m, TRANSPARENCY_METHOD method) { Module1.Material_SetTransparencyMethod(m, method); }
+        private static unsafe bool MixLib_GetMaterialZWrite(Win32.Graphics.Material* m) { return Module1.Material_GetZWrite(m); }
+        private static unsafe void MixLib_SetMaterialZWrite(Win32.Graphics.Material* m, bool value) { Module1.Material_SetZWrite(m, value); }
+        private static unsafe bool MixLib_GetMaterialSoftEdgeEnabled(Win32.Graphics.Material* m) { return Module1.Material_GetSoftEdge(m); }
+        private static unsafe void MixLib_SetMaterialSoftEdgeEnabled(Win32.Graphics.Material* m, bool value) { Module1.Material_SetSoftEdge(m, value); }
+        private static unsafe float MixLib_GetMaterialSoftEdgeTickness(Win32.Graphics.Material* m) { return Module1.Material_GetSoftEdgeThickness(m); }
+        private static unsafe void MixLib_SetMaterialSoftEdgeTickness(Win32.Graphics.Material* m, float value) { Module1.Material_SetSoftEdgeThickness(m, value); }
+        private static unsafe bool MixLib_GetMaterialBackCulling(Win32.Graphics.Material* m) { return Module1.Material_GetBackCulling(m); }
+        private static unsafe void MixLib_SetMaterialBackCulling(Win32.Graphics.Material* m, bool value) { Module1.Material_SetBackCulling(m, value); }
 
-        private static unsafe _D3DTEXTUREFILTERTYPE MixLib_GetTextureMappingFilterType(Win32.Graphics.Material* m) { return Module1.dpk(m); }
-        private static unsafe void MixLib_SetTextureMappingFilterType(Win32.Graphics.Material* m, _D3DTEXTUREFILTERTYPE type) { Module1.dpl(m, type); }
-        private static unsafe _D3DTEXTUREADDRESS MixLib_GetTextureMappingAddressType(Win32.Graphics.Material* m) { return Module1.dpm(m); }
-        private static unsafe void MixLib_SetTextureMappingAddressType(Win32.Graphics.Material* m, _D3DTEXTUREADDRESS type) { Module1.dpn(m, type); }
+        private static unsafe _D3DTEXTUREFILTERTYPE MixLib_GetTextureMappingFilterType(Win32.Graphics.Material* m) { return Module1.Material_GetTextureFilter(m); }
+        private static unsafe void MixLib_SetTextureMappingFilterType(Win32.Graphics.Material* m, _D3DTEXTUREFILTERTYPE type) { Module1.Material_SetTextureFilter(m, type); }
+        private static unsafe _D3DTEXTUREADDRESS MixLib_GetTextureMappingAddressType(Win32.Graphics.Material* m) { return Module1.Material_GetTextureAddress(m); }
+        private static unsafe void MixLib_SetTextureMappingAddressType(Win32.Graphics.Material* m, _D3DTEXTUREADDRESS type) { Module1.Material_SetTextureAddress(m, type); }
 
-        private static unsafe bool MixLib_GetShadowMappingReceive(Win32.Graphics.Material* m) { return Module1.dpd(m); }
-        private static unsafe void MixLib_SetShadowMappingReceive(Win32.Graphics.Material* m, bool value) { Module1.dpe(m, value); }
+        private static unsafe bool MixLib_GetShadowMappingReceive(Win32.Graphics.Material* m) { return Module1.Material_GetShadowReceive(m); }
+        private static unsafe void MixLib_SetShadowMappingReceive(Win32.Graphics.Material* m, bool value) { Module1.Material_SetShadowReceive(m, value); }
         private static unsafe bool MixLib_GetShadowMappingCast(Win32.Graphics.Material* m) { return Module1.Material_GetShadowCast(m); }
         private static unsafe void MixLib_SetShadowMappingCast(Win32.Graphics.Material* m, bool value) { Module1.Material_SetShadowCast(m, value); }
 
-        private static unsafe DIFFUSE_TYPE MixLib_GetDiffusePropertyType(Win32.Graphics.Material* m) { return Module1.dps(m); }
-        private static unsafe void MixLib_SetDiffusePropertyType(Win32.Graphics.Material* m, DIFFUSE_TYPE type) { Module1.dpt(m, type); }
-        private static unsafe D3DXVECTOR4* MixLib_GetDiffusePropertyColor(Win32.Graphics.Material* m) { return Module1.dpu(m); }
+        private static unsafe DIFFUSE_TYPE MixLib_GetDiffusePropertyType(Win32.Graphics.Material* m) { return Module1.Material_GetDiffuseType(m); }
+        private static unsafe void MixLib_SetDiffusePropertyType(Win32.Graphics.Material* m, DIFFUSE_TYPE type) { Module1.Material_SetDiffuseType(m, type); }
+        private static unsafe D3DXVECTOR4* MixLib_GetDiffusePropertyColor(Win32.Graphics.Material* m) { return Module1.Material_GetDiffuseColor(m); }
         private static unsafe char* MixLib_GetDiffusePropertyTextureFileName(Win32.Graphics.Material* m) { return Module1.Material_GetTextureFileName(m, 160); }
         private static unsafe bool MixLib_LoadDiffusePropertyTexture(Win32.Graphics.Material* m) { return Module1.Material_LoadDiffuseTexture(m); }
         private static unsafe bool MixLib_LoadDiffusePropertyTexture(Win32.Graphics.Material* m, char* pFileName) { return Module1.Material_LoadDiffuseTexture(m, pFileName); }
-        private static unsafe bool MixLib_GetDiffusePropertyFresnel(Win32.Graphics.Material* m) { return Module1.dpq(m); }
-        private static unsafe void MixLib_SetDiffusePropertyFresnel(Win32.Graphics.Material* m, bool value) { Module1.dpr(m, value); }
+        private static unsafe bool MixLib_GetDiffusePropertyFresnel(Win32.Graphics.Material* m) { return Module1.Material_GetDiffuseFresnel(m); }
+        private static unsafe void MixLib_SetDiffusePropertyFresnel(Win32.Graphics.Material* m, bool value) { Module1.Material_SetDiffuseFresnel(m, value); }
         private static unsafe float MixLib_GetDiffusePropertyFresnelRatio(Win32.Graphics.Material* m) { return Module1.Material_GetDiffuseFresnelRatio(m); }
         private static unsafe void MixLib_SetDiffusePropertyFresnelRatio(Win32.Graphics.Material* m, float value) { Module1.Material_SetDiffuseFresnelRatio(m, value); }
         private static unsafe bool MixLib_GetDiffusePropertyRimLighting(Win32.Graphics.Material* m) { return Module1.Material_GetDiffuseState(m); }
