@@ -175,7 +175,7 @@ internal unsafe partial class Module1
         if (bNotifyDrawObject && owner != null)
         {
             MaterialSlot** slots = *(MaterialSlot***)((byte*)owner + 92);
-            uint count = cof(owner);
+            uint count = DrawObject_GetMaterialSlotCount(owner);
             for (uint index = 0u; index < count; index++)
             {
                 if (slots[index] == slot)
@@ -258,12 +258,12 @@ internal unsafe partial class Module1
 
     // ---- nodes --------------------------------------------------------------------------------
 
-    internal static unsafe char* edv(Node* node)
+    internal static unsafe char* Node_GetName(Node* node)
     {
         return CStr((std.bb*)((byte*)node + 12));
     }
 
-    internal static unsafe Node* eec(Node* node, int index)
+    internal static unsafe Node* Node_GetChild(Node* node, int index)
     {
         Node** first = *(Node***)((byte*)node + 40);
         Node** last = *(Node***)((byte*)node + 44);
@@ -316,7 +316,7 @@ internal unsafe partial class Module1
         int count = NodeGetChildCount(node);
         for (int index = 0; index < count; index++)
         {
-            NodeUpdate(eec(node, index), NodeGetWorldMatrix(node));
+            NodeUpdate(Node_GetChild(node, index), NodeGetWorldMatrix(node));
         }
     }
 
@@ -397,9 +397,9 @@ internal unsafe partial class Module1
     // ---- draw objects and the manager ---------------------------------------------------------
 
     // DrawObject::GetMaterialSlot: the slots at +92.
-    internal static unsafe MaterialSlot* coh(DrawObject* drawObject, uint index)
+    internal static unsafe MaterialSlot* DrawObject_GetMaterialSlot(DrawObject* drawObject, uint index)
     {
-        return index < cof(drawObject) ? (*(MaterialSlot***)((byte*)drawObject + 92))[index] : null;
+        return index < DrawObject_GetMaterialSlotCount(drawObject) ? (*(MaterialSlot***)((byte*)drawObject + 92))[index] : null;
     }
 
     // The root directory at +4.

@@ -590,9 +590,9 @@ internal unsafe partial class Module1
     {
         DrawObject* drawObject = (DrawObject*)model;
         string name = new string(source->Name);
-        for (uint i = 0u; i < cof(drawObject); i++)
+        for (uint i = 0u; i < DrawObject_GetMaterialSlotCount(drawObject); i++)
         {
-            if (ManagedString((std.bb*)((byte*)coh(drawObject, i) + 12)) == name)
+            if (ManagedString((std.bb*)((byte*)DrawObject_GetMaterialSlot(drawObject, i) + 12)) == name)
             {
                 return (int)i;
             }
@@ -601,7 +601,7 @@ internal unsafe partial class Module1
         Material* material = MaterialSlot_GetDefaultMaterial(slot);
         SetVector((float*)Material_GetDiffuseColor(material), source->R, source->G, source->B, source->A);
         dqh(material, source->TextureFileName);
-        return (int)cof(drawObject) - 1;
+        return (int)DrawObject_GetMaterialSlotCount(drawObject) - 1;
     }
 
     // The mesh's slots (their indexes in the model's list).
@@ -613,7 +613,7 @@ internal unsafe partial class Module1
         byte* n = (byte*)node;
         for (int i = NodeGetChildCount(node) - 1; i >= 0; i--)
         {
-            Node_Destroy(eec(node, i));
+            Node_Destroy(Node_GetChild(node, i));
         }
         byte* mesh = (byte*)NodeGetMesh(node);
         if (mesh != null)
@@ -796,7 +796,7 @@ internal unsafe partial class Module1
     {
         int index = *(int*)((byte*)model + 428);
         int* nodes = *(int**)((byte*)model + 344);
-        return nodes != null && index < (*(int**)((byte*)model + 348) - nodes) ? new string(edv((Node*)nodes[index])) : "";
+        return nodes != null && index < (*(int**)((byte*)model + 348) - nodes) ? new string(Node_GetName((Node*)nodes[index])) : "";
     }
 
     internal static void ObjectModel_SetRootNodeName(ObjectModel* model, string name)
@@ -804,7 +804,7 @@ internal unsafe partial class Module1
         int index = 0;
         foreach (IntPtr node in Items((byte*)model + 344))
         {
-            if (new string(edv((Node*)node)) == name)
+            if (new string(Node_GetName((Node*)node)) == name)
             {
                 SetMotionRootNodeIndex(model, index);
                 return;
@@ -1159,7 +1159,7 @@ internal unsafe partial class Module1
 
     // DrawObject::SaveMaterials: each material with a file to save to (.mtl).
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool col(DrawObject* drawObject)
+    internal static bool DrawObject_SaveMaterials(DrawObject* drawObject)
     {
         bool saved = true;
         foreach (IntPtr slot in Items((byte*)drawObject + 92))
@@ -1301,7 +1301,7 @@ internal unsafe partial class Module1
     static void WriteNode(XmlWriter w, Node* node)
     {
         w.WriteStartElement("node");
-        w.WriteAttributeString("name", new string(edv(node)));
+        w.WriteAttributeString("name", new string(Node_GetName(node)));
         w.WriteAttributeString("attribute", ((int)NodeGetAttribute(node)).ToString(CultureInfo.InvariantCulture));
         Mesh* mesh = NodeGetMesh(node);
         if (mesh != null)
@@ -1331,7 +1331,7 @@ internal unsafe partial class Module1
         }
         for (int i = 0; i < NodeGetChildCount(node); i++)
         {
-            WriteNode(w, eec(node, i));
+            WriteNode(w, Node_GetChild(node, i));
         }
         w.WriteEndElement();
     }

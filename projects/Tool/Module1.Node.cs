@@ -521,7 +521,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe char* ObjectMeshGetName(ObjectMesh* mesh) {
-        return edv(*(Node**)((byte*)mesh + 36));
+        return Node_GetName(*(Node**)((byte*)mesh + 36));
     }
 
     internal static unsafe Mix.Tool.Win32.Geometry.SPHERE* ObjectMeshGetBounds(ObjectMesh* mesh) {

@@ -552,7 +552,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal unsafe static int cny(Mix.Tool.Win32.Graphics.DrawObject* a)
+    internal unsafe static int DrawObject_Enable(Mix.Tool.Win32.Graphics.DrawObject* a)
     {
         int count = *(int*)((nint)a + 8);
         int previous = count;
@@ -560,13 +560,13 @@ internal unsafe partial class Module1
         return previous;
     }
 
-    internal unsafe static int cnz(Mix.Tool.Win32.Graphics.DrawObject* a)
+    internal unsafe static int DrawObject_Disable(Mix.Tool.Win32.Graphics.DrawObject* a)
     {
         *(int*)((nint)a + 8) = *(int*)((nint)a + 8) + 1;
         return *(int*)((nint)a + 8);
     }
 
-    internal unsafe static int coa(Mix.Tool.Win32.Graphics.DrawObject* a)
+    internal unsafe static int DrawObject_GetDisableCount(Mix.Tool.Win32.Graphics.DrawObject* a)
     {
         return *(int*)((nint)a + 8);
     }
@@ -601,7 +601,7 @@ internal unsafe partial class Module1
         return (Mix.Tool.Win32.Geometry.SPHERE*)((nint)a + 76);
     }
 
-    internal unsafe static uint cof(Mix.Tool.Win32.Graphics.DrawObject* a)
+    internal unsafe static uint DrawObject_GetMaterialSlotCount(Mix.Tool.Win32.Graphics.DrawObject* a)
     {
         return (uint)(*(int*)((nint)a + 92 + 4) - *(int*)((nint)a + 92) >> 2);
     }

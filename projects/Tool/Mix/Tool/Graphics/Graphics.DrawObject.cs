@@ -16,13 +16,13 @@ namespace Mix.Tool.Graphics
 			if (this.m_MaterialSlotCollection.Count == 0)
 			{
 				uint i = 0;
-				if (0u < Module1.cof(this.implDrawObject))
+				if (0u < Module1.DrawObject_GetMaterialSlotCount(this.implDrawObject))
 				{
 					do
 					{
-						this.m_MaterialSlotCollection.Add(Module1.coh(this.implDrawObject, i));
+						this.m_MaterialSlotCollection.Add(Module1.DrawObject_GetMaterialSlot(this.implDrawObject, i));
 						i += (1u);
-					} while (i < Module1.cof(this.implDrawObject));
+					} while (i < Module1.DrawObject_GetMaterialSlotCount(this.implDrawObject));
 				}
 				return;
 			}
@@ -53,17 +53,17 @@ namespace Mix.Tool.Graphics
 
 		public unsafe void Enable()
 		{
-			Module1.cny(this.implDrawObject);
+			Module1.DrawObject_Enable(this.implDrawObject);
 		}
 
 		public unsafe void Disable()
 		{
-			Module1.cnz(this.implDrawObject);
+			Module1.DrawObject_Disable(this.implDrawObject);
 		}
 
 		public unsafe int DisableCount
 		{
-			get { return Module1.coa(this.implDrawObject); }
+			get { return Module1.DrawObject_GetDisableCount(this.implDrawObject); }
 		}
 
 		public MaterialSlotCollection MaterialSlots
@@ -74,7 +74,7 @@ namespace Mix.Tool.Graphics
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public unsafe bool SaveMaterials()
 		{
-			return Module1.col(this.implDrawObject);
+			return Module1.DrawObject_SaveMaterials(this.implDrawObject);
 		}
 
 		protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)

@@ -7,7 +7,7 @@ namespace Mix.Tool.Graphics
     /// </summary>
     internal static unsafe class NativeMethods
     {
-        internal static char* Graphics_Node_GetName(Win32.Graphics.Node* node) { return Module1.edv(node); }
+        internal static char* Graphics_Node_GetName(Win32.Graphics.Node* node) { return Module1.Node_GetName(node); }
         internal static Win32.Dynamics.Design.Part* Graphics_Node_GetDynamicsPartDesignOrNull(Win32.Graphics.Node* node) { return Module1.NodeGetPartDesigner(node); }
         internal static int Graphics_Node_BoundingBox_GetCount(Win32.Graphics.Node* node) { return Module1.NodeGetShapeCount(node); }
         internal static Win32.Graphics.BASE_SHAPE* Graphics_Node_BoundingBox_GetAt(Win32.Graphics.Node* node, int index) { return Module1.NodeGetShape(node, index); }

@@ -21,7 +21,7 @@ namespace Mix.Tool.Win32.Graphics
         Node* Self { get { fixed (Node* self = &this) { return self; } } }
 
         public int Def_Childs { get { return Module1.NodeGetChildCount(Self); } }
-        public Node* GetChilds(int index) { return Module1.eec(Self, index); }
+        public Node* GetChilds(int index) { return Module1.Node_GetChild(Self, index); }
         public Mesh* GetMesh() { return Module1.NodeGetMesh(Self); }
     }
 
