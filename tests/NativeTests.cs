@@ -172,15 +172,15 @@ namespace Mix.Tool.Tests
         walk = Module1.MotionController_CreateMotion(first, name, 30f);
         other = Module1.MotionController_CreateMotion(first, name, 30f);
       }
-      Assert.Equal("Walk", new string(Module1.dwe(walk)));
-      Assert.Equal("Walk_001", new string(Module1.dwe(other)));
+      Assert.Equal("Walk", new string(Module1.Motion_GetName(walk)));
+      Assert.Equal("Walk_001", new string(Module1.Motion_GetName(other)));
       Assert.Equal("Walk_001", Text((byte*)other + 12));
       Assert.Equal(2u, Module1.MotionController_GetMotionCount(first));
 
       Module1.MotionController_AttachMotion(second, other);
       Assert.Equal(1u, Module1.MotionController_GetMotionCount(first));
       Assert.Equal(1u, Module1.MotionController_GetMotionCount(second));
-      Assert.Equal("Walk_001", new string(Module1.dwe(other)));
+      Assert.Equal("Walk_001", new string(Module1.Motion_GetName(other)));
     }
 
     [Fact]

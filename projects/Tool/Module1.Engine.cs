@@ -223,7 +223,7 @@ internal unsafe partial class Module1
         return motion;
     }
 
-    internal static unsafe char* dwe(Motion* motion)
+    internal static unsafe char* Motion_GetName(Motion* motion)
     {
         return CStr((std.bb*)((byte*)motion + 36));
     }

@@ -1265,7 +1265,7 @@ internal unsafe partial class Module1
                     w.WriteStartElement("motionController");
                     w.WriteAttributeString("name", ManagedString((std.bb*)((byte*)controller + 12)));
                     w.WriteAttributeString("assigned", MotionController_IsEnabled((MotionController*)controller) ? "true" : "false");
-                    w.WriteAttributeString("priority", dyc((MotionController*)controller).ToString(CultureInfo.InvariantCulture));
+                    w.WriteAttributeString("priority", MotionController_GetPriority((MotionController*)controller).ToString(CultureInfo.InvariantCulture));
                     foreach (IntPtr motion in Items((byte*)controller + 48))
                     {
                         w.WriteStartElement("motion");

@@ -409,7 +409,7 @@ internal partial class Module1
     {
         *(uint*)((byte*)a + 36) = value;
     }
-    internal static unsafe uint dyc(Mix.Tool.Win32.Graphics.MotionController* a)
+    internal static unsafe uint MotionController_GetPriority(Mix.Tool.Win32.Graphics.MotionController* a)
     {
         return *(uint*)((byte*)a + 36);
     }
@@ -446,7 +446,7 @@ internal partial class Module1
             // at offset 8 to dyk.
             Module1.Motion_SetController(motion, a);
             Module1.Motion_ChangeName(motion, pName);
-            Module1.Motion_SetName(motion, Module1.dwe(motion));
+            Module1.Motion_SetName(motion, Module1.Motion_GetName(motion));
             return motion;
         }
         return null;
@@ -456,7 +456,7 @@ internal partial class Module1
         // Same order as in MotionController_CreateMotion: controller first, because
         // Motion_ChangeName reads it.
         Module1.Motion_SetController(pMotion, a);
-        Module1.Motion_ChangeName(pMotion, Module1.dwe(pMotion));
+        Module1.Motion_ChangeName(pMotion, Module1.Motion_GetName(pMotion));
     }
     internal static unsafe void StringHolder_Destroy(std.rx* a)
     {

@@ -8,8 +8,8 @@ internal partial class Module1
 {
     /// <summary>
     /// Sift-down half of a heap pop: moves the hole at _Hole toward a leaf, always lifting the
-    /// child that dyc ranks lower, then PushMotionControllerHeap sifts *_Val back up, never above
-    /// the original hole. Children of i are 2i+1 and 2i+2; _Bottom is the element count.
+    /// child that MotionController_GetPriority ranks lower, then PushMotionControllerHeap sifts *_Val back
+    /// up, never above the original hole. Children of i are 2i+1 and 2i+2; _Bottom is the element count.
     /// </summary>
     internal unsafe static void AdjustMotionControllerHeap(MotionController** _First, int _Hole, int _Bottom, MotionController** _Val, MOTION_CTRL_SORT _Pred)
     {
@@ -20,9 +20,9 @@ internal partial class Module1
         while (secondChild < _Bottom)
         {
             MotionController* value = _First[secondChild - 1];
-            // Picks the left child only when the right one's dyc is strictly greater, so on ties
-            // the right child is lifted.
-            if (dyc(_First[secondChild]) > dyc(value))
+            // Picks the left child only when the right one's MotionController_GetPriority is strictly
+            // greater, so on ties the right child is lifted.
+            if (MotionController_GetPriority(_First[secondChild]) > MotionController_GetPriority(value))
             {
                 secondChild--;
             }
@@ -43,8 +43,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sift-up: moves parents down while the parent's dyc is strictly greater than *_Val, then
-    /// writes *_Val into the final hole. Equal keys stop the climb.
+    /// Sift-up: moves parents down while the parent's MotionController_GetPriority is strictly greater than
+    /// *_Val, then writes *_Val into the final hole. Equal keys stop the climb.
     /// </summary>
     internal unsafe static void PushMotionControllerHeap(MotionController** _First, int _Hole, int _Top, MotionController** _Val, MOTION_CTRL_SORT _Pred)
     {
@@ -54,7 +54,7 @@ internal partial class Module1
         while (_Top < _Hole)
         {
             MotionController* value = *_Val;
-            if (!(dyc(_First[parent]) > dyc(value)))
+            if (!(MotionController_GetPriority(_First[parent]) > MotionController_GetPriority(value)))
             {
                 break;
             }

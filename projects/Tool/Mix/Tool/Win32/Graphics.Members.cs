@@ -33,7 +33,7 @@ namespace Mix.Tool.Win32.Graphics
 
         public bool Assigned() { return Module1.Motion_IsControllerEnabled(Self); }
         public char* GetAttributeName() { return Module1.CStr((std.bb*)((byte*)Self + 12)); }
-        public char* GetName() { return Module1.dwe(Self); }
+        public char* GetName() { return Module1.Motion_GetName(Self); }
         public char* GetExporterFilePath() { return Module1.CStr((std.bb*)((byte*)Self + 60)); }
         public bool IsDefault() { return Module1.Motion_IsActive(Self); }
         public void SetDefault(bool state) { Module1.Motion_SetActive(Self, state); }
@@ -69,7 +69,7 @@ namespace Mix.Tool.Win32.Graphics
 
         public bool Assigned() { return Module1.MotionController_IsEnabled(Self); }
         public char* GetName() { return Module1.CStr((std.bb*)((byte*)Self + 12)); }
-        public uint GetPriority() { return Module1.dyc(Self); }
+        public uint GetPriority() { return Module1.MotionController_GetPriority(Self); }
         public void SetPriority(uint priority) { Module1.MotionController_SetValue(Self, priority); }
         public uint GetMotionSize() { return Module1.MotionController_GetMotionCount(Self); }
         public Motion* GetMotion(uint index) { return (*(Motion***)((byte*)Self + 48))[index]; }
