@@ -431,40 +431,40 @@ internal unsafe partial class Module1
 
     // ---- the actor: mode, world, kinematic character and its centre ---------------------------
 
-    internal static unsafe void fnt(Mix.Tool.Win32.Dynamics.Design.Actor* actor, Mix.Tool.Win32.Dynamics.Design.Basic.MODE mode)
+    internal static unsafe void Actor_SetSimulationMode(Mix.Tool.Win32.Dynamics.Design.Actor* actor, Mix.Tool.Win32.Dynamics.Design.Basic.MODE mode)
     {
         actor->basic.mode = mode;
     }
 
-    internal static unsafe Mix.Tool.Win32.Dynamics.Design.Basic.MODE fnu(Mix.Tool.Win32.Dynamics.Design.Basic* basic)
+    internal static unsafe Mix.Tool.Win32.Dynamics.Design.Basic.MODE Basic_GetSimulationMode(Mix.Tool.Win32.Dynamics.Design.Basic* basic)
     {
         return basic->mode;
     }
 
-    internal static unsafe D3DXVECTOR3* fnw(Mix.Tool.Win32.Dynamics.Design.Actor* actor)
+    internal static unsafe D3DXVECTOR3* Actor_GetKinematicCharacterCenter(Mix.Tool.Win32.Dynamics.Design.Actor* actor)
     {
         return &actor->kinematicCharacterCenter;
     }
 
-    internal static unsafe void fnx(Mix.Tool.Win32.Dynamics.Design.Actor* actor, Mix.Tool.Win32.Dynamics.World* world)
+    internal static unsafe void Actor_SetWorld(Mix.Tool.Win32.Dynamics.Design.Actor* actor, Mix.Tool.Win32.Dynamics.World* world)
     {
         actor->world = world;
     }
 
-    internal static unsafe void fny(Mix.Tool.Win32.Dynamics.Design.Actor* actor, Mix.Tool.Win32.Dynamics.KinematicCharacter* character)
+    internal static unsafe void Actor_SetKinematicCharacter(Mix.Tool.Win32.Dynamics.Design.Actor* actor, Mix.Tool.Win32.Dynamics.KinematicCharacter* character)
     {
         actor->kinematicCharacter = character;
     }
 
     // ---- the part: its joint and the joint's pivot --------------------------------------------
 
-    internal static unsafe D3DXVECTOR3* fpf(Mix.Tool.Win32.Dynamics.Design.Part* part)
+    internal static unsafe D3DXVECTOR3* Part_GetJointPivot(Mix.Tool.Win32.Dynamics.Design.Part* part)
     {
         return &part->pivot;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fpg(Mix.Tool.Win32.Dynamics.Design.Part* part, Mix.Tool.Win32.Dynamics.Joint* joint)
+    internal static unsafe bool Part_SetJoint(Mix.Tool.Win32.Dynamics.Design.Part* part, Mix.Tool.Win32.Dynamics.Joint* joint)
     {
         part->joint = joint;
         return true;
@@ -473,7 +473,7 @@ internal unsafe partial class Module1
     // ---- the terrain: its parts ---------------------------------------------------------------
 
     // Drops the imported parts.
-    internal static unsafe void fph(Mix.Tool.Win32.Dynamics.Design.Terrain* terrain)
+    internal static unsafe void Terrain_ReleaseParts(Mix.Tool.Win32.Dynamics.Design.Terrain* terrain)
     {
         for (int i = 0; i < terrain->partCount; i++)
         {
@@ -486,19 +486,19 @@ internal unsafe partial class Module1
         terrain->imported = 0;
     }
 
-    internal static unsafe byte* fpi(Mix.Tool.Win32.Dynamics.Design.Terrain* terrain, int index)
+    internal static unsafe byte* Terrain_GetPart(Mix.Tool.Win32.Dynamics.Design.Terrain* terrain, int index)
     {
         return terrain->parts + index * 80;
     }
 
-    internal static unsafe uint fpj(Mix.Tool.Win32.Dynamics.Design.Terrain* terrain)
+    internal static unsafe uint Terrain_GetPartCount(Mix.Tool.Win32.Dynamics.Design.Terrain* terrain)
     {
         return (uint)terrain->partCount;
     }
 
     // True when an import gave the terrain its parts.
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fpk(Mix.Tool.Win32.Dynamics.Design.Terrain* terrain)
+    internal static unsafe bool Terrain_IsImported(Mix.Tool.Win32.Dynamics.Design.Terrain* terrain)
     {
         return terrain->imported != 0;
     }

@@ -439,7 +439,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            fph(*(Design.Terrain**)(m + 248));
+            Terrain_ReleaseParts(*(Design.Terrain**)(m + 248));
             delete(*(int*)(m + 248));
         }
         if (*(int*)(m + 392) != 0)
@@ -1052,7 +1052,7 @@ internal unsafe partial class Module1
         {
             return false;
         }
-        fph(terrain);
+        Terrain_ReleaseParts(terrain);
         List<IntPtr> materials = new List<IntPtr>();
         CollectMaterials(root, materials);
         terrain->parts = (byte*)@new((uint)Math.Max(materials.Count * 80, 4));
@@ -1073,7 +1073,7 @@ internal unsafe partial class Module1
     // The physics material of a part.
     internal static void Terrain_SetPartMaterial(Design.Terrain* terrain, int index, float friction, float restitution, int identifier, int attributes)
     {
-        byte* part = fpi(terrain, index);
+        byte* part = Terrain_GetPart(terrain, index);
         *(float*)(part + 64) = friction;
         *(float*)(part + 68) = restitution;
         *(int*)(part + 72) = identifier;
@@ -1282,7 +1282,7 @@ internal unsafe partial class Module1
                 w.WriteStartElement("terrain");
                 for (int i = 0; i < terrain->partCount; i++)
                 {
-                    byte* part = fpi(terrain, i);
+                    byte* part = Terrain_GetPart(terrain, i);
                     w.WriteStartElement("part");
                     w.WriteAttributeString("name", ManagedString((std.bb*)part));
                     w.WriteAttributeString("color", Text((float*)(part + 24), 4));

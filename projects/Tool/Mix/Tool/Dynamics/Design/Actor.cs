@@ -24,8 +24,8 @@ namespace Mix.Tool.Dynamics.Design
             Mix.Tool.Win32.Dynamics.Design.Actor* implActor = this.implActor;
             if (implActor != null)
             {
-                Module1.fny(implActor, null);
-                Module1.fnx(this.implActor, null);
+                Module1.Actor_SetKinematicCharacter(implActor, null);
+                Module1.Actor_SetWorld(this.implActor, null);
                 this.implActor = null;
             }
             if (this.m_KinematicCharacter != null)
@@ -84,11 +84,11 @@ namespace Mix.Tool.Dynamics.Design
                             Exception inner = new Exception("設定しようとしたキネマティックキャラクターは既に破棄されています");
                             throw inner;
                         }
-                        Module1.fny(this.implActor, value.ImplW32KinematicCharacter);
+                        Module1.Actor_SetKinematicCharacter(this.implActor, value.ImplW32KinematicCharacter);
                     }
                     else
                     {
-                        Module1.fny(implActor, null);
+                        Module1.Actor_SetKinematicCharacter(implActor, null);
                     }
                     // The old character is disposed only after the native side points at the new
                     // one or at null. This way the native actor never holds a destroyed character.
@@ -115,7 +115,7 @@ namespace Mix.Tool.Dynamics.Design
                 }
                 // The native call returns at least three floats. They are read at once rather than
                 // kept, and W is set to 1 so the result is a point.
-                float* pfVector = (float*) Module1.fnw(implActor);
+                float* pfVector = (float*) Module1.Actor_GetKinematicCharacterCenter(implActor);
                 return new Vector(pfVector[0], pfVector[1], pfVector[2], 1f);
             }
             set
@@ -124,7 +124,7 @@ namespace Mix.Tool.Dynamics.Design
                 {
                     throw new InvalidOperationException();
                 }
-                value.CopyTo((float*) Module1.fnw(this.implActor), 3);
+                value.CopyTo((float*) Module1.Actor_GetKinematicCharacterCenter(this.implActor), 3);
             }
         }
 
@@ -146,11 +146,11 @@ namespace Mix.Tool.Dynamics.Design
                 }
                 if (value != null)
                 {
-                    Module1.fnx(this.implActor, value.Impl);
+                    Module1.Actor_SetWorld(this.implActor, value.Impl);
                 }
                 else
                 {
-                    Module1.fnx(implActor, null);
+                    Module1.Actor_SetWorld(implActor, null);
                 }
                 this.m_World = value;
             }
@@ -168,7 +168,7 @@ namespace Mix.Tool.Dynamics.Design
                 }
                 // Native modes outside the three mapped ones fall through to
                 // default(SimulationMode).
-                switch (Module1.fnu((Mix.Tool.Win32.Dynamics.Design.Basic*) implActor))
+                switch (Module1.Basic_GetSimulationMode((Mix.Tool.Win32.Dynamics.Design.Basic*) implActor))
                 {
                     case Mix.Tool.Win32.Dynamics.Design.Basic.MODE.MODE_Stop:
                         return SimulationMode.Stop;
@@ -209,7 +209,7 @@ namespace Mix.Tool.Dynamics.Design
                         mode = Mix.Tool.Win32.Dynamics.Design.Basic.MODE.MODE_Stop;
                         break;
                 }
-                Module1.fnt(implActor, mode);
+                Module1.Actor_SetSimulationMode(implActor, mode);
             }
         }
     }

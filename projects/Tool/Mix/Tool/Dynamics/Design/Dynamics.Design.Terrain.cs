@@ -103,13 +103,13 @@ namespace Mix.Tool.Dynamics.Design
 				this.m_FilePath = string.Empty;
 				throw new System.InvalidOperationException();
 			}
-			if (Module1.fpk(_implTerrain))
+			if (Module1.Terrain_IsImported(_implTerrain))
 			{
-				int count = (int)Module1.fpj(this.implTerrain);
+				int count = (int)Module1.Terrain_GetPartCount(this.implTerrain);
 				for (int i = 0; i < count; i++)
 				{
 					// Layout of each native part: name at byte 0, color at 24, image path at 40.
-					byte* part = (byte*)Module1.fpi(this.implTerrain, i);
+					byte* part = (byte*)Module1.Terrain_GetPart(this.implTerrain, i);
 					this.m_Parts.Add(this.implTerrain, i, GetStringData(part), (D3DXVECTOR4*)(part + 24), GetStringData(part + 40));
 				}
 				this.Status = TerrainStatus.Available;
@@ -132,14 +132,14 @@ namespace Mix.Tool.Dynamics.Design
 			{
 				throw new System.Exception("インポート中は破棄できません");
 			}
-			// Each part holds the same native pointer, so the parts are disposed before fph is
-			// called on it.
+			// Each part holds the same native pointer, so the parts are disposed before Terrain_ReleaseParts
+			// is called on it.
 			TerrainPartCollection parts = this.m_Parts;
 			if (parts != null)
 			{
 				parts.Dispose();
 			}
-			Module1.fph(this.implTerrain);
+			Module1.Terrain_ReleaseParts(this.implTerrain);
 			this.Status = TerrainStatus.Destroyed;
 		}
 

@@ -23,7 +23,7 @@ namespace Mix.Tool.Dynamics.Design
             Mix.Tool.Win32.Dynamics.Design.Part* implPart = this.implPart;
             if (implPart != null)
             {
-                Module1.fpg(implPart, null);
+                Module1.Part_SetJoint(implPart, null);
                 this.implPart = null;
             }
             this.m_Joint = null;
@@ -77,13 +77,13 @@ namespace Mix.Tool.Dynamics.Design
                         }
                         // If the native call rejects the joint, the exception leaves m_Joint and
                         // the old joint untouched.
-                        if (!Module1.fpg(this.implPart, value.Impl))
+                        if (!Module1.Part_SetJoint(this.implPart, value.Impl))
                         {
                             Exception exception1 = new Exception("Joint_Set( value->Impl ) がエラーを返しました");
                             throw exception1;
                         }
                     }
-                    else if (!Module1.fpg(implPart, null))
+                    else if (!Module1.Part_SetJoint(implPart, null))
                     {
                         Exception exception = new Exception("Joint_Set( NULL ) がエラーを返しました");
                         throw exception;
@@ -113,7 +113,7 @@ namespace Mix.Tool.Dynamics.Design
                 }
                 // The first three floats are copied at once, and W is set to 1 so the pivot is a
                 // point.
-                float* pfVector = (float*) Module1.fpf(implPart);
+                float* pfVector = (float*) Module1.Part_GetJointPivot(implPart);
                 return new Vector(pfVector[0], pfVector[1], pfVector[2], 1f);
             }
             set
@@ -122,7 +122,7 @@ namespace Mix.Tool.Dynamics.Design
                 {
                     throw new InvalidOperationException();
                 }
-                value.CopyTo((float*) Module1.fpf(this.implPart), 3);
+                value.CopyTo((float*) Module1.Part_GetJointPivot(this.implPart), 3);
             }
         }
     }
